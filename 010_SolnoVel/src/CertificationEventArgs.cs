@@ -1,0 +1,43 @@
+using System;
+using System.Security.Cryptography.X509Certificates;
+using System.Net.Security;
+
+namespace SolnoVel
+{
+    /// <summary>
+    /// Carries the certificate, chain and policy errors of one TLS check. Cancel starts false, so a
+    /// handler has to set it to true to ask for the check to be stopped.
+    /// </summary>
+    public class CertificationEventArgs : EventArgs
+    {
+        private bool cancel = false;
+
+        private X509Certificate certificate;
+        private X509Chain chain;
+        private SslPolicyErrors sslPolicyErrors;
+
+        public bool Cancel
+        {
+            get { return cancel; }
+            set { cancel = value; }
+        }
+
+        public X509Certificate Certificate
+        {
+            get { return certificate; }
+            set { certificate = value; }
+        }
+
+        public X509Chain Chain
+        {
+            get { return chain; }
+            set { chain = value; }
+        }
+
+        public SslPolicyErrors SslPolicyErrors
+        {
+            get { return sslPolicyErrors; }
+            set { sslPolicyErrors = value; }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace SolnoVel
+{
+    /// <summary>
+    /// Carries only the element ordinals inherited from the base class.
+    /// </summary>
+    public class ElementConditionalConstraint : ElementPairConstraint
+    {
+
+        public ElementConditionalConstraint() : base() { }
+    }
+}

@@ -1,0 +1,11 @@
+namespace SolnoVel
+{
+    /// <summary>
+    /// Unlike FileSplitLevel, there is no ENVELOPE level for joins.
+    /// </summary>
+    public enum FileJoinLevel
+    {
+        FUNCTIONALGROUP,    
+        HEADER    
+    }
+}

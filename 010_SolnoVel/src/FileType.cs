@@ -1,0 +1,11 @@
+namespace SolnoVel
+{
+    /// <summary>
+    /// Interchange format of a document.
+    /// </summary>
+    public enum FileType
+    {
+        X12,
+        EDIFACT
+    }
+}
