@@ -1,7 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using NorviZo;
+using MaterialSkin;
+using MaterialSkin.Controls;
 using SolnoVel;
 using SolnoVel.PrinterForms;
 using SolnoVel.Docs.x5010;
@@ -636,8 +637,8 @@ namespace NorviZo.UserControls
       this.ediDocumentViewer = new SolnoVel.UI.Winforms.Controls.EDIDocumentViewer();
       this.tabPage2 = new System.Windows.Forms.TabPage();
       this.txtEDIData = new System.Windows.Forms.RichTextBox();
-      this.btnLoad = new NorviZo.MaterialRaisedButton();
-      this.btnPrint = new NorviZo.MaterialRaisedButton();
+      this.btnLoad = new MaterialSkin.Controls.MaterialRaisedButton();
+      this.btnPrint = new MaterialSkin.Controls.MaterialRaisedButton();
       this.lnk = new System.Windows.Forms.LinkLabel();
       this.tabControl1.SuspendLayout();
       this.tabPage1.SuspendLayout();
@@ -721,7 +722,7 @@ namespace NorviZo.UserControls
       this.btnLoad.Depth = 0;
       this.btnLoad.Icon = null;
       this.btnLoad.Location = new System.Drawing.Point(15, 13);
-      this.btnLoad.MouseState = NorviZo.MouseState.HOVER;
+      this.btnLoad.MouseState = MaterialSkin.MouseState.HOVER;
       this.btnLoad.Name = "btnLoad";
       this.btnLoad.Primary = true;
       this.btnLoad.Size = new System.Drawing.Size(204, 41);
@@ -737,7 +738,7 @@ namespace NorviZo.UserControls
       this.btnPrint.Depth = 0;
       this.btnPrint.Icon = null;
       this.btnPrint.Location = new System.Drawing.Point(226, 13);
-      this.btnPrint.MouseState = NorviZo.MouseState.HOVER;
+      this.btnPrint.MouseState = MaterialSkin.MouseState.HOVER;
       this.btnPrint.Name = "btnPrint";
       this.btnPrint.Primary = true;
       this.btnPrint.Size = new System.Drawing.Size(192, 41);

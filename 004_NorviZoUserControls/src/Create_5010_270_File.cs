@@ -16,7 +16,7 @@ namespace NorviZo.UserControls
     public class Create_5010_270_File : UserControl
     {
         private RichTextBox txtFile;
-        private NorviZo.MaterialRaisedButton btnCreateEDIFile;
+        private MaterialSkin.Controls.MaterialRaisedButton btnCreateEDIFile;
         private EDIDocumentViewer ediDocumentViewer;
         private LinkLabel lnk;
         /// <summary>
@@ -243,7 +243,7 @@ namespace NorviZo.UserControls
         {
             this.components = new Container();
             this.txtFile = new RichTextBox();
-            this.btnCreateEDIFile = new NorviZo.MaterialRaisedButton();
+            this.btnCreateEDIFile = new MaterialSkin.Controls.MaterialRaisedButton();
             this.ediDocumentViewer = new EDIDocumentViewer();
             this.lnk = new LinkLabel();
             this.SuspendLayout();
@@ -265,7 +265,7 @@ namespace NorviZo.UserControls
             this.btnCreateEDIFile.Depth = 0;
             this.btnCreateEDIFile.Icon = null;
             this.btnCreateEDIFile.Location = new Point(14, 17);
-            this.btnCreateEDIFile.MouseState = NorviZo.MouseState.HOVER;
+            this.btnCreateEDIFile.MouseState = MaterialSkin.MouseState.HOVER;
             this.btnCreateEDIFile.Name = "btnCreateEDIFile";
             this.btnCreateEDIFile.Primary = true;
             this.btnCreateEDIFile.Size = new Size(299, 41);

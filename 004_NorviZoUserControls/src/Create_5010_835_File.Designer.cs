@@ -15,7 +15,7 @@ namespace NorviZo.UserControls {
             this.components = new System.ComponentModel.Container();
             this.txtFile = new System.Windows.Forms.RichTextBox();
             this.ediDocumentViewer1 = new SolnoVel.UI.Winforms.Controls.EDIDocumentViewer();
-            this.btnCreateEDIFile = new NorviZo.MaterialRaisedButton();
+            this.btnCreateEDIFile = new MaterialSkin.Controls.MaterialRaisedButton();
             this.lnk = new System.Windows.Forms.LinkLabel();
             this.SuspendLayout();
             // 
@@ -46,7 +46,7 @@ namespace NorviZo.UserControls {
             this.btnCreateEDIFile.Depth = 0;
             this.btnCreateEDIFile.Icon = null;
             this.btnCreateEDIFile.Location = new System.Drawing.Point(10, 13);
-            this.btnCreateEDIFile.MouseState = NorviZo.MouseState.HOVER;
+            this.btnCreateEDIFile.MouseState = MaterialSkin.MouseState.HOVER;
             this.btnCreateEDIFile.Name = "btnCreateEDIFile";
             this.btnCreateEDIFile.Primary = true;
             this.btnCreateEDIFile.Size = new System.Drawing.Size(288, 41);
@@ -88,7 +88,7 @@ namespace NorviZo.UserControls {
 
         private System.Windows.Forms.RichTextBox txtFile;
         private SolnoVel.UI.Winforms.Controls.EDIDocumentViewer ediDocumentViewer1;
-        private NorviZo.MaterialRaisedButton btnCreateEDIFile;
+        private MaterialSkin.Controls.MaterialRaisedButton btnCreateEDIFile;
         private System.Windows.Forms.LinkLabel lnk;
     }
 }

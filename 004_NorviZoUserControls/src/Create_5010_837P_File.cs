@@ -12,7 +12,7 @@ namespace NorviZo.UserControls
         private RichTextBox txtFile;
 		private SolnoVel.EDIFileLoader ediFileLoader = new SolnoVel.EDIFileLoader();
 		private SolnoVel.UI.Winforms.Controls.EDIDocumentViewer ediDocumentViewer1;
-        private NorviZo.MaterialRaisedButton btnCreateEDIFile;
+        private MaterialSkin.Controls.MaterialRaisedButton btnCreateEDIFile;
         private LinkLabel lnk;
        
 		private IContainer components = null;
@@ -479,7 +479,7 @@ namespace NorviZo.UserControls
             this.components = new System.ComponentModel.Container();
             this.txtFile = new System.Windows.Forms.RichTextBox();
             this.ediDocumentViewer1 = new SolnoVel.UI.Winforms.Controls.EDIDocumentViewer();
-            this.btnCreateEDIFile = new NorviZo.MaterialRaisedButton();
+            this.btnCreateEDIFile = new MaterialSkin.Controls.MaterialRaisedButton();
             this.lnk = new System.Windows.Forms.LinkLabel();
             this.SuspendLayout();
             // 
@@ -510,7 +510,7 @@ namespace NorviZo.UserControls
             this.btnCreateEDIFile.Depth = 0;
             this.btnCreateEDIFile.Icon = null;
             this.btnCreateEDIFile.Location = new System.Drawing.Point(8, 11);
-            this.btnCreateEDIFile.MouseState = NorviZo.MouseState.OUT;
+            this.btnCreateEDIFile.MouseState = MaterialSkin.MouseState.OUT;
             this.btnCreateEDIFile.Name = "btnCreateEDIFile";
             this.btnCreateEDIFile.Primary = true;
             this.btnCreateEDIFile.Size = new System.Drawing.Size(288, 41);

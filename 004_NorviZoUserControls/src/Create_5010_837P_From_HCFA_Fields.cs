@@ -9,7 +9,7 @@ namespace NorviZo.UserControls
     {
         private RichTextBox txtFile;
         SolnoVel.UI.Winforms.Controls.EDIDocumentViewer ediDocumentViewer1;
-        NorviZo.MaterialRaisedButton btnCreateEDIFile;
+        MaterialSkin.Controls.MaterialRaisedButton btnCreateEDIFile;
         System.Windows.Forms.TabControl tabControl1;
         System.Windows.Forms.TabPage tabPage2;
 
@@ -706,7 +706,7 @@ namespace NorviZo.UserControls
             this.components = new System.ComponentModel.Container();
             this.txtFile = new System.Windows.Forms.RichTextBox();
             this.ediDocumentViewer1 = new SolnoVel.UI.Winforms.Controls.EDIDocumentViewer();
-            this.btnCreateEDIFile = new NorviZo.MaterialRaisedButton();
+            this.btnCreateEDIFile = new MaterialSkin.Controls.MaterialRaisedButton();
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabPage2 = new System.Windows.Forms.TabPage();
             this.tabControl1.SuspendLayout();
@@ -738,7 +738,7 @@ namespace NorviZo.UserControls
             this.btnCreateEDIFile.Depth = 0;
             this.btnCreateEDIFile.Icon = null;
             this.btnCreateEDIFile.Location = new System.Drawing.Point(9, 11);
-            this.btnCreateEDIFile.MouseState = NorviZo.MouseState.HOVER;
+            this.btnCreateEDIFile.MouseState = MaterialSkin.MouseState.HOVER;
             this.btnCreateEDIFile.Name = "btnCreateEDIFile";
             this.btnCreateEDIFile.Primary = true;
             this.btnCreateEDIFile.Size = new System.Drawing.Size(299, 41);

@@ -8,7 +8,8 @@ using SolnoVel;
 using SolnoVel.Docs.x4010;
 using SolnoVel.UI.Winforms;
 using SolnoVel.UI.Winforms.Controls;
-using NorviZo;
+using MaterialSkin;
+using MaterialSkin.Controls;
 
 namespace NorviZo.UserControls
 {
@@ -262,7 +263,7 @@ namespace NorviZo.UserControls
             ediDocumentViewer = new SolnoVel.UI.Winforms.Controls.EDIDocumentViewer();
             tabPage2 = new System.Windows.Forms.TabPage();
             this.txtFile = new System.Windows.Forms.RichTextBox();
-            btnLoad = new NorviZo.MaterialRaisedButton();
+            btnLoad = new MaterialSkin.Controls.MaterialRaisedButton();
             tabControl1.SuspendLayout();
             tabPage1.SuspendLayout();
             groupBox7.SuspendLayout();

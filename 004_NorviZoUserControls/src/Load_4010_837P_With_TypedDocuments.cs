@@ -245,9 +245,9 @@ namespace NorviZo.UserControls
         private TabPage tabPage3;
         private EDIDocumentViewer ediDocumentViewer;
         private Panel panel3;
-        private NorviZo.MaterialProgressBar pbValidator;
+        private MaterialSkin.Controls.MaterialProgressBar pbValidator;
         private Label label3;
-        private NorviZo.MaterialRaisedButton btnLoad;
+        private MaterialSkin.Controls.MaterialRaisedButton btnLoad;
 
         /// <summary>
         /// Only the subscriber, claim and service-line tables join this DataSet, so the grid can
@@ -672,9 +672,9 @@ namespace NorviZo.UserControls
             this.groupBox6 = new System.Windows.Forms.GroupBox();
             this.dgFunctionalHeader = new System.Windows.Forms.DataGrid();
             this.panel3 = new System.Windows.Forms.Panel();
-            this.pbValidator = new NorviZo.MaterialProgressBar();
+            this.pbValidator = new MaterialSkin.Controls.MaterialProgressBar();
             this.label3 = new System.Windows.Forms.Label();
-            this.btnLoad = new NorviZo.MaterialRaisedButton();
+            this.btnLoad = new MaterialSkin.Controls.MaterialRaisedButton();
             this.tabControl1.SuspendLayout();
             this.tabPage1.SuspendLayout();
             this.groupBox4.SuspendLayout();
@@ -978,7 +978,7 @@ namespace NorviZo.UserControls
             | System.Windows.Forms.AnchorStyles.Right)));
             this.pbValidator.Depth = 0;
             this.pbValidator.Location = new System.Drawing.Point(134, 10);
-            this.pbValidator.MouseState = NorviZo.MouseState.HOVER;
+            this.pbValidator.MouseState = MaterialSkin.MouseState.HOVER;
             this.pbValidator.Name = "pbValidator";
             this.pbValidator.Size = new System.Drawing.Size(836, 5);
             this.pbValidator.Style = System.Windows.Forms.ProgressBarStyle.Continuous;
@@ -999,7 +999,7 @@ namespace NorviZo.UserControls
             this.btnLoad.Depth = 0;
             this.btnLoad.Icon = null;
             this.btnLoad.Location = new System.Drawing.Point(11, 10);
-            this.btnLoad.MouseState = NorviZo.MouseState.HOVER;
+            this.btnLoad.MouseState = MaterialSkin.MouseState.HOVER;
             this.btnLoad.Name = "btnLoad";
             this.btnLoad.Primary = true;
             this.btnLoad.Size = new System.Drawing.Size(232, 41);

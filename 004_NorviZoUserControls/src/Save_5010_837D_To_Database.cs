@@ -31,7 +31,7 @@ namespace NorviZo.UserControls
         private EDIValidator ediValidator = new EDIValidator();
         private System.Windows.Forms.TabPage tabPage2;
         private System.Windows.Forms.RichTextBox txtEDIData;
-        private NorviZo.MaterialRaisedButton btnLoad;
+        private MaterialSkin.Controls.MaterialRaisedButton btnLoad;
         private System.Windows.Forms.PictureBox pctDiagram;
         private System.Windows.Forms.LinkLabel lnk;
 
@@ -466,7 +466,7 @@ namespace NorviZo.UserControls
             this.ediDocumentViewer = new SolnoVel.UI.Winforms.Controls.EDIDocumentViewer();
             this.tabPage2 = new System.Windows.Forms.TabPage();
             this.txtEDIData = new System.Windows.Forms.RichTextBox();
-            this.btnLoad = new NorviZo.MaterialRaisedButton();
+            this.btnLoad = new MaterialSkin.Controls.MaterialRaisedButton();
             this.pctDiagram = new System.Windows.Forms.PictureBox();
             this.lnk = new System.Windows.Forms.LinkLabel();
             this.tabControl1.SuspendLayout();
@@ -694,7 +694,7 @@ namespace NorviZo.UserControls
             this.btnLoad.Depth = 0;
             this.btnLoad.Icon = null;
             this.btnLoad.Location = new System.Drawing.Point(12, 13);
-            this.btnLoad.MouseState = NorviZo.MouseState.OUT;
+            this.btnLoad.MouseState = MaterialSkin.MouseState.OUT;
             this.btnLoad.Name = "btnLoad";
             this.btnLoad.Primary = true;
             this.btnLoad.Size = new System.Drawing.Size(230, 41);

@@ -30,10 +30,10 @@ namespace NorviZo.UserControls
         {
             this.tvRules = new System.Windows.Forms.TreeView();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.btnLoadRules = new NorviZo.MaterialRaisedButton();
-            this.materialLabel2 = new NorviZo.MaterialLabel();
-            this.materialLabel1 = new NorviZo.MaterialLabel();
-            this.lblProgress = new NorviZo.MaterialLabel();
+            this.btnLoadRules = new MaterialSkin.Controls.MaterialRaisedButton();
+            this.materialLabel2 = new MaterialSkin.Controls.MaterialLabel();
+            this.materialLabel1 = new MaterialSkin.Controls.MaterialLabel();
+            this.lblProgress = new MaterialSkin.Controls.MaterialLabel();
             this.groupBox1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -66,7 +66,7 @@ namespace NorviZo.UserControls
             this.btnLoadRules.Depth = 0;
             this.btnLoadRules.Icon = null;
             this.btnLoadRules.Location = new System.Drawing.Point( 23, 17 );
-            this.btnLoadRules.MouseState = NorviZo.MouseState.HOVER;
+            this.btnLoadRules.MouseState = MaterialSkin.MouseState.HOVER;
             this.btnLoadRules.Name = "btnLoadRules";
             this.btnLoadRules.Primary = true;
             this.btnLoadRules.Size = new System.Drawing.Size( 299, 41 );
@@ -82,7 +82,7 @@ namespace NorviZo.UserControls
             this.materialLabel2.Font = new System.Drawing.Font( "Tahoma", 9.75F );
             this.materialLabel2.ForeColor = System.Drawing.Color.FromArgb( ( (int)( ( (byte)( 222 ) ) ) ), ( (int)( ( (byte)( 0 ) ) ) ), ( (int)( ( (byte)( 0 ) ) ) ), ( (int)( ( (byte)( 0 ) ) ) ) );
             this.materialLabel2.Location = new System.Drawing.Point( 22, 72 );
-            this.materialLabel2.MouseState = NorviZo.MouseState.HOVER;
+            this.materialLabel2.MouseState = MaterialSkin.MouseState.HOVER;
             this.materialLabel2.Name = "materialLabel2";
             this.materialLabel2.Size = new System.Drawing.Size( 492, 16 );
             this.materialLabel2.TabIndex = 16;
@@ -97,7 +97,7 @@ namespace NorviZo.UserControls
             this.materialLabel1.Font = new System.Drawing.Font( "Tahoma", 9.75F );
             this.materialLabel1.ForeColor = System.Drawing.Color.FromArgb( ( (int)( ( (byte)( 222 ) ) ) ), ( (int)( ( (byte)( 0 ) ) ) ), ( (int)( ( (byte)( 0 ) ) ) ), ( (int)( ( (byte)( 0 ) ) ) ) );
             this.materialLabel1.Location = new System.Drawing.Point( 14, 614 );
-            this.materialLabel1.MouseState = NorviZo.MouseState.HOVER;
+            this.materialLabel1.MouseState = MaterialSkin.MouseState.HOVER;
             this.materialLabel1.Name = "materialLabel1";
             this.materialLabel1.Size = new System.Drawing.Size( 58, 16 );
             this.materialLabel1.TabIndex = 17;
@@ -111,7 +111,7 @@ namespace NorviZo.UserControls
             this.lblProgress.Font = new System.Drawing.Font( "Tahoma", 9.75F );
             this.lblProgress.ForeColor = System.Drawing.Color.FromArgb( ( (int)( ( (byte)( 222 ) ) ) ), ( (int)( ( (byte)( 0 ) ) ) ), ( (int)( ( (byte)( 0 ) ) ) ), ( (int)( ( (byte)( 0 ) ) ) ) );
             this.lblProgress.Location = new System.Drawing.Point( 89, 614 );
-            this.lblProgress.MouseState = NorviZo.MouseState.HOVER;
+            this.lblProgress.MouseState = MaterialSkin.MouseState.HOVER;
             this.lblProgress.Name = "lblProgress";
             this.lblProgress.Size = new System.Drawing.Size( 27, 16 );
             this.lblProgress.TabIndex = 18;
@@ -138,9 +138,9 @@ namespace NorviZo.UserControls
 
         private System.Windows.Forms.TreeView tvRules;
         private System.Windows.Forms.GroupBox groupBox1;
-        private NorviZo.MaterialRaisedButton btnLoadRules;
-        private NorviZo.MaterialLabel materialLabel2;
-        private NorviZo.MaterialLabel materialLabel1;
-        private NorviZo.MaterialLabel lblProgress;
+        private MaterialSkin.Controls.MaterialRaisedButton btnLoadRules;
+        private MaterialSkin.Controls.MaterialLabel materialLabel2;
+        private MaterialSkin.Controls.MaterialLabel materialLabel1;
+        private MaterialSkin.Controls.MaterialLabel lblProgress;
     }
 }
