@@ -116,12 +116,12 @@ namespace NorviZo.UserControls
 
                 DocumentLoop senderNameLoop = informationSourceLoop.CreateLoop("INFORMATION SOURCE NAME");
 
-                NM1 sender = senderNameLoop.CreateSegment<NM1>();
-                sender.EntityIdentifierCode = "PR";
-                sender.EntityTypeQualifier = "2";
-                sender.NameLastOrOrganizationName = "ABC COMPANY";
-                sender.IdentificationCodeQualifier = "PI";
-                sender.IdentificationCode = "842610001";
+                NM1 informationSource = senderNameLoop.CreateSegment<NM1>();
+                informationSource.EntityIdentifierCode = "PR";
+                informationSource.EntityTypeQualifier = "2";
+                informationSource.NameLastOrOrganizationName = "ABC COMPANY";
+                informationSource.IdentificationCodeQualifier = "PI";
+                informationSource.IdentificationCode = "842610001";
 
                 // Information Receiver Loop
                 DocumentLoop informationReceiverLoop = transactionHeaderLoop.CreateLoop("INFORMATION RECEIVER LEVEL");

@@ -262,13 +262,13 @@ namespace NorviZo.UserControls {
 
             PER perCX = loop1000A.CreateSegment<PER>();
             perCX.ContactFunctionCode = "CX";
-            perCX.Name = "IBC Service Desk";
+            perCX.ContactName = "IBC Service Desk";
             perCX.CommunicationNumberQualifier1 = "TE";
             perCX.CommunicationNumber1 = "111111111";
 
             PER perBL = loop1000A.CreateSegment<PER>();
             perBL.ContactFunctionCode = "BL";
-            perBL.Name = "John Smith";
+            perBL.ContactName = "John Smith";
             perBL.CommunicationNumberQualifier1 = "TE";
             perBL.CommunicationNumber1 = "111111111";
         }

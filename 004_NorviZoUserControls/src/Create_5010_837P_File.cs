@@ -157,7 +157,7 @@ namespace NorviZo.UserControls
             //PRV
             SolnoVel.Docs.x5010.PRV prv = loop2000A.CreateSegment<SolnoVel.Docs.x5010.PRV>();
             prv.ProviderCode = "BI";
-            prv.ReferenceIdentification = "PXC";
+            prv.ReferenceIdentificationQualifier = "PXC";
             prv.ReferenceIdentification = "203BF0100Y";
 
             //2010AA BILLING PROVIDER NAME------------------
@@ -415,7 +415,7 @@ namespace NorviZo.UserControls
             per.CommunicationNumberQualifier1 = "TE";
             per.CommunicationNumber1 = "3055552222";
             per.CommunicationNumberQualifier2 = "EX";
-            per.CommunicationNumber3 = "231";
+            per.CommunicationNumber2 = "231";
             
             
         }

@@ -205,7 +205,7 @@ namespace NorviZo.UserControls
             //PRV Segment
             PRV PRV = loop2000A.CreateSegment<SolnoVel.Docs.x5010.PRV>();
             PRV.ProviderCode = "BI";
-            PRV.ReferenceIdentification = "PXC";
+            PRV.ReferenceIdentificationQualifier = "PXC";
             PRV.ReferenceIdentification = "203BF0100Y";
 
             #region Loop 2010AA: Billing Provider Name
