@@ -423,6 +423,36 @@ namespace SolnoVel
     public class DataElements : Collection<DataElement>
     {
         /// <summary>
+        /// The same elements as a light-weight list, kept in step with this collection, so that
+        /// an owner seen as its light-weight base shows them too.
+        /// </summary>
+        internal readonly List<LightWeightElement> LightWeightElements = new List<LightWeightElement>();
+
+        protected override void InsertItem(int index, DataElement item)
+        {
+            base.InsertItem(index, item);
+            LightWeightElements.Insert(index, item);
+        }
+
+        protected override void SetItem(int index, DataElement item)
+        {
+            base.SetItem(index, item);
+            LightWeightElements[index] = item;
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            base.RemoveItem(index);
+            LightWeightElements.RemoveAt(index);
+        }
+
+        protected override void ClearItems()
+        {
+            base.ClearItems();
+            LightWeightElements.Clear();
+        }
+
+        /// <summary>
         /// Initializes a new instance of the elements collection
         /// </summary>        
         public DataElements()

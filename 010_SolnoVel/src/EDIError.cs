@@ -6,6 +6,11 @@ namespace SolnoVel
     {
         public EDIError() { }
 
+        public EDIError(int lineNumber, string loop, string segment, int elementOrdinal, int compositeElementOrd, EDIValidationMessage message, string description)
+            : this(lineNumber, loop, segment, elementOrdinal, compositeElementOrd, message, description, null, null, null, 0, null)
+        {
+        }
+
         public EDIError(int lineNumber, string loop, string segment, int elementOrdinal, int compositeElementOrd, EDIValidationMessage message,
                        string description, LightWeightSegment currentSTSegment, LightWeightSegment currentGSSegment, string position, long segmentPosition, DataSegment schemaSeg)
         {

@@ -188,7 +188,7 @@ namespace SolnoVel
 								// Group Control Number
 								this.SetElement(ref segmentLine, delims.ElementTerminatorCharacter, 6, iGSControlNumber, "");
 							}
-							else if (this.FileJoinLevel == FileJoinLevel.GROUP)
+							else if (this.FileJoinLevel == FileJoinLevel.FUNCTIONALGROUP)
 							{
 								// Group Control Number
 								this.SetElement(ref segmentLine, delims.ElementTerminatorCharacter, 6, ++iGSControlNumber, "");
@@ -235,7 +235,7 @@ namespace SolnoVel
 						{
 							nbrOFFiles++;
 						}
-						else if (this.FileJoinLevel == FileJoinLevel.GROUP && segmentLine.StartsWith("GS"))
+						else if (this.FileJoinLevel == FileJoinLevel.FUNCTIONALGROUP && segmentLine.StartsWith("GS"))
 						{
 							nbrOFFiles++;
 						}
@@ -263,7 +263,7 @@ namespace SolnoVel
 								segmentLine = "GE" + delims.ElementTerminatorCharacter.ToString() + nbrOFFiles.ToString() + FormatGEorIEA(segmentLine, delims.ElementTerminatorCharacter);
 								newEdi.AppendLine(segmentLine + st.ToString());
 							}
-							else if (this.FileJoinLevel == FileJoinLevel.GROUP && segmentLine.StartsWith("IEA"))
+							else if (this.FileJoinLevel == FileJoinLevel.FUNCTIONALGROUP && segmentLine.StartsWith("IEA"))
 							{
 								segmentLine = "IEA" + delims.ElementTerminatorCharacter.ToString() + nbrOFFiles.ToString() + FormatGEorIEA(segmentLine, delims.ElementTerminatorCharacter);
 								newEdi.AppendLine(segmentLine + st.ToString());
@@ -303,7 +303,7 @@ namespace SolnoVel
 								// Group Control Number
 								this.SetElement(ref segmentLine, delims.ElementTerminatorCharacter, 6, iGSControlNumber, "");
 							}
-							else if (this.FileJoinLevel == FileJoinLevel.GROUP)
+							else if (this.FileJoinLevel == FileJoinLevel.FUNCTIONALGROUP)
 							{
 								// Group Control Number
 								this.SetElement(ref segmentLine, delims.ElementTerminatorCharacter, 6, ++iGSControlNumber, "");
@@ -339,7 +339,7 @@ namespace SolnoVel
 						{
 							nbrOFFiles++;
 						}
-						else if (this.FileJoinLevel == FileJoinLevel.GROUP && segmentLine.StartsWith("GS"))
+						else if (this.FileJoinLevel == FileJoinLevel.FUNCTIONALGROUP && segmentLine.StartsWith("GS"))
 						{
 							nbrOFFiles++;
 						}
@@ -360,7 +360,7 @@ namespace SolnoVel
 								segmentLine = "GE" + delims.ElementTerminatorCharacter.ToString() + nbrOFFiles.ToString() + FormatGEorIEA(segmentLine, delims.ElementTerminatorCharacter);
 								newEdi.Append(segmentLine + st.ToString());
 							}
-							else if (this.FileJoinLevel == FileJoinLevel.GROUP && segmentLine.StartsWith("IEA"))
+							else if (this.FileJoinLevel == FileJoinLevel.FUNCTIONALGROUP && segmentLine.StartsWith("IEA"))
 							{
 								segmentLine = "IEA" + delims.ElementTerminatorCharacter.ToString() + nbrOFFiles.ToString() + FormatGEorIEA(segmentLine, delims.ElementTerminatorCharacter);
 								newEdi.Append(segmentLine + st.ToString());
@@ -479,7 +479,7 @@ namespace SolnoVel
 									// Group Control Number
 									this.SetElement(ref segmentLine, edifile.delimiters.ElementTerminatorCharacter, 6, iGSControlNumber, "");
 								}
-								else if (this.FileJoinLevel == FileJoinLevel.GROUP)
+								else if (this.FileJoinLevel == FileJoinLevel.FUNCTIONALGROUP)
 								{
 									// Group Control Number
 									this.SetElement(ref segmentLine, edifile.delimiters.ElementTerminatorCharacter, 6, ++iGSControlNumber, "");
@@ -515,7 +515,7 @@ namespace SolnoVel
 							{
 								nbrOFFiles++;
 							}
-							else if (this.FileJoinLevel == FileJoinLevel.GROUP && segmentLine.StartsWith("GS"))
+							else if (this.FileJoinLevel == FileJoinLevel.FUNCTIONALGROUP && segmentLine.StartsWith("GS"))
 							{
 								nbrOFFiles++;
 							}
@@ -537,7 +537,7 @@ namespace SolnoVel
 									segmentLine = "GE" + delims.ElementTerminatorCharacter.ToString() + nbrOFFiles.ToString() + FormatGEorIEA(segmentLine, delims.ElementTerminatorCharacter);
 									sw.WriteLine(segmentLine + st.ToString());
 								}
-								else if (this.FileJoinLevel == FileJoinLevel.GROUP && segmentLine.StartsWith("IEA"))
+								else if (this.FileJoinLevel == FileJoinLevel.FUNCTIONALGROUP && segmentLine.StartsWith("IEA"))
 								{
 									segmentLine = "IEA" + delims.ElementTerminatorCharacter.ToString() + nbrOFFiles.ToString() + FormatGEorIEA(segmentLine, delims.ElementTerminatorCharacter);
 									sw.WriteLine(segmentLine + st.ToString());
@@ -577,7 +577,7 @@ namespace SolnoVel
 									// Group Control Number
 									this.SetElement(ref segmentLine, edifile.delimiters.ElementTerminatorCharacter, 6, iGSControlNumber, "");
 								}
-								else if (this.FileJoinLevel == FileJoinLevel.GROUP)
+								else if (this.FileJoinLevel == FileJoinLevel.FUNCTIONALGROUP)
 								{
 									// Group Control Number
 									this.SetElement(ref segmentLine, edifile.delimiters.ElementTerminatorCharacter, 6, ++iGSControlNumber, "");
@@ -613,7 +613,7 @@ namespace SolnoVel
 							{
 								nbrOFFiles++;
 							}
-							else if (this.FileJoinLevel == FileJoinLevel.GROUP && segmentLine.StartsWith("GS"))
+							else if (this.FileJoinLevel == FileJoinLevel.FUNCTIONALGROUP && segmentLine.StartsWith("GS"))
 							{
 								nbrOFFiles++;
 							}
@@ -635,7 +635,7 @@ namespace SolnoVel
 									segmentLine = "GE" + delims.ElementTerminatorCharacter.ToString() + nbrOFFiles.ToString() + FormatGEorIEA(segmentLine, delims.ElementTerminatorCharacter);
 									sw.Write(segmentLine + st.ToString());
 								}
-								else if (this.FileJoinLevel == FileJoinLevel.GROUP && segmentLine.StartsWith("IEA"))
+								else if (this.FileJoinLevel == FileJoinLevel.FUNCTIONALGROUP && segmentLine.StartsWith("IEA"))
 								{
 									segmentLine = "IEA" + delims.ElementTerminatorCharacter.ToString() + nbrOFFiles.ToString() + FormatGEorIEA(segmentLine, delims.ElementTerminatorCharacter);
 									sw.Write(segmentLine + st.ToString());

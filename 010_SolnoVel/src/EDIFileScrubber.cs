@@ -125,7 +125,7 @@ namespace SolnoVel
 
       // For X12 data strings the end is reached at the last split piece; for EDIFACT it is reached
       // when fewer than two characters remain after the current position.
-      if(fileType == FileType.EDI)
+      if(fileType == FileType.X12)
         return lineNumber >= ediFileLines.Length - 1;
       else
         return position + 1 >= edifactFileLines.Length;
@@ -194,7 +194,7 @@ namespace SolnoVel
         }
         stopwatch.Start();
 
-        if (fileType == FileType.EDI)
+        if (fileType == FileType.X12)
         {
           // A non-empty data string wins over EDIFile whenever both are set.
           if (!string.IsNullOrEmpty(this.ediDataString))

@@ -183,7 +183,7 @@ namespace SolnoVel
                     segmentSplitKeyName = "ST";
                 }
             }
-            else if (this.FileSplitLevel == FileSplitLevel.FUNCTIONAL_GROUP)
+            else if (this.FileSplitLevel == FileSplitLevel.FUNCTIONALGROUP)
             {
                 beginnerMatchingStrings = groupStartingSegments;
                 closingMatchingSegmentNames = groupEndingSegments;
@@ -342,7 +342,7 @@ namespace SolnoVel
                                     }
                                 }
                             }
-                            else if (this.FileSplitLevel == FileSplitLevel.FUNCTIONAL_GROUP)
+                            else if (this.FileSplitLevel == FileSplitLevel.FUNCTIONALGROUP)
                             {
                                 // In group mode GE segments are copied unchanged and counted per
                                 // part. That count then becomes the element of the rebuilt IEA.
@@ -509,7 +509,7 @@ namespace SolnoVel
                     segmentSplitKeyName = "ST";
                 }
             }
-            else if (this.FileSplitLevel == FileSplitLevel.FUNCTIONAL_GROUP)
+            else if (this.FileSplitLevel == FileSplitLevel.FUNCTIONALGROUP)
             {
                 beginnerMatchingStrings = groupStartingSegments;
                 closingMatchingSegmentNames = groupEndingSegments;
@@ -659,7 +659,7 @@ namespace SolnoVel
                                     }
                                 }
                             }
-                            else if (this.FileSplitLevel == FileSplitLevel.FUNCTIONAL_GROUP)
+                            else if (this.FileSplitLevel == FileSplitLevel.FUNCTIONALGROUP)
                             {
                                 if (line.StartsWith("GE"))
                                 {

@@ -57,7 +57,8 @@ namespace SolnoVel
         MaximumErrorLimitReached,
         UnexpectedError,
         InvalidTextValue,
-        CompositeInvalidTextValue
+        CompositeInvalidTextValue,
+        LoopLimitExceeded
     }
 
     /// <summary>

@@ -1,5 +1,3 @@
-using SolnoVel.EDIFACT;
-using SolnoVel.Segments;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SolnoVel.MessageRules;
 
 namespace SolnoVel
 {
@@ -1210,7 +1209,7 @@ namespace SolnoVel
       // Normal end of the loop. Required same-name slots deferred above are reported now, with
       // missing segments attached to the data loop.
       LogMissingSegments( loop, ref missingSegments, ref requiredSegments );
-      if ( fileType == FileType.ANSIX12 )
+      if ( fileType == FileType.X12 )
         UpdateProgress( lineNumber );
       currentValidatingSegment = null;
       currentSegmentSchema = null;

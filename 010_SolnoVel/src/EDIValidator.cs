@@ -464,7 +464,7 @@ namespace SolnoVel
                 return fileParser.Finished();
             }
 
-            if (fileType == FileType.Others)
+            if (fileType == FileType.X12)
             {
                 // The array is compared against Length - 1, not Length, so the trailing entry
                 // after the final terminator is never treated as a segment. For example, 5

@@ -34,6 +34,14 @@ namespace SolnoVel
 		}
 
         /// <summary>
+        /// The same check for callers that name no library type.
+        /// </summary>
+        public static bool IsValidLicense(Object instance)
+        {
+            return IsValidLicense<Object>(instance);
+        }
+
+        /// <summary>
         /// Every failure path in this method raises the same LicenseException message.
         /// </summary>
         private static void CheckLicenseKey(string version)
