@@ -72,7 +72,7 @@ namespace SolnoVel
           AutoDetectDelimiters = true;
         }
 
-		private FileType EDIFileType
+		public FileType EDIFileType
 		{
 			get { return fileType; }
 			set { fileType= value; }

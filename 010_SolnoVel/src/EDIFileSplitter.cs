@@ -2,6 +2,7 @@ namespace SolnoVel
 {
     using System;
     using System.Collections.Generic;
+    using System.ComponentModel;
     using System.IO;
     using System.Text;
     using System.Threading;
@@ -10,9 +11,18 @@ namespace SolnoVel
     /// <summary>
     /// EDI File splitter
     /// </summary>
-    public class EDIFileSplitter
+    public class EDIFileSplitter : Component
     {
         private FileType fileType;
+
+        public EDIFileSplitter()
+        {
+        }
+
+        public EDIFileSplitter(IContainer container)
+        {
+            container.Add(this);
+        }
 
         /// <summary>
         /// Occurs after execute async method is completed
@@ -22,10 +32,19 @@ namespace SolnoVel
         /// <summary>
         /// gets or sets <see cref="FileType"/> of processed file
         /// </summary>
-        private FileType EDIFileType
+        public FileType EDIFileType
         {
             get { return this.fileType; }
             set { this.fileType = value; }
+        }
+
+        /// <summary>
+        /// Gets/sets the number of bytes read from the input file at a time.
+        /// </summary>
+        public long ReadBlockSize
+        {
+            get { return this.readBlockSize; }
+            set { this.readBlockSize = value; }
         }
 
         /// <summary>
@@ -796,7 +815,7 @@ namespace SolnoVel
         /// start of segments.
         /// </summary>
         private string trimString = "\r\n";
-        private int readBlockSize = 4096;
+        private long readBlockSize = 4096;
         private int writeBlockBuffer = 4096;
         private FileSplitLevel fileSplitLevel = FileSplitLevel.HEADER;
         /// <summary>

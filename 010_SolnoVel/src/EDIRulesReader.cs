@@ -5,6 +5,7 @@ using System.IO;
 using System;
 using System.Collections.ObjectModel;
 using System.Diagnostics;
+using System.ComponentModel;
 
 namespace SolnoVel
 {
@@ -13,7 +14,7 @@ namespace SolnoVel
     /// and DataElements from them. An instance holds parse state in fields, so one instance must
     /// not run Parse on two threads at once.
     /// </summary>
-    public sealed class EDIRulesReader
+    public sealed class EDIRulesReader : Component
     {
         private bool suppressError;
         private String structureLine = "";
@@ -57,6 +58,12 @@ namespace SolnoVel
         {
             EDIRulesFileData = "";
             EDIRulesFilePath = "";
+        }
+
+        public EDIRulesReader(IContainer container)
+            : this()
+        {
+            container.Add(this);
         }
 
         public EDIRulesReader(String ediRuleFilePath)

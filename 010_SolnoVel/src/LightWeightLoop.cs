@@ -246,6 +246,16 @@ namespace SolnoVel
 			return returnValue;
 		}
 
+		/// <summary>
+		/// The loops GetLoops finds, as a LightWeightLoops collection.
+		/// </summary>
+		public LightWeightLoops GetLoopCollection(string loopName)
+		{
+			var collection = new LightWeightLoops();
+			GetLoops(loopName).ForEach(collection.Add);
+			return collection;
+		}
+
 		public bool ContainsSegment(string segmentName)
 		{
 			var contains = false;
