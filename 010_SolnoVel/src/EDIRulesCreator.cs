@@ -823,8 +823,18 @@ namespace SolnoVel
                 writer.WriteLine(display.Element + "=" + display.Rule);
             }
             
-            // Only the header is written here, so this section is always empty in the output.
+            // Each code description is written as elementNumber~code~description.
             writer.WriteLine("ELEMENT CODE DESCRIPTION");
+            foreach (Element element in this.elements.Values)
+            {
+                if (element.Codes != null)
+                {
+                    foreach (KeyValuePair<string, string> code in element.Codes)
+                    {
+                        writer.WriteLine(element.ElementNumber + "~" + code.Key + "~" + code.Value);
+                    }
+                }
+            }
 
             writer.WriteLine("LOOP DESCRIPTIONS");
 
