@@ -1,5 +1,22 @@
 using System;
 using System.Collections.Generic;
+// These sixteen segments exist only in the IG5010 segments library; they are reached from there.
+using FRM = SolnoVel.Documents.X12.IG5010.Segments.FRM;
+using GE = SolnoVel.Documents.X12.IG5010.Segments.GE;
+using GS = SolnoVel.Documents.X12.IG5010.Segments.GS;
+using IEA = SolnoVel.Documents.X12.IG5010.Segments.IEA;
+using ISA = SolnoVel.Documents.X12.IG5010.Segments.ISA;
+using LX = SolnoVel.Documents.X12.IG5010.Segments.LX;
+using PS1 = SolnoVel.Documents.X12.IG5010.Segments.PS1;
+using QTY = SolnoVel.Documents.X12.IG5010.Segments.QTY;
+using RDM = SolnoVel.Documents.X12.IG5010.Segments.RDM;
+using REF = SolnoVel.Documents.X12.IG5010.Segments.REF;
+using SBR = SolnoVel.Documents.X12.IG5010.Segments.SBR;
+using SE = SolnoVel.Documents.X12.IG5010.Segments.SE;
+using ST = SolnoVel.Documents.X12.IG5010.Segments.ST;
+using SVD = SolnoVel.Documents.X12.IG5010.Segments.SVD;
+using TS2 = SolnoVel.Documents.X12.IG5010.Segments.TS2;
+using TS3 = SolnoVel.Documents.X12.IG5010.Segments.TS3;
 
 namespace SolnoVel.Docs.x5010 {  
     /// <summary>

@@ -1821,7 +1821,7 @@ namespace SolnoVel.Docs.x5010
                                         this.ReferenceInSegment.DataElementReferenceNumber1 = GetValue(subelement);
                                         break;
                                     case 1:
-                                        this.ReferenceInSegment.DataElementReferenceNumber1 = GetValue(subelement);
+                                        this.ReferenceInSegment.DataElementReferenceNumber2 = GetValue(subelement);
                                         break;
                                 }
                             }

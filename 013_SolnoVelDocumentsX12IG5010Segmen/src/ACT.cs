@@ -10,10 +10,7 @@ namespace SolnoVel.Documents.X12.IG5010.Segments
         /// </summary>
         public ACT()
         {
-            // This Name is the segment identifier, but ACT also declares its own Name property for
-            // an element. Whether this line sets that property or the base member depends on how
-            // the base declares Name, and Write uses the literal "ACT" for the identifier
-            // regardless.
+            // This Name is the segment identifier; the account name element is Name1.
             Name = "ACT";
         }
         /// <summary>
@@ -23,7 +20,7 @@ namespace SolnoVel.Documents.X12.IG5010.Segments
         /// <summary>
         /// Name
         /// </summary>
-        public string Name { get; set; }
+        public string Name1 { get; set; }
         /// <summary>
         /// Identification Code Qualifier
         /// </summary>
@@ -53,15 +50,15 @@ namespace SolnoVel.Documents.X12.IG5010.Segments
         /// </summary>
         public string BenefitStatusCode { get; set; }
         /// <summary>
-        /// Writes nine elements in position order. The Name value added here is the account name
-        /// element at position 1, not the segment identifier.
+        /// Writes nine elements in position order. Name1 is the account name element at position
+        /// 1, not the segment identifier.
         /// </summary>
         public override void Write(WriteArguments w)
         {
             base.Write(w);
             w.Values.Add("ACT");
             w.Values.Add(AccountNumber1);
-            w.Values.Add(Name);
+            w.Values.Add(Name1);
             w.Values.Add(IdentificationCodeQualifier);
             w.Values.Add(IdentificationCode);
             w.Values.Add(AccountNumberQualifier);
@@ -72,8 +69,7 @@ namespace SolnoVel.Documents.X12.IG5010.Segments
             WriteToBuffer(w);
         }
         /// <summary>
-        /// Maps positions 0 to 8 onto the properties. Position 1 assigns the Name property, the
-        /// same name that the constructor uses for the identifier.
+        /// Maps positions 0 to 8 onto the properties. Position 1 assigns the Name1 property.
         /// </summary>
         public override void Load(LightWeightSegment segment)
         {
@@ -86,7 +82,7 @@ namespace SolnoVel.Documents.X12.IG5010.Segments
                         AccountNumber1 = GetValue(le);
                         break;
                     case 1:
-                        Name = GetValue(le);
+                        Name1 = GetValue(le);
                         break;
                     case 2:
                         IdentificationCodeQualifier = GetValue(le);

@@ -5,7 +5,7 @@ namespace SolnoVel.Documents.X12.IG5010.Segments
 	/// <summary>
 	/// Composite of an adjustment reason code and a reference identification.
 	/// </summary>
-	public class AdjustmentIdentifier :CompositeElement
+	public class AdjustmentIdentifier : DocumentCompositeElement
 	{
 		public string AdjustmentReasonCode { get; set; } 
 		public string ReferenceIdentification { get; set; } 

@@ -5,7 +5,7 @@ namespace SolnoVel.Documents.X12.IG5010.Segments
 	/// <summary>
 	/// Composite of up to four diagnosis code pointers.
 	/// </summary>
-	public class CompositeDiagnosticCodePointer :CompositeElement
+	public class CompositeDiagnosticCodePointer : DocumentCompositeElement
 	{
 		public string DiagnosisCodePointer1 { get; set; } 
 		public string DiagnosisCodePointer2 { get; set; } 

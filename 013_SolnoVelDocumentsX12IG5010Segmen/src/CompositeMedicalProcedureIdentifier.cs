@@ -6,7 +6,7 @@ namespace SolnoVel.Documents.X12.IG5010.Segments
 	/// Procedure composite: a qualifier, a service ID, four modifiers, a description and a second
 	/// service ID.
 	/// </summary>
-	public class CompositeMedicalProcedureIdentifier :CompositeElement
+	public class CompositeMedicalProcedureIdentifier : DocumentCompositeElement
 	{
 		public string ProductServiceIDQualifier { get; set; } 
 		public string ProductServiceID1 { get; set; } 

@@ -5,7 +5,7 @@ namespace SolnoVel.Documents.X12.IG5010.Segments
 	/// <summary>
 	/// Composite of a context name and its reference, in that order.
 	/// </summary>
-	public class ContextIndentification :CompositeElement
+	public class ContextIndentification : DocumentCompositeElement
 	{
 		public string ContextName { get; set; } 
 		public string ContextReference { get; set; } 

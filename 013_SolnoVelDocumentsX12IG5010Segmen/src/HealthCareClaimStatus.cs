@@ -5,7 +5,7 @@ namespace SolnoVel.Documents.X12.IG5010.Segments
 	/// <summary>
 	/// Composite of two industry codes, an entity identifier and a code list qualifier.
 	/// </summary>
-	public class HealthCareClaimStatus :CompositeElement
+	public class HealthCareClaimStatus : DocumentCompositeElement
 	{
 		public string IndustryCode1 { get; set; } 
 		public string IndustryCode2 { get; set; } 

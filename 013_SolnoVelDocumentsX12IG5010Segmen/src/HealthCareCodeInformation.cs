@@ -6,7 +6,7 @@ namespace SolnoVel.Documents.X12.IG5010.Segments
 	/// Composite of nine parts: a qualifier, a code, a date format and period, an amount, a
 	/// quantity, a version, a second code and a yes/no code.
 	/// </summary>
-	public class HealthCareCodeInformation :CompositeElement
+	public class HealthCareCodeInformation : DocumentCompositeElement
 	{
 		public string CodeListQualifierCode { get; set; } 
 		public string IndustryCode1 { get; set; } 

@@ -6,7 +6,7 @@ namespace SolnoVel.Documents.X12.IG5010.Segments
 	/// Composite of the facility code, its qualifier and the claim frequency code, joined in that
 	/// order.
 	/// </summary>
-	public class HealthCareServiceLocation :CompositeElement
+	public class HealthCareServiceLocation : DocumentCompositeElement
 	{
 		public string FacilityCodeValue { get; set; } 
 		public string FacilityCodeQualifier { get; set; } 

@@ -16,8 +16,8 @@ namespace SolnoVel.Documents.X12.IG5010.Segments
 		public string SurfaceLayerPositionCode2 { get; set; }
 		public string SurfaceLayerPositionCode3 { get; set; }
 		/// <summary>
-		/// Eight values are written right after the tag, so the surface codes land directly after
-		/// Quantity.
+		/// Nine values are written right after the tag; III06 (the unit composite) has no property
+		/// and is left empty, so the surface codes land at 07 to 09, where Load reads them.
 		/// </summary>
 		public override void Write(WriteArguments w)
 		{
@@ -29,6 +29,7 @@ namespace SolnoVel.Documents.X12.IG5010.Segments
 			w.Values.Add(CodeCategory);
 			w.Values.Add(FreeformMessageText);
 			w.Values.Add(Quantity);
+			w.Values.Add(string.Empty);
 			w.Values.Add(SurfaceLayerPositionCode1);
 			w.Values.Add(SurfaceLayerPositionCode2);
 			w.Values.Add(SurfaceLayerPositionCode3);

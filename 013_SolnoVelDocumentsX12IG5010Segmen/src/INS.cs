@@ -85,15 +85,17 @@ namespace SolnoVel.Documents.X12.IG5010.Segments
             // The base write happens before the values are added.
             base.Write(w);
 
-            // The id comes first, then the sixteen properties in declaration order. Each Add fills
-            // the next element slot, so inserting or removing a line shifts every later element.
+            // The id comes first, then the sixteen properties in declaration order, with INS06 (no
+            // property) left empty. Each Add fills the next element slot, so inserting or removing
+            // a line shifts every later element.
             w.Values.Add("INS");
             w.Values.Add(this.YesNoConditionOrResponseCode1);
             w.Values.Add(this.IndividualRelationshipCode);
             w.Values.Add(this.MaintenanceTypeCode);
             w.Values.Add(this.MaintenanceReasonCode);
             w.Values.Add(this.BenefitStatusCode);
-            // This property is written as the sixth element.
+            w.Values.Add(string.Empty);
+            // This property is written as the seventh element.
             w.Values.Add(this.ConsolidatedOmnibusBudgetReconciliationAct);
             w.Values.Add(this.EmploymentStatusCode);
             w.Values.Add(this.StudentStatusCode);
@@ -104,7 +106,7 @@ namespace SolnoVel.Documents.X12.IG5010.Segments
             w.Values.Add(this.CityName);
             w.Values.Add(this.StateOrProvinceCode);
             w.Values.Add(this.CountryCode);
-            // The employer identification value is written last, as the sixteenth element.
+            // The employer identification value is written last, as the seventeenth element.
             w.Values.Add(this.Number);
             this.WriteToBuffer(w);
         }

@@ -258,7 +258,7 @@ namespace SolnoVel.Documents.X12.IG5010.Segments
                                 switch(j)
                                 {
                                     case 0 : ReferenceInSegment.DataElementReferenceNumber1 = GetValue(celx); break;
-                                    case 1 : ReferenceInSegment.DataElementReferenceNumber1 = GetValue(celx); break;
+                                    case 1 : ReferenceInSegment.DataElementReferenceNumber2 = GetValue(celx); break;
                                 }
                             }
                         }

@@ -8,11 +8,7 @@ namespace SolnoVel.Documents.X12.IG5010.Segments
 		}
 		
 		public string EntityIdentifierCode1 { get; set; }
-		/// <summary>
-		/// This property hides the Name set in the constructor, so the segment tag here comes only
-		/// through the base member.
-		/// </summary>
-		public string Name { get; set; }
+		public string Name1 { get; set; }
 		public string IdentificationCodeQualifier { get; set; }
 		public string IdentificationCode { get; set; }
 		public string EntityRelationshipCode { get; set; }
@@ -27,7 +23,7 @@ namespace SolnoVel.Documents.X12.IG5010.Segments
 			
 			w.Values.Add("N1");
 			w.Values.Add(EntityIdentifierCode1);
-			w.Values.Add(Name);
+			w.Values.Add(Name1);
 			w.Values.Add(IdentificationCodeQualifier);
 			w.Values.Add(IdentificationCode);
 			w.Values.Add(EntityRelationshipCode);
@@ -48,7 +44,7 @@ namespace SolnoVel.Documents.X12.IG5010.Segments
 				switch (i)
 				{
 					case 0 : this.EntityIdentifierCode1 = this.GetValue(element); break;
-					case 1 : this.Name = this.GetValue(element); break;
+					case 1 : this.Name1 = this.GetValue(element); break;
 					case 2 : this.IdentificationCodeQualifier = this.GetValue(element); break;
 					case 3 : this.IdentificationCode = this.GetValue(element); break;
 					case 4 : this.EntityRelationshipCode = this.GetValue(element); break;

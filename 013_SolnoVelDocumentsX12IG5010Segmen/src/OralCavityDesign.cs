@@ -5,7 +5,7 @@ namespace SolnoVel.Documents.X12.IG5010.Segments
 	/// <summary>
 	/// Composite of up to five oral cavity designation codes.
 	/// </summary>
-	public class OralCavityDesign :CompositeElement
+	public class OralCavityDesign : DocumentCompositeElement
 	{
 		public string OralCavityDesignCode1 { get; set; } 
 		public string OralCavityDesignCode2 { get; set; } 

@@ -6,7 +6,7 @@ namespace SolnoVel.Documents.X12.IG5010.Segments
 	/// Composite that locates an element by its position in the segment, in the composite and in
 	/// the repetition.
 	/// </summary>
-	public class PositionInSegment :CompositeElement
+	public class PositionInSegment : DocumentCompositeElement
 	{
 		public string ElementPositionInSegment { get; set; } 
 		public string ComponentDataElementPositionInComposite { get; set; } 

@@ -8,10 +8,7 @@ namespace SolnoVel.Documents.X12.IG5010.Segments
 		}
 		
 		public string ReportTransmissionCode { get; set; }
-		/// <summary>
-		/// This Name hides the base Name that holds the segment tag set in the constructor.
-		/// </summary>
-		public string Name { get; set; }
+		public string Name1 { get; set; }
 		public string CommunicationNumber { get; set; }
 		public override void Write(WriteArguments w)
 		{
@@ -19,7 +16,7 @@ namespace SolnoVel.Documents.X12.IG5010.Segments
 			
 			w.Values.Add("RDM");
 			w.Values.Add(ReportTransmissionCode);
-			w.Values.Add(Name);
+			w.Values.Add(Name1);
 			w.Values.Add(CommunicationNumber);
 
 			this.WriteToBuffer(w);
@@ -36,7 +33,7 @@ namespace SolnoVel.Documents.X12.IG5010.Segments
 				switch (i)
 				{
 					case 0 : this.ReportTransmissionCode = this.GetValue(element); break;
-					case 1 : this.Name = this.GetValue(element); break;
+					case 1 : this.Name1 = this.GetValue(element); break;
 					case 2 : this.CommunicationNumber = this.GetValue(element); break;					
 				}
 			}

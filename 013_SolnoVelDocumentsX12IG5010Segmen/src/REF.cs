@@ -1,7 +1,3 @@
-using SolnoVel.Common.Extensions;
-using SolnoVel.Date;
-using SolnoVel.Documents.X12.Attributes;
-
 namespace SolnoVel.Documents.X12.IG5010.Segments
 {
     #region REF

@@ -5,7 +5,7 @@ namespace SolnoVel.Documents.X12.IG5010.Segments
 	/// <summary>
 	/// Composite of two data element reference numbers.
 	/// </summary>
-	public class ReferenceInSegment :CompositeElement
+	public class ReferenceInSegment : DocumentCompositeElement
 	{
 		public string DataElementReferenceNumber1 { get; set; } 
 		public string DataElementReferenceNumber2 { get; set; } 

@@ -5,7 +5,7 @@ namespace SolnoVel.Documents.X12.IG5010.Segments
 	/// <summary>
 	/// Composite of three related-cause codes followed by a state code and a country code.
 	/// </summary>
-	public class RelatedCausesInformation :CompositeElement
+	public class RelatedCausesInformation : DocumentCompositeElement
 	{
 		public string RelatedCausesCode1 { get; set; } 
 		public string RelatedCausesCode2 { get; set; } 

@@ -1,7 +1,3 @@
-using SolnoVel.Common.Extensions;
-using SolnoVel.Date;
-using SolnoVel.Documents.X12.Attributes;
-
 namespace SolnoVel.Documents.X12.IG5010.Segments
 {
     #region SV3
@@ -139,24 +135,21 @@ namespace SolnoVel.Documents.X12.IG5010.Segments
                                     CompositeMedicalProcedureIdentifier.ProductServiceID1 = GetValue(element_compositeMedicalProcedureIdentifier);
                                     break;
                                 case 2:
-                                    CompositeMedicalProcedureIdentifier.ProductServiceID1 = GetValue(element_compositeMedicalProcedureIdentifier);
-                                    break;
-                                case 3:
                                     CompositeMedicalProcedureIdentifier.ProcedureModifier1 = GetValue(element_compositeMedicalProcedureIdentifier);
                                     break;
-                                case 4:
+                                case 3:
                                     CompositeMedicalProcedureIdentifier.ProcedureModifier2 = GetValue(element_compositeMedicalProcedureIdentifier);
                                     break;
-                                case 5:
+                                case 4:
                                     CompositeMedicalProcedureIdentifier.ProcedureModifier3 = GetValue(element_compositeMedicalProcedureIdentifier);
                                     break;
-                                case 6:
+                                case 5:
                                     CompositeMedicalProcedureIdentifier.ProcedureModifier4 = GetValue(element_compositeMedicalProcedureIdentifier);
                                     break;
-                                case 7:
+                                case 6:
                                     CompositeMedicalProcedureIdentifier.Description = GetValue(element_compositeMedicalProcedureIdentifier);
                                     break;
-                                case 8:
+                                case 7:
                                     CompositeMedicalProcedureIdentifier.ProductServiceID2 = GetValue(element_compositeMedicalProcedureIdentifier);
                                     break;
                             }

@@ -68,24 +68,21 @@ namespace SolnoVel.Documents.X12.IG5010.Segments
                                         this.CompositeMedicalProcedureIdentifier.ProductServiceID1=this.GetValue(subElement);
                                         break;
                                     case 2:
-                                        this.CompositeMedicalProcedureIdentifier.ProductServiceID1=this.GetValue(subElement);
-                                        break;
-                                    case 3:
                                         this.CompositeMedicalProcedureIdentifier.ProcedureModifier1=this.GetValue(subElement);
                                         break;
-                                    case 4:
+                                    case 3:
                                         this.CompositeMedicalProcedureIdentifier.ProcedureModifier2=this.GetValue(subElement);
                                         break;
-                                    case 5:
+                                    case 4:
                                         this.CompositeMedicalProcedureIdentifier.ProcedureModifier3=this.GetValue(subElement);
                                         break;
-                                    case 6:
+                                    case 5:
                                         this.CompositeMedicalProcedureIdentifier.ProcedureModifier4=this.GetValue(subElement);
                                         break;
-                                    case 7:
+                                    case 6:
                                         this.CompositeMedicalProcedureIdentifier.Description=this.GetValue(subElement);
                                         break;
-                                    case 8:
+                                    case 7:
                                         this.CompositeMedicalProcedureIdentifier.ProductServiceID2=this.GetValue(subElement);
                                         break;
                                 }

@@ -155,9 +155,7 @@ namespace SolnoVel.Documents.X12.IG5010.Segments
                                     case 2:
                                         this.HealthCareClaimStatus1.EntityIdentifierCode = this.GetValue(subEl);
                                         break;
-                                    // Index 3 has no case here, so a sub-element at that position
-                                    // is not stored. Only indices 0, 1, 2 and 4 are read.
-                                    case 4:
+                                    case 3:
                                         this.HealthCareClaimStatus1.CodeListQualifierCode = this.GetValue(subEl);
                                         break;
                                 }
@@ -220,9 +218,7 @@ namespace SolnoVel.Documents.X12.IG5010.Segments
                                     case 2:
                                         this.HealthCareClaimStatus2.EntityIdentifierCode = this.GetValue(subEl);
                                         break;
-                                    // As in STC01, index 3 is not read and index 4 fills the
-                                    // qualifier code.
-                                    case 4:
+                                    case 3:
                                         this.HealthCareClaimStatus2.CodeListQualifierCode = this.GetValue(subEl);
                                         break;
                                 }
@@ -248,7 +244,7 @@ namespace SolnoVel.Documents.X12.IG5010.Segments
                                     case 2:
                                         this.HealthCareClaimStatus3.EntityIdentifierCode = this.GetValue(subEl);
                                         break;
-                                    case 4:
+                                    case 3:
                                         this.HealthCareClaimStatus3.CodeListQualifierCode = this.GetValue(subEl);
                                         break;
                                 }
@@ -896,7 +892,7 @@ namespace SolnoVel.Documents.X12.IG5010.Segments
         /// <summary>
         /// Name
         /// </summary>
-        public string Name { get; set; }
+        public string Name1 { get; set; }
 
         /// <summary>
         /// Insurance Type Code
@@ -936,7 +932,7 @@ namespace SolnoVel.Documents.X12.IG5010.Segments
             w.Values.Add(this.PayerResponsibilitySequenceNumberCode);
             w.Values.Add(this.IndividualRelationshipCode);
             w.Values.Add(this.ReferenceIdentification);
-            w.Values.Add(this.Name);
+            w.Values.Add(this.Name1);
             w.Values.Add(this.InsuranceTypeCode);
             w.Values.Add(this.CoordinationOfBenefitsCode);
             w.Values.Add(this.YesNoConditionOrResponseCode);
@@ -970,7 +966,7 @@ namespace SolnoVel.Documents.X12.IG5010.Segments
                         break;
 
                     case 3:
-                        this.Name = this.GetValue(el);
+                        this.Name1 = this.GetValue(el);
                         break;
 
                     case 4:

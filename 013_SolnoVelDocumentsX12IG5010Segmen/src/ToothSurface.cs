@@ -5,7 +5,7 @@ namespace SolnoVel.Documents.X12.IG5010.Segments
 	/// <summary>
 	/// Composite of up to five tooth surface codes, used as the third element of the tooth segment.
 	/// </summary>
-	public class ToothSurface :CompositeElement
+	public class ToothSurface : DocumentCompositeElement
 	{
 		public string ToothSurfaceCode1 { get; set; } 
 		public string ToothSurfaceCode2 { get; set; } 

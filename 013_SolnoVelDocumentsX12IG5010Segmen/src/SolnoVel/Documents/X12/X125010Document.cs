@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SolnoVel.Common.Extensions;
-using SolnoVel.Serializer.X12;
-using SolnoVel.Date;
 using SolnoVel.Documents.X12.IG5010.Segments;
 
 namespace SolnoVel.Documents.X12
@@ -10,7 +7,7 @@ namespace SolnoVel.Documents.X12
     /// <summary>
     /// Represents a Typed 005010 Document.
     /// </summary>
-    public class X125010Document : TypedEDIDocument
+    public class X125010Document : TypedDocument
     {
         /// <summary>
         /// This map is built once, by the static constructor, before any instance of the type is
@@ -125,7 +122,8 @@ namespace SolnoVel.Documents.X12
         public X125010Document(EDILightWeightDocument document)
         {
             // The lightweight document is loaded during construction, so the object is fully
-            // populated once the constructor returns.
+            // populated once the constructor returns. Its delimiters go to each segment created.
+            Delimiters = document.Delimiters;
             Load(document);
         }
         /// <summary>
@@ -138,7 +136,11 @@ namespace SolnoVel.Documents.X12
             Func<DocumentSegment> documentSegment;
             
             if (staticItemMap.TryGetValue(segmentName, out documentSegment))
-                return documentSegment();
+            {
+                DocumentSegment segment = documentSegment();
+                segment.Delimiters = Delimiters;
+                return segment;
+            }
             else
                 return null;
         }
