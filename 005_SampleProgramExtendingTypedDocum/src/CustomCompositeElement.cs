@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using SolnoVel.Documents;
 
 namespace SampleProgram_ExtendingTypedDocument
 {
@@ -7,7 +6,7 @@ namespace SampleProgram_ExtendingTypedDocument
     /// Holds four diagnosis code pointers written as one composite value; their order must match
     /// the part indexes read in CustomSegment3.Load.
     /// </summary>
-    public class CustomCompositeElement : CompositeElement
+    public class CustomCompositeElement : SolnoVel.DocumentCompositeElement
     {
         private string mDiagnosisCodePointer1;
         private string mDiagnosisCodePointer2;

@@ -3,7 +3,7 @@ namespace SampleProgram_ExtendingTypedDocument
     /// <summary>
     /// This segment is a standard segment to be used to take a name and id
     /// </summary>
-    public class CustomSegment1 : SolnoVel.Documents.DocumentSegment
+    public class CustomSegment1 : SolnoVel.DocumentSegment
     {
         private string mID;
         private string mRefID;
@@ -38,7 +38,7 @@ namespace SampleProgram_ExtendingTypedDocument
         /// This function constructs the necessary values to write this segment to the EDI file.
         /// </summary>
         /// <param name="w"></param>
-        public override void Write(SolnoVel.Documents.WriteArguments w)
+        public override void Write(SolnoVel.WriteArguments w)
         {
             base.Write(w);
             // The name goes first, then ID and RefID; this order fixes each field's position in

@@ -5,7 +5,7 @@ namespace SampleProgram_ExtendingTypedDocument
     /// It uses the field names SocialSecurity and Age for the  
     /// second and third elements of this segment
     /// </summary>
-    public class CustomSegment2 : SolnoVel.Documents.DocumentSegment
+    public class CustomSegment2 : SolnoVel.DocumentSegment
     {
         private string mSocialSecurity;
         private string mAge;
@@ -40,7 +40,7 @@ namespace SampleProgram_ExtendingTypedDocument
         /// This function constructs the necessary values to write this segment to the EDI file.
         /// </summary>
         /// <param name="w"></param>
-        public override void Write(SolnoVel.Documents.WriteArguments w)
+        public override void Write(SolnoVel.WriteArguments w)
         {
             base.Write(w);
             // Values are written in the order added: the name first, then SocialSecurity, then

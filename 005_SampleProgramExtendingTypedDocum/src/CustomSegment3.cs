@@ -3,7 +3,7 @@ namespace SampleProgram_ExtendingTypedDocument
     /// <summary>
     /// This segment is used to take a city, state, zip and diagnosis codes
     /// </summary>
-    public class CustomSegment3 : SolnoVel.Documents.DocumentSegment
+    public class CustomSegment3 : SolnoVel.DocumentSegment
     {
         private string mCity;
         private string mState;
@@ -65,7 +65,7 @@ namespace SampleProgram_ExtendingTypedDocument
         /// This function constructs the necessary values to write this segment to the EDI file.
         /// </summary>
         /// <param name="w"></param>
-        public override void Write(SolnoVel.Documents.WriteArguments w)
+        public override void Write(SolnoVel.WriteArguments w)
         {
             base.Write(w);
             // Order sets the element positions: name, City, State, Zip, then the composite as one

@@ -2,7 +2,6 @@ using System;
 using System.Reflection;
 using System.Windows.Forms;
 using SolnoVel;
-using SolnoVel.Documents;
 using System.IO;
 
 namespace SampleProgram_ExtendingTypedDocument
