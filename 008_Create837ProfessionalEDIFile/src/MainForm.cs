@@ -153,8 +153,7 @@ namespace Create837ProfessionalEDIFile
             hl2000a.HierarchicalChildCode = "1";
             PRV prv1 = bihl.CreateSegment<PRV>();
             prv1.ProviderCode = "BI";
-            prv1.ReferenceIdentification = "PXC";
-            // This assignment overwrites the previous one, so only the last value is kept.
+            prv1.ReferenceIdentificationQualifier = "PXC";
             prv1.ReferenceIdentification = "203BF0100Y";
 
             DocumentLoop bpnml = bihl.CreateLoop("2010AA BILLING PROVIDER NAME");
@@ -361,7 +360,7 @@ namespace Create837ProfessionalEDIFile
             per.CommunicationNumberQualifier1 = "TE";
             per.CommunicationNumber1 = "3055552222";
             per.CommunicationNumberQualifier2 = "EX";
-            per.CommunicationNumber3 = "231";
+            per.CommunicationNumber2 = "231";
         }
 
         private void AddReceiver(DocumentLoop transactionHeader)

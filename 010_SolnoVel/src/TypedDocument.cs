@@ -111,7 +111,7 @@ namespace SolnoVel
                         // set some other name.
                         docSegment.Name = seg2.Name;
 
-                        docSegment.Load(seg2);
+                        docSegment.Load(WithPlainValuesAsComposites(seg2));
 
                         docLoop.DocumentSegments.Add(docSegment);
 
@@ -146,6 +146,30 @@ namespace SolnoVel
                 }
 
             } while (loops.Count > 0);
+        }
+
+        /// <summary>
+        /// The loader marks an element composite only when it holds a component separator, so a
+        /// composite sent with one component (e.g. SV107 "1") arrives as a plain value, which the
+        /// segments' Load skips at composite positions. Load gets a copy of the segment in which
+        /// each plain value is also its own first component; the lightweight segment is unchanged.
+        /// </summary>
+        private static LightWeightSegment WithPlainValuesAsComposites(LightWeightSegment segment)
+        {
+            var copy = new LightWeightSegment(segment.Name) { SegmentLoop = segment.SegmentLoop, OrdinalNumber = segment.OrdinalNumber };
+            foreach (var element in segment.Elements)
+            {
+                if (element.Composite || !element.ContainsData())
+                {
+                    copy.Elements.Add(element);
+                    continue;
+                }
+                var composite = new LightWeightElement(true) { DataValue = element.DataValue, ElementNumber = element.ElementNumber,
+                    RepeatingElementsValues = element.RepeatingElementsValues };
+                composite.Elements.Add(element.DataValue);
+                copy.Elements.Add(composite);
+            }
+            return copy;
         }
 
         /// <summary>
