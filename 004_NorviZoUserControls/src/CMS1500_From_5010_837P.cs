@@ -6,6 +6,9 @@ using MaterialSkin.Controls;
 using SolnoVel;
 using SolnoVel.PrinterForms;
 using SolnoVel.Docs.x5010;
+using ISA = SolnoVel.Documents.X12.IG5010.Segments.ISA;
+using REF = SolnoVel.Documents.X12.IG5010.Segments.REF;
+using SBR = SolnoVel.Documents.X12.IG5010.Segments.SBR;
 using SolnoVel.UI.Winforms.Controls;
 using System.Diagnostics;
 

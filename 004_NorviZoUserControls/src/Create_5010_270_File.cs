@@ -5,6 +5,12 @@ using System.Windows.Forms;
 
 using SolnoVel;
 using SolnoVel.Docs.x5010;
+using GE = SolnoVel.Documents.X12.IG5010.Segments.GE;
+using GS = SolnoVel.Documents.X12.IG5010.Segments.GS;
+using IEA = SolnoVel.Documents.X12.IG5010.Segments.IEA;
+using ISA = SolnoVel.Documents.X12.IG5010.Segments.ISA;
+using SE = SolnoVel.Documents.X12.IG5010.Segments.SE;
+using ST = SolnoVel.Documents.X12.IG5010.Segments.ST;
 using SolnoVel.UI.Winforms.Controls;
 
 namespace NorviZo.UserControls

@@ -1,5 +1,14 @@
 using SolnoVel;
 using SolnoVel.Docs.x5010;
+using GE = SolnoVel.Documents.X12.IG5010.Segments.GE;
+using GS = SolnoVel.Documents.X12.IG5010.Segments.GS;
+using IEA = SolnoVel.Documents.X12.IG5010.Segments.IEA;
+using ISA = SolnoVel.Documents.X12.IG5010.Segments.ISA;
+using LX = SolnoVel.Documents.X12.IG5010.Segments.LX;
+using REF = SolnoVel.Documents.X12.IG5010.Segments.REF;
+using SE = SolnoVel.Documents.X12.IG5010.Segments.SE;
+using ST = SolnoVel.Documents.X12.IG5010.Segments.ST;
+using TS3 = SolnoVel.Documents.X12.IG5010.Segments.TS3;
 using System;
 using System.Windows.Forms;
 

@@ -43,7 +43,7 @@ namespace NorviZo.UserControls
 
 				//Interchange Header-----------------------
 				SolnoVel.DocumentLoop loop = doc5010.MainSection.CreateLoop("Interchange Header");
-				SolnoVel.Docs.x5010.ISA isa = loop.CreateSegment<SolnoVel.Docs.x5010.ISA>();
+				SolnoVel.Documents.X12.IG5010.Segments.ISA isa = loop.CreateSegment<SolnoVel.Documents.X12.IG5010.Segments.ISA>();
 				isa.AuthorizationInformationQualifier = "00";
 				isa.AuthorizationInformation = "";
 				isa.SecurityInformationQualifier = "00";
@@ -66,7 +66,7 @@ namespace NorviZo.UserControls
 				// The GS segment is built and then added, unlike the CreateSegment calls
 				// elsewhere, but it still ends up as the first segment of the functional header
 				// loop.
-				SolnoVel.Docs.x5010.GS gs = new SolnoVel.Docs.x5010.GS();
+				SolnoVel.Documents.X12.IG5010.Segments.GS gs = new SolnoVel.Documents.X12.IG5010.Segments.GS();
 				ediFunctionHeader.Add(gs);
 				gs.FunctionalIdentifierCode = "HC";
 				gs.ApplicationSenderCode = "ApplicationSenderCode";
@@ -82,7 +82,7 @@ namespace NorviZo.UserControls
                 SolnoVel.DocumentLoop transactionHeader = ediFunctionHeader.CreateLoop("Transaction Header");
                 
                 //ST----------------
-                SolnoVel.Docs.x5010.ST st = transactionHeader.CreateSegment<SolnoVel.Docs.x5010.ST>();                     
+                SolnoVel.Documents.X12.IG5010.Segments.ST st = transactionHeader.CreateSegment<SolnoVel.Documents.X12.IG5010.Segments.ST>();                     
                 st.TransactionSetIdentifierCode = "837";
                 st.TransactionSetControlNumber = "0021";
                 st.ImplementationConventionReference = "005010X222";
@@ -104,17 +104,17 @@ namespace NorviZo.UserControls
 
                 //Transaction Trailer--------------
                 SolnoVel.DocumentLoop transLoopStop = transactionHeader.CreateLoop("End Of Transaction");
-                SolnoVel.Docs.x5010.SE se = transLoopStop.CreateSegment<SolnoVel.Docs.x5010.SE>();               
+                SolnoVel.Documents.X12.IG5010.Segments.SE se = transLoopStop.CreateSegment<SolnoVel.Documents.X12.IG5010.Segments.SE>();               
                 se.TransactionSetControlNumber = "42";
 
                 //Functional Group Trailer---------------
                 SolnoVel.DocumentLoop ediFunctionStop = ediFunctionHeader.CreateLoop("End Functional Group");
-				SolnoVel.Docs.x5010.GE ge = ediFunctionStop.CreateSegment<SolnoVel.Docs.x5010.GE>();
+				SolnoVel.Documents.X12.IG5010.Segments.GE ge = ediFunctionStop.CreateSegment<SolnoVel.Documents.X12.IG5010.Segments.GE>();
 				ge.GroupControlNumber = "11234";
 
                 //Interchange Trailer--------------------
                 SolnoVel.DocumentLoop interchangeStop = loop.CreateLoop("End Interchange");
-				SolnoVel.Docs.x5010.IEA  iea = interchangeStop.CreateSegment<SolnoVel.Docs.x5010.IEA>();
+				SolnoVel.Documents.X12.IG5010.Segments.IEA  iea = interchangeStop.CreateSegment<SolnoVel.Documents.X12.IG5010.Segments.IEA>();
 				iea.InterchangeControlNumber = "123";
 				
                 // The document is written out only after every loop has been added, so the text
@@ -179,7 +179,7 @@ namespace NorviZo.UserControls
             n4.PostalCode = "33111";
             
             //REF
-            var ref2010AA = loop2010AA.CreateSegment<SolnoVel.Docs.x5010.REF>();
+            var ref2010AA = loop2010AA.CreateSegment<SolnoVel.Documents.X12.IG5010.Segments.REF>();
             ref2010AA.ReferenceIdentificationQualifier = "EI";
             ref2010AA.ReferenceIdentification = "587654321";
 
@@ -205,7 +205,7 @@ namespace NorviZo.UserControls
             hl2000B.HierarchicalChildCode = "1";
 
             //SBR
-            SolnoVel.Docs.x5010.SBR sbr = loop2000B.CreateSegment<SolnoVel.Docs.x5010.SBR>();
+            SolnoVel.Documents.X12.IG5010.Segments.SBR sbr = loop2000B.CreateSegment<SolnoVel.Documents.X12.IG5010.Segments.SBR>();
             sbr.PayerResponsibilitySequenceNumberCode = "P";
             sbr.ReferenceIdentification = "2222-SJ";
             sbr.ClaimFilingIndicatorCode = "CI";
@@ -281,7 +281,7 @@ namespace NorviZo.UserControls
             clm.YesNoConditionOrResponseCode2 = "Y";
             clm.ReleaseOfInformationCode = "I";
             //REF
-            SolnoVel.Docs.x5010.REF ref2300 = loop2300.CreateSegment<SolnoVel.Docs.x5010.REF>();
+            SolnoVel.Documents.X12.IG5010.Segments.REF ref2300 = loop2300.CreateSegment<SolnoVel.Documents.X12.IG5010.Segments.REF>();
             ref2300.ReferenceIdentificationQualifier = "D9";
             ref2300.ReferenceIdentification = "17312345600006351";
 
@@ -305,7 +305,7 @@ namespace NorviZo.UserControls
             {
                 SolnoVel.DocumentLoop loop2400 = loop2300.CreateLoop("2400 SERVICE LINE NUMBER");
 
-                SolnoVel.Docs.x5010.LX lx = loop2400.CreateSegment<SolnoVel.Docs.x5010.LX>();
+                SolnoVel.Documents.X12.IG5010.Segments.LX lx = loop2400.CreateSegment<SolnoVel.Documents.X12.IG5010.Segments.LX>();
                 // The line number comes from the loop counter, so the lines are numbered 1 and 2
                 // in creation order. Starting the loop at a different value shifts the numbering.
                 lx.AssignedNumber = i.ToString();
@@ -365,7 +365,7 @@ namespace NorviZo.UserControls
             nm1.IdentificationCode = "999996666";
 
             //REF
-            SolnoVel.Docs.x5010.REF ref2010BB = loop2010BB.CreateSegment<SolnoVel.Docs.x5010.REF>();
+            SolnoVel.Documents.X12.IG5010.Segments.REF ref2010BB = loop2010BB.CreateSegment<SolnoVel.Documents.X12.IG5010.Segments.REF>();
             ref2010BB.ReferenceIdentificationQualifier = "G2";
             ref2010BB.ReferenceIdentification = "KA6663";
         }

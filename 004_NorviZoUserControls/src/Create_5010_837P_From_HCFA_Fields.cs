@@ -2,6 +2,16 @@ using System;
 using System.Windows.Forms;
 using SolnoVel;
 using SolnoVel.Docs.x5010;
+using GE = SolnoVel.Documents.X12.IG5010.Segments.GE;
+using GS = SolnoVel.Documents.X12.IG5010.Segments.GS;
+using IEA = SolnoVel.Documents.X12.IG5010.Segments.IEA;
+using ISA = SolnoVel.Documents.X12.IG5010.Segments.ISA;
+using LX = SolnoVel.Documents.X12.IG5010.Segments.LX;
+using PS1 = SolnoVel.Documents.X12.IG5010.Segments.PS1;
+using REF = SolnoVel.Documents.X12.IG5010.Segments.REF;
+using SBR = SolnoVel.Documents.X12.IG5010.Segments.SBR;
+using SE = SolnoVel.Documents.X12.IG5010.Segments.SE;
+using ST = SolnoVel.Documents.X12.IG5010.Segments.ST;
 
 namespace NorviZo.UserControls
 {
@@ -56,7 +66,7 @@ namespace NorviZo.UserControls
                 DocumentLoop loopInterchangeHeader = doc.MainSection.CreateLoop("Interchange Header");
 
                 //ISA, Interchange Control Header
-                ISA ISA = loopInterchangeHeader.CreateSegment<SolnoVel.Docs.x5010.ISA>();
+                ISA ISA = loopInterchangeHeader.CreateSegment<SolnoVel.Documents.X12.IG5010.Segments.ISA>();
 
                 ISA.AuthorizationInformationQualifier = "00";
                 ISA.AuthorizationInformation = "";
@@ -92,7 +102,7 @@ namespace NorviZo.UserControls
                 DocumentLoop loopFunctionalHeader = loopInterchangeHeader.CreateLoop("Functional Header");
 
                 //Visit the content map and look at the required fields for GS segment
-                GS GS = loopFunctionalHeader.CreateSegment<SolnoVel.Docs.x5010.GS>();
+                GS GS = loopFunctionalHeader.CreateSegment<SolnoVel.Documents.X12.IG5010.Segments.GS>();
 
                 GS.FunctionalIdentifierCode = "HC";
                 GS.ApplicationSenderCode = "ApplicationSenderCode";
@@ -111,7 +121,7 @@ namespace NorviZo.UserControls
                 DocumentLoop loopTransactionHeader = loopFunctionalHeader.CreateLoop("Transaction Header");
 
                 //ST Segment
-                ST ST = loopTransactionHeader.CreateSegment<SolnoVel.Docs.x5010.ST>();
+                ST ST = loopTransactionHeader.CreateSegment<SolnoVel.Documents.X12.IG5010.Segments.ST>();
                 ST.TransactionSetIdentifierCode = "837";
                 // SE repeats this transaction set control number ("0021"). Change both together.
                 ST.TransactionSetControlNumber = "0021";
@@ -145,19 +155,19 @@ namespace NorviZo.UserControls
                 //End of Transaction
                 DocumentLoop loopTransactionEnd = loopTransactionHeader.CreateLoop("End Of Transaction");
 
-                SE se = loopTransactionEnd.CreateSegment<SolnoVel.Docs.x5010.SE>();
+                SE se = loopTransactionEnd.CreateSegment<SolnoVel.Documents.X12.IG5010.Segments.SE>();
                 se.TransactionSetControlNumber = "0021";
 
                 //End of Functional Group
                 DocumentLoop loopFunctionalEnd = loopFunctionalHeader.CreateLoop("End Functional Group");
 
-                GE GE = loopFunctionalEnd.CreateSegment<SolnoVel.Docs.x5010.GE>();
+                GE GE = loopFunctionalEnd.CreateSegment<SolnoVel.Documents.X12.IG5010.Segments.GE>();
                 GE.GroupControlNumber = "1234";
 
                 //End of Interchange
                 DocumentLoop loopInterchangeEnd = loopInterchangeHeader.CreateLoop("End Interchange");
 
-                IEA interchangeEnd = loopInterchangeEnd.CreateSegment<SolnoVel.Docs.x5010.IEA>();
+                IEA interchangeEnd = loopInterchangeEnd.CreateSegment<SolnoVel.Documents.X12.IG5010.Segments.IEA>();
                 interchangeEnd.InterchangeControlNumber = "000000001";
 
                 #endregion
@@ -232,7 +242,7 @@ namespace NorviZo.UserControls
             N4.PostalCode = "33111";
 
             //REF Segment
-            REF REF = loop2010AA.CreateSegment<SolnoVel.Docs.x5010.REF>();
+            REF REF = loop2010AA.CreateSegment<SolnoVel.Documents.X12.IG5010.Segments.REF>();
             REF.ReferenceIdentificationQualifier = "SS";
             REF.ReferenceIdentification = "12345";
 
@@ -298,13 +308,13 @@ namespace NorviZo.UserControls
             HL.HierarchicalChildCode = "1";
 
             //SBR Segment
-            SBR SBR = loop2000B.CreateSegment<SolnoVel.Docs.x5010.SBR>();
+            SBR SBR = loop2000B.CreateSegment<SolnoVel.Documents.X12.IG5010.Segments.SBR>();
             // "P" makes this payer the primary one. Relationship "18" means the subscriber is the
             // patient, so no separate patient level is created and the claim hangs directly under
             // 2000B.
             SBR.PayerResponsibilitySequenceNumberCode = "P";
             SBR.ReferenceIdentification = "Policy Id";
-            SBR.Name = "Program Name";
+            SBR.Name1 = "Program Name";
             SBR.ClaimFilingIndicatorCode = "CI";
             SBR.IndividualRelationshipCode = "18";
 
@@ -420,7 +430,7 @@ namespace NorviZo.UserControls
 
 
             //REF Segment
-            REF REF = loop2300.CreateSegment<SolnoVel.Docs.x5010.REF>();
+            REF REF = loop2300.CreateSegment<SolnoVel.Documents.X12.IG5010.Segments.REF>();
             REF.ReferenceIdentificationQualifier = "G1";
             REF.ReferenceIdentification = "Prior Auth Number";
 
@@ -468,7 +478,7 @@ namespace NorviZo.UserControls
             NM1.IdentificationCode = "1111";
 
             //REF Segment
-            REF REF = loop2310A.CreateSegment<SolnoVel.Docs.x5010.REF>();
+            REF REF = loop2310A.CreateSegment<SolnoVel.Documents.X12.IG5010.Segments.REF>();
             REF.ReferenceIdentificationQualifier = "0B";
             REF.ReferenceIdentification = "Provider ID";
 
@@ -491,7 +501,7 @@ namespace NorviZo.UserControls
 
 
                 //LX Segment
-                LX LX = loop2400.CreateSegment<SolnoVel.Docs.x5010.LX>();
+                LX LX = loop2400.CreateSegment<SolnoVel.Documents.X12.IG5010.Segments.LX>();
                 // LX numbers must run in sequence from 1, which follows from the loop counter.
                 LX.AssignedNumber = i.ToString();
 
@@ -522,7 +532,7 @@ namespace NorviZo.UserControls
 
 
                 //PS1
-                PS1 PS1 = loop2400.CreateSegment<SolnoVel.Docs.x5010.PS1>();
+                PS1 PS1 = loop2400.CreateSegment<SolnoVel.Documents.X12.IG5010.Segments.PS1>();
                 PS1.ReferenceIdentification = "test";
                 PS1.MonetaryAmount = "100";
 
@@ -559,7 +569,7 @@ namespace NorviZo.UserControls
             NM1.IdentificationCode = "JS00111223333";
 
             //REF Segment
-            REF REF = loop2420A.CreateSegment<SolnoVel.Docs.x5010.REF>();
+            REF REF = loop2420A.CreateSegment<SolnoVel.Documents.X12.IG5010.Segments.REF>();
             REF.ReferenceIdentificationQualifier = "1G";
             REF.ReferenceIdentification = "112122343";
         }
@@ -599,7 +609,7 @@ namespace NorviZo.UserControls
             DMG.GenderCode = "M";
 
             //REF Segment
-            REF REF = loop2010BA.CreateSegment<SolnoVel.Docs.x5010.REF>();
+            REF REF = loop2010BA.CreateSegment<SolnoVel.Documents.X12.IG5010.Segments.REF>();
             REF.ReferenceIdentificationQualifier = "SY";
             REF.ReferenceIdentification = "112-12-2343";
         }

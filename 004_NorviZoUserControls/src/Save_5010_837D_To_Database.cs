@@ -9,6 +9,8 @@ using System.Windows.Forms;
 
 using SolnoVel;
 using SolnoVel.Docs.x5010;
+using REF = SolnoVel.Documents.X12.IG5010.Segments.REF;
+using SBR = SolnoVel.Documents.X12.IG5010.Segments.SBR;
 using SolnoVel.UI.Winforms.Controls;
 
 namespace NorviZo.UserControls

@@ -1,0 +1,108 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using NorviZo.UserControls;
+using SolnoVel;
+using Xunit;
+
+namespace NorviZo.Tests
+{
+    /// <summary>
+    /// NorviZo's screens driven as a user does: the screen is shown in a form and its button clicked.
+    /// </summary>
+    public class NorviZoTests
+    {
+        private static T Click<T>(string button) where T : Control, new()
+        {
+            var screen = new T();
+            var form = new Form { Width = 1400, Height = 900 };
+            form.Controls.Add(screen);
+            form.Show();
+            PackageLicense.Key = "";
+            ((Button)screen.Controls.Find(button, true).Single()).PerformClick();
+            Application.DoEvents();
+            return screen;
+        }
+
+        /// <summary>
+        /// The document's segments as written, with SE01, GE01 and IEA01 checked against the counts.
+        /// </summary>
+        private static string[] CreateDocument<T>() where T : Control, new()
+        {
+            T screen = Click<T>("btnCreateEDIFile");
+            string text = screen.Controls.Find("txtFile", true).Single().Text;
+            string[] segs = text.Split(new[] { '~' }, StringSplitOptions.RemoveEmptyEntries)
+                .Select(s => s.Trim()).Where(s => s.Length > 0).ToArray();
+            Assert.StartsWith("ISA*00*          *00*          *ZZ*SenderID       *ZZ*ReceiverID     *", segs[0]);
+            int st = Array.FindIndex(segs, s => s.StartsWith("ST*"));
+            int se = Array.FindIndex(segs, s => s.StartsWith("SE*"));
+            Assert.Equal((se - st + 1).ToString(), segs[se].Split('*')[1]);
+            Assert.StartsWith("GE*1*", segs[segs.Length - 2]);
+            Assert.StartsWith("IEA*1*", segs[segs.Length - 1]);
+
+            // The viewer shows the text parsed back: one root holding the interchange.
+            TreeView tree = FindTree(screen.Controls.Find("ediDocumentViewer", true).Single());
+            Assert.Single(tree.Nodes);
+            Assert.NotEmpty(tree.Nodes[0].Nodes);
+            return segs;
+        }
+
+        private static TreeView FindTree(Control parent)
+        {
+            return parent.Controls.OfType<TreeView>().FirstOrDefault()
+                ?? parent.Controls.Cast<Control>().Select(FindTree).First(t => t != null);
+        }
+
+        [Fact]
+        public void Create270BuildsTheEligibilityInquiry()
+        {
+            string[] segs = CreateDocument<Create_5010_270_File>();
+            Assert.Equal("ST*270*1234*005010X279", segs[2]);
+            Assert.Contains("NM1*PR*2*ABC COMPANY*****PI*842610001", segs);
+            Assert.Contains("NM1*1L*1*SMITH*ROBERT****MI*11122333301", segs);
+            Assert.Contains("EQ*30", segs);
+        }
+
+        [Fact]
+        public void Create835BuildsTheRemittanceWithPayerContacts()
+        {
+            string[] segs = CreateDocument<Create_5010_835_File>();
+            Assert.Equal("ST*835*0021", segs[2]);
+            Assert.Contains("PER*CX*IBC Service Desk*TE*111111111", segs);
+            Assert.Contains("PER*BL*John Smith*TE*111111111", segs);
+        }
+
+        [Fact]
+        public void Create837PBuildsTheClaim()
+        {
+            string[] segs = CreateDocument<Create_5010_837P_File>();
+            Assert.Contains("PRV*BI*PXC*203BF0100Y", segs);
+            Assert.Contains("PER*IC*JERRY*TE*3055552222*EX*231", segs);
+            Assert.Equal(2, segs.Count(s => s.StartsWith("SV1*")));
+        }
+
+        [Fact]
+        public void Create837PFromHCFAFieldsBuildsTheClaim()
+        {
+            string[] segs = CreateDocument<Create_5010_837P_From_HCFA_Fields>();
+            Assert.Contains("PRV*BI*PXC*203BF0100Y", segs);
+            Assert.Contains(segs, s => s.StartsWith("PS1*"));
+        }
+
+        [Fact]
+        public void ViewEDIRulesShowsThe834Tree()
+        {
+            var screen = Click<View_EDI_Rules>("btnLoadRules");
+            TreeNode root = FindTree(screen).Nodes.Cast<TreeNode>().Single();
+            Assert.Equal("INTERCHANGE HEADER Repeat>1 [Interchange Control Header]", root.Text);
+            TreeNode st = root.Nodes[1].Nodes[1];
+            Assert.StartsWith("ST HEADER Repeat>1", st.Text);
+            TreeNode member = st.Nodes.Cast<TreeNode>().Single(n => n.Text.StartsWith("2000 "));
+            Assert.StartsWith("INS[12] Repeat=1 Usage=", member.Nodes[0].Text);
+            TreeNode name = member.Nodes.Cast<TreeNode>().Single(n => n.Text.StartsWith("2100A "));
+            Assert.Equal("2100A Repeat=1 [Member Name]", name.Text);
+            TreeNode nm101 = name.Nodes[0].Nodes[0];
+            Assert.Contains("IL : Insured or Subscriber", nm101.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+        }
+    }
+}
