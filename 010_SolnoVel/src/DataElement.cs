@@ -18,7 +18,7 @@ namespace SolnoVel
         bool uniqueValueOnRepetition;
         Usage usage = Usage.REQUIRED;
         ElementDataType type = ElementDataType.STRING;
-        DataElements elements = new DataElements();
+        DataElements elements;
         string desc = string.Empty;
         char paddingChar = ' ';
         Usage defaultUsage = Usage.USE_DEFAULT;
@@ -283,8 +283,14 @@ namespace SolnoVel
         /// </summary>
         public DataElements Elements
         {
-            get { return elements; }
-            set { elements = value; }
+            // The base class's list is kept in step, so an element seen as a LightWeightElement
+            // shows the same components.
+            get { return elements ?? (Elements = new DataElements()); }
+            set
+            {
+                elements = value;
+                base.Elements = value?.LightWeightElements;
+            }
         }
 
         /// <summary>

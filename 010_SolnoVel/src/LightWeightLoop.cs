@@ -37,7 +37,7 @@ namespace SolnoVel
 
 		public List<LightWeightSegment> Segments
 		{
-			get { return segments; }
+			get { Sync(); return segments; }
 			set { segments = value; }
 		}
 
@@ -49,15 +49,21 @@ namespace SolnoVel
 
 		public List<LightWeightLoop> Loops
 		{
-			get { return loops; }
+			get { Sync(); return loops; }
 			set { loops = value; }
 		}
+
+		/// <summary>
+		/// Lets a subclass that keeps its own typed lists (Loop) bring these lists in step before
+		/// they are read.
+		/// </summary>
+		internal virtual void Sync() { }
 
 		public LightWeightSegment LastSegment
 		{
 			get
 			{
-				if (segments.Count == 0)
+				if (Segments.Count == 0)
 				{
 					return null;
 				}
@@ -69,7 +75,7 @@ namespace SolnoVel
 		{
 			get
 			{
-				if (segments.Count == 0)
+				if (Segments.Count == 0)
 				{
 					return null;
 				}
@@ -79,7 +85,7 @@ namespace SolnoVel
 
 		public LightWeightLoop GetLastLoop()
 		{
-			if (loops == null || loops.Count == 0)
+			if (Loops == null || loops.Count == 0)
 			{
 				return null;
 			}
@@ -145,7 +151,7 @@ namespace SolnoVel
 					parentLoop = loop;
 				}
 			}
-			for (int i = 0; i < parentLoop.segments.Count; i++)
+			for (int i = 0; i < parentLoop.Segments.Count; i++)
 			{
 				var segment = parentLoop.segments[i];
 				if (segment.Name == name)
@@ -175,7 +181,7 @@ namespace SolnoVel
 				}
 			}
 			var segments = new List<LightWeightSegment>();
-			for (var i = 0; i < parentLoop.segments.Count; i++)
+			for (var i = 0; i < parentLoop.Segments.Count; i++)
 			{
 				var segment = parentLoop.segments[i];
 				if (segment.Name == name)
@@ -259,7 +265,7 @@ namespace SolnoVel
 		public bool ContainsSegment(string segmentName)
 		{
 			var contains = false;
-			for (var i = 0; i < segments.Count; i++)
+			for (var i = 0; i < Segments.Count; i++)
 			{
 				if (segments[i].Name == segmentName)
 				{

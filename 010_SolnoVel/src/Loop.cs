@@ -531,6 +531,17 @@ namespace SolnoVel
 
         #region Other functions
         /// <summary>
+        /// Copies this loop's typed lists and parent into the base class, so a Loop seen as a
+        /// LightWeightLoop (ToEDIString, XML) shows its segments and loops.
+        /// </summary>
+        internal override void Sync()
+        {
+            base.Segments = segments.ConvertAll(s => (LightWeightSegment)s);
+            base.Loops = loops.ConvertAll(l => (LightWeightLoop)l);
+            base.Parent = parent;
+        }
+
+        /// <summary>
         /// Returns a string representation of this loop
         /// </summary>
         /// <returns>String</returns>
