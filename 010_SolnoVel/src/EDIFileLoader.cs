@@ -208,13 +208,13 @@ namespace SolnoVel
 
                                 stopwatch.Start();
 
+                                if (!String.IsNullOrEmpty(ediDataString))
+                                    EDISource = EDISource.DataString;
+                                else
+                                    EDISource = EDISource.File;
+
                                 if (fileType == FileType.X12)
                                 {
-                                    if (!String.IsNullOrEmpty(ediDataString))
-                                        EDISource = EDISource.DataString;
-                                    else
-                                        EDISource = EDISource.File;
-
                                     if (EDISource == EDISource.DataString)
                                     {
                                         PrepareEDIFileData();
@@ -264,8 +264,6 @@ namespace SolnoVel
 				}
 				else
 				{
-                    // EDISource is only set on the X12 path, so this branch sees the value from
-                    // Reset-free state of an earlier call or the default.
                     if (EDISource == EDISource.DataString)
                     {
                         PrepareEDIFACTData();
