@@ -1,0 +1,117 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Xml;
+using SolnoVel;
+using Xunit;
+
+namespace SolnoVel.Tests
+{
+    public class WriteTests
+    {
+        /// <summary>
+        /// An interchange with one transaction, its counts left at 0 for the writer to fill in.
+        /// </summary>
+        private static EDIDocument Build()
+        {
+            var doc = new EDIDocument();
+            var isa = new Loop("ISA");
+            doc.Loops.Add(isa);
+            isa.CreateSegment("ISA").Elements.Add("00", "          ", "00", "          ", "ZZ", "SENDER         ", "ZZ", "RECEIVER       ", "030101", "1253", "U", "00401", "000000905", "1", "T", ":");
+            Loop gs = isa.CreateLoop("GS");
+            gs.CreateSegment("GS").Elements.Add("HC", "SENDER", "RECEIVER", "20030101", "1253", "1", "X", "004010X098A1");
+            Loop st = gs.CreateLoop("ST");
+            st.CreateSegment("ST").Elements.Add(new[] { "837", "0001" });
+            DataSegment hi = st.CreateSegment("HI");
+            var composite = new DataElement(true);
+            composite.Elements.Add(new[] { "BK", "0340" });
+            hi.Elements.Add(composite);
+            st.CreateSegment("SE").Elements.Add(new[] { "0", "0001" });
+            gs.CreateLoop("GE").CreateSegment("GE").Elements.Add(new[] { "0", "1" });
+            isa.CreateLoop("IEA").CreateSegment("IEA").Elements.Add(new[] { "0", "000000905" });
+            return doc;
+        }
+
+        [Fact]
+        public void EDIDocumentWritesWithCounts()
+        {
+            string data = Build().GenerateEDIData();
+            Assert.EndsWith("~ST*837*0001~HI*BK:0340~SE*3*0001~GE*1*1~IEA*1*000000905~", data.Replace("\r", "").Replace("\n", ""));
+
+            string file = Path.GetTempFileName();
+            try
+            {
+                Build().GenerateEDIFile(file);
+                Assert.Equal(data, File.ReadAllText(file));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void LoopSeenAsLightWeightLoopWritesItsSegments()
+        {
+            LightWeightLoop isa = Build().Loops[0];
+            Assert.StartsWith("ISA*00*", isa.ToEDIString(new Delimiters()));
+            Assert.Contains("HI*BK:0340~", isa.ToEDIString(new Delimiters()));
+        }
+
+        [Fact]
+        public void LightWeightDocumentWritesBackWhatWasLoaded()
+        {
+            string text = File.ReadAllText(FileJobTests.EdiFile).Replace("\n", "");
+            EDILightWeightDocument doc = new EDIFileLoader().Load(text);
+            Assert.Equal(text, doc.GenerateEDIData());
+        }
+
+        [Fact]
+        public void BothTreesTurnIntoXml()
+        {
+            XmlDocument fromEdi = Build().ToXml();
+            Assert.Equal("0340", fromEdi.SelectNodes("//Segment[@Name='HI']//*").Cast<XmlNode>().Last().InnerText);
+
+            EDILightWeightDocument light = new EDIFileLoader().LoadFile(FileJobTests.EdiFile);
+            var options = new XmlConfigOptions();
+            options.LoopNodeName = "L";
+            XmlDocument xml = light.ToXml(options);
+            Assert.Equal(26, xml.SelectNodes("/L/*").Count);
+        }
+
+        [Fact]
+        public void SpecificationIsFoundFromFileAndString()
+        {
+            EDISpecification spec = EDISpecification.FindSpecificationFromFile(FileJobTests.EdiFile);
+            Assert.Equal(FileType.X12, spec.EDIFileType);
+            Assert.Equal("004010X098A1", spec.X12Version);
+            Assert.Equal("837", spec.X12TransactionSetCode);
+            Assert.Equal("SENDER         ", spec.InterchangeSenderID);
+            Assert.Equal('~', spec.Delimiters.SegmentTerminatorCharacter);
+
+            EDISpecification edifact = EDISpecification.FindSpecificationFromString(FileJobTests.Edifact);
+            Assert.Equal("ORDERS", edifact.EDIFACTMessageType);
+            Assert.Equal(FileType.EDIFACT, EDISpecification.FindFileTypeFromString(FileJobTests.Edifact));
+            Assert.Equal('?', Delimiters.Parse(FileJobTests.Edifact, "\r\n").ReleaseCharacter);
+        }
+
+        [Fact]
+        public void ParserReadsAFileInChunks()
+        {
+            var parser = new EDIFileParser(FileJobTests.EdiFile);
+            parser.BeginFileLoad();
+            var names = new System.Collections.Generic.List<string>();
+            while (!parser.Finished())
+            {
+                // The piece after the last terminator (the file's final line break) comes out empty.
+                string line = parser.NextLine();
+                if (line != "")
+                {
+                    names.Add(line.Split('*')[0]);
+                }
+            }
+            Assert.Equal(26, names.Count);
+            Assert.Equal("IEA", names.Last());
+        }
+    }
+}
