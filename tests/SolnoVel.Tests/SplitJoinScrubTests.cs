@@ -67,5 +67,73 @@ namespace SolnoVel.Tests
             Assert.Equal(2, results.Single(r => (string)r.State == "file").SplitFiles.Count);
             Assert.Equal(2, results.Single(r => (string)r.State == "string").SplitStrings.Count);
         }
+
+        [Fact]
+        public void JoinerJoinsStringsIntoOneEnvelope()
+        {
+            var splitter = new EDIFileSplitter();
+            List<string> parts = splitter.SplitString(FileJobTests.Multi());
+            var joiner = new EDIFileJoiner();
+            joiner.AutoGenerateSTControlNumber = true;
+            string joined = joiner.JoinStrings(parts);
+            Assert.Equal("ISA,GS,ST,BHT,SE,ST,BHT,SE,ST,BHT,SE,ST,BHT,SE,GE,IEA", Names(joined));
+            Assert.Contains("GE*4*", joined);
+            Assert.Contains("ST*837*0004~", joined);
+        }
+
+        [Fact]
+        public void JoinerJoinsFilesSyncAndAsyncAtGroupLevel()
+        {
+            var files = new List<string>();
+            var splitter = new EDIFileSplitter();
+            splitter.FileSplitLevel = FileSplitLevel.FUNCTIONALGROUP;
+            foreach (string part in splitter.SplitString(FileJobTests.Multi()))
+            {
+                files.Add(Path.Combine(dir, "in" + files.Count + ".edi"));
+                File.WriteAllText(files.Last(), part);
+            }
+            var joiner = new EDIFileJoiner();
+            joiner.FileJoinLevel = FileJoinLevel.FUNCTIONALGROUP;
+            joiner.AutoGenerateGSControlNumber = true;
+            string output = Path.Combine(dir, "joined.edi");
+            joiner.Join(files, output);
+            string joined = File.ReadAllText(output);
+            Assert.Equal("ISA,GS,ST,BHT,SE,ST,BHT,SE,GE,GS,ST,BHT,SE,GE,GS,ST,BHT,SE,GE,IEA", Names(joined));
+            Assert.Contains("IEA*3*000000901~", joined);
+
+            var done = new ManualResetEventSlim();
+            FileOperationCompletedEventArgs result = null;
+            joiner.OnFileOperationCompleted += (s, e) => { result = e; done.Set(); };
+            joiner.JoinAsync(files, output + "2", "state");
+            Assert.True(done.Wait(20000));
+            Assert.Equal(FileOperationStatus.Success, result.Status);
+            Assert.Equal(joined, File.ReadAllText(output + "2"));
+        }
+
+        [Fact]
+        public void ScrubberMasksElementsAndComponents()
+        {
+            var scrubber = new EDIFileScrubber();
+            var name = new ScrubRule();
+            name.SegmentName = "NM1";
+            name.ScrubPositions.Add(new ScrubPosition(2));
+            var diagnosis = new ScrubRule();
+            diagnosis.SegmentName = "HI";
+            diagnosis.ReplaceCharacter = '#';
+            diagnosis.ScrubPositions.Add(new ScrubPosition(0, 1));
+            scrubber.ScrubRules.Add(name);
+            scrubber.ScrubRules.Add(diagnosis);
+
+            EDILightWeightDocument doc = scrubber.ScrubFile(FileJobTests.EdiFile);
+            Assert.Null(scrubber.ErrorString);
+            string data = doc.GenerateEDIData();
+            Assert.Contains("NM1*IL*1*XXXXX*TED", data);
+            Assert.Contains("HI*BK:####*BF:V7389~", data);
+            Assert.Contains("N3*234 SEAWAY ST~", data);
+
+            var missing = new EDIFileScrubber();
+            missing.ScrubFile(Path.Combine(dir, "none.edi"));
+            Assert.Equal("EDI File or data does not exist", missing.ErrorString);
+        }
     }
 }
