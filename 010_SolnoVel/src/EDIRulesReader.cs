@@ -828,7 +828,7 @@ namespace SolnoVel
                                     {
                                         if (!ExtCodeList.ExternalCodeLists.ContainsKey(list.Name))
                                         {
-                                            ExternalCodeListReader.InitializeCodeList(list, fileDir + "\\" + fileName, delimiter);
+                                            ExternalCodeListReader.InitializeCodeList(list, Path.Combine(fileDir, fileName), delimiter);
                                             ExtCodeList.ExternalCodeLists.Add(list.Name, list);
                                         }
                                     }
