@@ -95,6 +95,15 @@ namespace SolnoVel.Tests
         }
 
         [Fact]
+        public void TextThatIsNotEdiGivesNoSegments()
+        {
+            const string letter = "This is a plain letter, not EDI.\nRegards";
+            var loader = new EDIFileLoader();
+            Assert.Empty(loader.Load(letter).Loops[0].Segments);
+            Assert.Null(EDISpecification.FindSpecificationFromString(letter).X12Version);
+        }
+
+        [Fact]
         public void LicensedJobsRefuseAPlaceholderSerial()
         {
             try
