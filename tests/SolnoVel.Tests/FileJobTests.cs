@@ -108,9 +108,16 @@ namespace SolnoVel.Tests
         {
             try
             {
-                PackageLicense.Key = "XXXX-XXXX-XXXX-XXXX";
+                // The serial the sample programs set.
+                PackageLicense.Key = "Enter Serial Here";
                 Assert.Throws<LicenseException>(() => new EDIFileLoader().Load(Multi()));
                 Assert.Throws<LicenseException>(() => new EDIFileSplitter().SplitString(Multi()));
+                Assert.Throws<LicenseException>(() => new EDIFileJoiner().Join(new List<string> { EdiFile }, Path.Combine(dir, "j.edi")));
+                Assert.Throws<LicenseException>(() => new EDIFileScrubber().Scrub(Multi()));
+                Assert.Throws<LicenseException>(() => new EDIFileParser(EdiFile).BeginFileLoad());
+                Assert.Throws<LicenseException>(() => new EDIDocument().GenerateEDIData());
+                Assert.Throws<LicenseException>(() => new EDILightWeightDocument().GenerateEDIData());
+                Assert.False(File.Exists(Path.Combine(dir, "j.edi")));
             }
             finally
             {
