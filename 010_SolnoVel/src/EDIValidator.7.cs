@@ -15,6 +15,8 @@ namespace SolnoVel
     private void Validate( Loop schemaLoop, LightWeightLoop parentDataLoop,
                            Dictionary<string, int> elementPositionCounters )
     {
+      // The parameter hides the field that code-condition rules read, so the field is set here.
+      this.parentDataLoop = parentDataLoop;
       // Re-entered only after a segment borrowed from the previous loop has been consumed and
       // schemaLoop has been put back. All per-call locals are reset here, so the missing-segment
       // lists and the data loop start over for the restored loop.
@@ -193,7 +195,7 @@ namespace SolnoVel
                   // From here on, an end of input inside this loop reports the missing segment,
                   // because the loop has been entered.
                   segmentOutOfOrder = true;
-                  schema.CurrentRepetitionCount++;
+                  schemaLoop.CurrentRepetitionCount++;
 
                   SetSTSESegmentProperties( curr_Seg, schemaLoop, schemaSegment );
                   curr_Seg.OrdinalNumber = schemaSegment.OrdinalNumber;
@@ -277,7 +279,7 @@ namespace SolnoVel
                             LogWarning( lineNumber, schemaLoop.Name, schemaSegmentFound.Name, 0, 0, EDIValidationMessage.LoopNotRecommended, currentLoop + " is not recommended at this position", schemaSegmentFound.Position, schemaSegmentFound );
                         schemaLoop.Occurred = true;
                         segmentOutOfOrder = true;
-                        schema.CurrentRepetitionCount++;
+                        schemaLoop.CurrentRepetitionCount++;
                         SetSTSESegmentProperties( curr_Seg, schemaLoop, schemaSegment );
                         if ( loadValidatedData )
                           if ( parentDataLoop != null )
@@ -396,7 +398,7 @@ namespace SolnoVel
 
                   schemaLoop.Occurred = true;
                   segmentOutOfOrder = true;
-                  schema.CurrentRepetitionCount++;
+                  schemaLoop.CurrentRepetitionCount++;
                   SetSTSESegmentProperties( curr_Seg, schemaLoop, schemaSegment );
 
                   if ( loadValidatedData )
@@ -628,7 +630,7 @@ namespace SolnoVel
                         LogWarning( lineNumber, schemaLoop.Name, schemaSegmentFound.Name, 0, 0, EDIValidationMessage.LoopNotRecommended, currentLoop + " is not recommended at this position", schemaSegmentFound.Position, schemaSegmentFound );
                     schemaLoop.Occurred = true;
                     segmentOutOfOrder = true;
-                    schema.CurrentRepetitionCount++;
+                    schemaLoop.CurrentRepetitionCount++;
                     SetSTSESegmentProperties( curr_Seg, schemaLoop, schemaSegment );
                     if ( loadValidatedData )
                       if ( parentDataLoop != null )

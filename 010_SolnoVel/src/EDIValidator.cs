@@ -202,9 +202,10 @@ namespace SolnoVel
                         bool executionSucceeded, string ErrorMessage);
 
         /// <summary>
-        /// Event that gets called when the validator encounters a custom code
+        /// Event that gets called when the validator encounters a custom code. The handler decides the
+        /// condition by setting e.ConditionValid.
         /// </summary>
-        public delegate void CodeConditionEvent(string CodeText, int LineNo);
+        public delegate void CodeConditionEvent(string CodeText, int LineNo, SolnoVel.Rules.CodeConditionEventArgs e);
 
         /// <summary>
         /// Event that gets called when the validator starts validating a new file.
@@ -379,9 +380,21 @@ namespace SolnoVel
         /// </summary>
         public bool AutoDetectDelimiters { get; set; }
 
-        private FileType EDIFileType => fileType;
+        /// <summary>
+        /// Whether the EDI source is X12 or EDIFACT.
+        /// </summary>
+        public FileType EDIFileType
+        {
+            set => fileType = value;
 
-        private EDISource EDISource
+            get => fileType;
+        }
+
+        /// <summary>
+        /// Whether the EDI source is EDIDataString or EDIFile. Validate() sets it from
+        /// EDIDataString: a data string wins over the file.
+        /// </summary>
+        public EDISource EDISource
         {
             set => ediSource = value;
 
@@ -454,8 +467,8 @@ namespace SolnoVel
 
         /// <summary>
         /// End of data is tested in a different way for each source. A file source asks the parser.
-        /// String data of type Others compares the segment index with the split array. Any other
-        /// string data compares a character position with edifile.
+        /// X12 string data compares the segment index with the split array. EDIFACT string data
+        /// compares a character position with edifile.
         /// </summary>
         private bool EndOfFile()
         {
