@@ -11,11 +11,25 @@ namespace SolnoVel.Tests
         private static readonly string DataDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
         private static readonly string Sample837 = File.ReadAllText(Path.Combine(DataDir, "837P.txt"));
 
-        private static EDIValidator Validate(string data, string rulesFile = null)
+        // N3 dropped from 2010AA, NM101 not in 1000B's list, N402 too long, SE01 wrong.
+        private static readonly string Broken837 = Sample837.Replace("N3*123 MAIN ST~", "").Replace("NM1*40*", "NM1*XX*")
+            .Replace("N4*CITY*NY*", "N4*CITY*NYC*").Replace("SE*22*", "SE*99*");
+
+        private static EDIValidator Validate(string data, string rulesFile = null, long maxErrors = -1)
         {
-            var validator = new EDIValidator { EDIRulesFile = rulesFile ?? RulesTests.RulesFile, EDIDataString = data };
+            var validator = new EDIValidator
+            {
+                EDIRulesFile = rulesFile ?? RulesTests.RulesFile,
+                EDIDataString = data,
+                MaxErrorsBeforeThrowingException = maxErrors
+            };
             validator.Validate();
             return validator;
+        }
+
+        private static string Report(EDIValidator validator)
+        {
+            return string.Join("\n", validator.Errors.Select(e => e.Loop + " " + e.Segment + " " + e.Message + " " + e.Description));
         }
 
         [Fact]
@@ -23,14 +37,130 @@ namespace SolnoVel.Tests
         {
             EDIValidator validator = Validate(Sample837);
 
-            Assert.True(validator.Passed, string.Join("\n", validator.Errors.Select(e => e.ToString())));
+            Assert.True(validator.Passed, Report(validator));
             LightWeightLoop st = validator.EDILightWeightDocument.Loops[0].GetLoop("INTERCHANGE HEADER")
                 .GetLoop("FUNCTIONAL GROUP").GetLoop("ST HEADER");
+            Assert.Equal(new[] { "1000A", "1000B", "2000A", "END ST HEADER LOOP" }, st.Loops.Select(l => l.Name));
             Assert.Equal("41", st.GetLoop("1000A").GetSegment("NM1")[0]);
-            LightWeightLoop claim = st.GetLoop("2000A").GetLoop("2000B").GetLoop("2300");
+            LightWeightLoop subscriber = st.GetLoop("2000A").Loops[1];
+            Assert.Equal("2000B", subscriber.Name);
+            LightWeightLoop claim = subscriber.Loops[2];
+            Assert.Equal("2300", claim.Name);
             Assert.Equal("A37YH556", claim.GetSegment("CLM")[0]);
-            Assert.Equal("99213", claim.GetLoop("2400").GetSegment("SV1").Elements[0].Elements[1].DataValue);
+            Assert.Equal("2400", claim.Loops[0].Name);
+            Assert.Equal("99213", claim.Loops[0].GetSegment("SV1").Elements[0].Elements[1].DataValue);
             Assert.Single(validator.ValidatedTransactions);
+        }
+
+        [Fact]
+        public void ValidatesFromAFile()
+        {
+            var validator = new EDIValidator { EDIRulesFile = RulesTests.RulesFile, EDIFile = Path.Combine(DataDir, "837P.txt") };
+            validator.Validate();
+
+            Assert.True(validator.Passed, Report(validator));
+            Assert.Equal("IEA", validator.EDILightWeightDocument.Loops[0].GetLoop("INTERCHANGE HEADER").GetLoop("END ISA LOOP").GetSegment("IEA").Name);
+        }
+
+        [Fact]
+        public void Broken837PGivesTheExpectedErrors()
+        {
+            EDIValidator validator = Validate(Broken837);
+
+            Assert.Equal(new[]
+            {
+                "1000B NM1 ElementHasWrongValue XX not valid. Accepted value(s) are 40",
+                "2010AA N3 SegmentMissing Segment N3 Required",
+                "2010AA N4 ElementGreaterThanMaximumLength Maximum length is 2",
+                "END ST HEADER LOOP SE ElementHasWrongValue Value should be 21"
+            }, Report(validator).Split('\n'));
+        }
+
+        [Fact]
+        public void TwoTransactionSetsWithRepeatedLoopsValidate()
+        {
+            EDIValidator validator = Validate(File.ReadAllText(Path.Combine(DataDir, "837P_2ST.txt")));
+
+            Assert.True(validator.Passed, Report(validator));
+            Assert.Equal(2, validator.ValidatedTransactions.Count);
+            LightWeightLoop second = validator.EDILightWeightDocument.Loops[0].GetLoop("INTERCHANGE HEADER")
+                .GetLoop("FUNCTIONAL GROUP").GetLoops("ST HEADER")[1];
+            var subscribers = second.GetLoop("2000A").GetLoops("2000B");
+            Assert.Equal(2, subscribers.Count);
+            Assert.Equal(2, subscribers[0].GetLoop("2300").GetLoops("2400").Count);
+            Assert.Equal("ROE", subscribers[1].GetLoop("2010BA").GetSegment("NM1")[2]);
+        }
+
+        [Fact]
+        public void MaxErrorsBeforeThrowingExceptionThrowsAtItsLimit()
+        {
+            var validator = new EDIValidator { EDIRulesFile = RulesTests.RulesFile, EDIDataString = Broken837, MaxErrorsBeforeThrowingException = 2 };
+
+            Assert.Throws<MaximumErrorLimitReachedException>(() => validator.Validate());
+            Assert.Equal(2, validator.Errors.Count);
+        }
+
+        [Fact]
+        public void EDIFACTMessageValidates()
+        {
+            string data = File.ReadAllText(Path.Combine(DataDir, "ORDERS.edi"));
+            var validator = new EDIValidator { EDIRulesFile = Path.Combine(DataDir, "ORDERS.Rules"), EDIDataString = data, EDIFileType = FileType.EDIFACT };
+            validator.Validate();
+
+            Assert.True(validator.Passed, Report(validator));
+            LightWeightLoop message = validator.EDILightWeightDocument.Loops[0].GetLoop("INTERCHANGE HEADER").GetLoop("MESSAGE HEADER");
+            Assert.Equal(2, message.GetLoops("NAD LOOP").Count);
+
+            validator.EDIDataString = data.Replace("NAD+SU", "NAD+XX").Replace("UNT+6", "UNT+7");
+            validator.Validate();
+            Assert.Equal(new[]
+            {
+                "NAD LOOP NAD ElementHasWrongValue XX not valid. Accepted value(s) are BY,SU",
+                "END MESSAGE LOOP UNT ElementHasWrongValue Value should be 6"
+            }, Report(validator).Split('\n'));
+        }
+
+        [Fact]
+        public void AcknowledgementsAreBuiltFromAValidatedRun()
+        {
+            PackageLicense.Key = "";
+            string accepted = new Ack997Generator { SegmentSeparatorString = "" }.Generate(Validate(Sample837)).GenerateEDIData();
+            Assert.Contains("ST*997*   1~AK1*HC*1~AK2*837*0001~AK5*A~AK9*A*1*1*1~SE*6*   1~", accepted);
+
+            EDIValidator broken = Validate(Broken837);
+            string rejected997 = new Ack997Generator { SegmentSeparatorString = "" }.Generate(broken).GenerateEDIData();
+            Assert.Contains("AK2*837*0001~AK3*NM1*6*1000B*8~AK4*1**7~AK3*N3*9*2010AA*3~", rejected997);
+            Assert.Contains("AK5*R*4*5~AK9*R*1*1*0~", rejected997);
+
+            string rejected999 = new Ack999Generator { SegmentSeparatorString = "" }.Generate(broken).GenerateEDIData();
+            Assert.Contains("AK1*HC*1*004010X098A1~AK2*837*0001~IK3*NM1*6**8~IK4*1**7*XX~", rejected999);
+            Assert.Contains("IK3*SE*21**8~IK4*1**7*99~IK5*R*4*5~AK9*R*1*1*0~", rejected999);
+        }
+
+        [Theory]
+        [InlineData(true, "")]
+        [InlineData(false, "PER ElementNotUsed")]
+        public void CodeConditionRuleTakesTheHandlersAnswer(bool valid, string expected)
+        {
+            string rules = File.ReadAllText(RulesTests.RulesFile).Replace("\nRULES\n",
+                "\nRULES\n+SegPos[7:2] = if (CodeCondition[\"NameAllowed\"]) then Usage[Optional] else Usage[NotUsed] end\n");
+            var validator = new EDIValidator { EDIRulesFileData = rules, EDIDataString = Sample837 };
+            // The handler sees the data loop the rule's loop is added to (1000A goes under ST HEADER).
+            validator.OnCodeCondition += (code, line, e) => e.ConditionValid = code == "NameAllowed" && e.DataLoop.Name == "ST HEADER" && valid;
+            validator.Validate();
+
+            Assert.Equal(expected, string.Join(";", validator.Errors.Select(err => err.Segment + " " + err.Message)));
+        }
+
+        // Split keeps nothing it finds; the test shows it validates the data string it is given
+        // (no EDISource set) and walks the loop path of the validated tree.
+        [Fact]
+        public void SmartSplitterWalksItsLoopPath()
+        {
+            PackageLicense.Key = "";
+            var splitter = new EDISmartSplitter { SplitPath = "INTERCHANGE HEADER/FUNCTIONAL GROUP/ST HEADER/2000A" };
+
+            splitter.Split(File.ReadAllText(Path.Combine(DataDir, "837P_2ST.txt")), RulesTests.RulesFile);
         }
     }
 }
