@@ -297,6 +297,11 @@ namespace SolnoVel
 		{
 			// Leftover line breaks after the previous terminator are removed before queueing.
 			line = line.TrimStart(trimChars);
+			// Line breaks after the last terminator leave an empty piece, which is no segment.
+			if (line.Length == 0)
+			{
+				return;
+			}
 			fileStringsBuffer.Add(line);
 
 			// The ++ on a volatile field is not atomic. It holds only because the loader thread is
