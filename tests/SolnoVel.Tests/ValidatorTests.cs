@@ -92,6 +92,20 @@ namespace SolnoVel.Tests
         }
 
         [Fact]
+        public void ElementCountersRestartUnderEachParentOccurrence()
+        {
+            string rules = File.ReadAllText(RulesTests.RulesFile).Replace("\nELEMENT CODE DESCRIPTION\n", "\nELEMENT COUNTERS\n554=21:1\nELEMENT CODE DESCRIPTION\n");
+            string data = File.ReadAllText(Path.Combine(DataDir, "837P_2ST.txt"));
+            var validator = new EDIValidator { EDIRulesFileData = rules, EDIDataString = data };
+            validator.Validate();
+            Assert.True(validator.Passed, Report(validator));
+
+            validator.EDIDataString = data.Replace("LX*2~", "LX*3~");
+            validator.Validate();
+            Assert.Equal("2400 LX ElementHasWrongValue Value should be 2", Report(validator));
+        }
+
+        [Fact]
         public void MaxErrorsBeforeThrowingExceptionThrowsAtItsLimit()
         {
             var validator = new EDIValidator { EDIRulesFile = RulesTests.RulesFile, EDIDataString = Broken837, MaxErrorsBeforeThrowingException = 2 };
