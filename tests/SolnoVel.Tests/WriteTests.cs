@@ -103,12 +103,7 @@ namespace SolnoVel.Tests
             var names = new System.Collections.Generic.List<string>();
             while (!parser.Finished())
             {
-                // The piece after the last terminator (the file's final line break) comes out empty.
-                string line = parser.NextLine();
-                if (line != "")
-                {
-                    names.Add(line.Split('*')[0]);
-                }
+                names.Add(parser.NextLine().Split('*')[0]);
             }
             Assert.Equal(26, names.Count);
             Assert.Equal("IEA", names.Last());
