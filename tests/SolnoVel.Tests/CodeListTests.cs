@@ -5,19 +5,8 @@ using Xunit;
 
 namespace SolnoVel.Tests
 {
-    public class CodeListTests : IDisposable
+    public class CodeListTests : TempFolderTest
     {
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "solnovel-" + Guid.NewGuid());
-
-        public CodeListTests()
-        {
-            Directory.CreateDirectory(dir);
-        }
-
-        public void Dispose()
-        {
-            Directory.Delete(dir, true);
-        }
 
         /// <summary>
         /// The sample rules with NM101 of 2010BB (segment 18) checked against an external list.

@@ -8,20 +8,9 @@ using Xunit;
 
 namespace SolnoVel.Tests
 {
-    public class FileJobTests : IDisposable
+    public class FileJobTests : TempFolderTest
     {
         internal static readonly string EdiFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "837P.edi");
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "solnovel-" + Guid.NewGuid());
-
-        public FileJobTests()
-        {
-            Directory.CreateDirectory(dir);
-        }
-
-        public void Dispose()
-        {
-            Directory.Delete(dir, true);
-        }
 
         /// <summary>
         /// Two interchanges: the first with two groups (two transactions, then one), the second

@@ -16,21 +16,14 @@ namespace SolnoVel.Tests
     /// <summary>
     /// Runs HTTP and HTTPS against small servers of the test's own on 127.0.0.1.
     /// </summary>
-    public class HttpTests : IDisposable
+    public class HttpTests : TempFolderTest
     {
         private const string Body = "ISA*00*~IEA*1*1~";
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "solnovel-" + Guid.NewGuid());
         private string received;
 
         public HttpTests()
         {
-            Directory.CreateDirectory(dir);
             File.WriteAllText(Path.Combine(dir, "up.edi"), Body);
-        }
-
-        public void Dispose()
-        {
-            Directory.Delete(dir, true);
         }
 
         private static int FreePort()

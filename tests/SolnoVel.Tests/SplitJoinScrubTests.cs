@@ -8,19 +8,8 @@ using Xunit;
 
 namespace SolnoVel.Tests
 {
-    public class SplitJoinScrubTests : IDisposable
+    public class SplitJoinScrubTests : TempFolderTest
     {
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "solnovel-" + Guid.NewGuid());
-
-        public SplitJoinScrubTests()
-        {
-            Directory.CreateDirectory(dir);
-        }
-
-        public void Dispose()
-        {
-            Directory.Delete(dir, true);
-        }
 
         private static string Names(string edi)
         {
