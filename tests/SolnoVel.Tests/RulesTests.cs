@@ -46,6 +46,8 @@ namespace SolnoVel.Tests
             Assert.True(clm.Elements[4].Composite);
             Assert.Equal(new[] { Usage.REQUIRED, Usage.OPTIONAL, Usage.OPTIONAL }, clm.Elements[4].Elements.Select(e => e.Usage).ToArray());
             Assert.Equal(Usage.NOTUSED, clm.Elements[2].Usage);
+            Assert.Equal(1, clm.MaskNumber);
+            Assert.Equal("2", reader.Segments["CLM"].Masks[0].MaskData[4]);
             Assert.Equal(100, subscriber.GetLoop("2300").MaximumOccurrences);
 
             Assert.Equal("Submitter", reader.Elements[98].Codes["41"]);
@@ -102,7 +104,7 @@ namespace SolnoVel.Tests
             b.AppendLine(indent + loop.Name + ":" + loop.MaximumOccurrences + (loop.RepetitionIndefinite ? "+" : "") + " " + loop.Description);
             foreach (DataSegment s in loop.Segments)
             {
-                b.AppendLine(indent + " " + s.Name + "#" + s.OrdinalNumber + " " + s.Usage + " " + s.MaximumOccurrences + " lvi" + s.LoopValidationIndex +
+                b.AppendLine(indent + " " + s.Name + "#" + s.OrdinalNumber + " " + s.Usage + " " + s.MaximumOccurrences + " lvi" + s.LoopValidationIndex + " mask" + s.MaskNumber +
                     " rules" + s.Rules.Count + "/" + s.GeneralRules.Count + "/" + s.SelfRules.Count + "/" + s.GeneralSelfRules.Count + " " +
                     string.Join(" ", s.Elements.Select(e => e.ElementNumber + ":" + e.Usage + "[" + string.Join(",", e.AcceptedValues) + "]" +
                         string.Join("", e.Elements.Select(c => "(" + c.ElementNumber + ":" + c.Usage + ")")))));
