@@ -1,4 +1,3 @@
-using DorreNorLibrary.Docs.ANSIX12;
 
 namespace SolnoVel.Docs.x4010
 {

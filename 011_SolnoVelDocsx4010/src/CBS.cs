@@ -1,9 +1,6 @@
 using System;
 using System.Text;
-using SolnoVel.Serialization;
 using SolnoVel;
-using SolnoVel.ModelClasses;
-using SolnoVel.Database;
 using System.Xml.Serialization;
 
 namespace SolnoVel.Docs.x4010

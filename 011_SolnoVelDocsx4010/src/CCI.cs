@@ -1,8 +1,5 @@
 using System;
-using SolnoVel.Serialization;
 using SolnoVel;
-using SolnoVel.ModelClasses;
-using SolnoVel.Database;
 using System.Xml.Serialization;
 
 namespace SolnoVel.Docs.x4010

@@ -1,5 +1,4 @@
 using SolnoVel;
-using SolnoVel.Qualifiers;
 namespace SolnoVel.Docs.x4010
 {
 	/// <summary>

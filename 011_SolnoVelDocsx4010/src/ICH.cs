@@ -1,6 +1,3 @@
-using SolnoVel.Enumerations;
-using SolnoVel.Exceptions;
-using SolnoVel.Segments;
 using System;
 using System.Linq;
 

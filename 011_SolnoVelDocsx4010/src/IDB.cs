@@ -1,6 +1,3 @@
-using SolnoVel.Enumerations;
-using SolnoVel.Exceptions;
-using SolnoVel.Segments;
 
 namespace SolnoVel.Docs.x4010
 {

@@ -1,5 +1,3 @@
-using SolnoVel.Strategies.RDPEDI4010.Load;
-using SolnoVel.Strategies.RDPEDI4010.Write;
 
 namespace SolnoVel.Docs.x4010
 {

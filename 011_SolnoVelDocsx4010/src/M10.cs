@@ -1,4 +1,3 @@
-using SolnoVel.Segments.Base;
 
 namespace SolnoVel.Docs.x4010 {
     /// <summary>

@@ -1,7 +1,3 @@
-using IXVELIOCommonLibrary.Extensions;
-using IXVELIOCommonLibrary.Objects;
-using IXVELIOCommonLibrary.Static;
-using static SolnoVel.Enums;
 
 
 namespace SolnoVel.Docs.x4010

@@ -1,8 +1,4 @@
 using System.Text;
-using IXVELIOCommonLibrary.Extensions;
-using IXVELIOCommonLibrary.Objects;
-using IXVELIOCommonLibrary.Static;
-using static SolnoVel.Enums;
 
 
 namespace SolnoVel.Docs.x4010

@@ -1,4 +1,3 @@
-using SolnoVel.Docs.GS;
 using System;
 
 namespace SolnoVel.Docs.x4010

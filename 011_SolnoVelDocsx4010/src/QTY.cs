@@ -1,4 +1,3 @@
-using SolnoVel.Docs.GS;
 using System.Text;
 
 namespace SolnoVel.Docs.x4010

@@ -1,4 +1,3 @@
-using SolnoVel.Docs.GS;
 
 namespace SolnoVel.Docs.x4010
 {

@@ -1,4 +1,3 @@
-using SolnoVel.Tools;
 using System.Text;
 
 #nullable disable

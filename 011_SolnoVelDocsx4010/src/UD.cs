@@ -1,4 +1,3 @@
-using SolnoVel.Tools;
 
 #nullable disable
 namespace SolnoVel.Docs.x4010
