@@ -4,7 +4,7 @@ namespace SolnoVel.Docs.x4010
     /// One CUR segment held as text. Element positions are fixed, so Write and Load must list the
     /// properties in the same order.
     /// </summary>
-    public class CUR : Document.DocumentSegment
+    public class CUR : DocumentSegment
     {
         public CUR()
         {
@@ -143,7 +143,7 @@ namespace SolnoVel.Docs.x4010
         /// Adds the tag, then all 21 elements in position order, null ones included. A null keeps
         /// its slot, so later elements keep their positions.
         /// </summary>
-        public override void Write(Document.WriteArguments w)
+        public override void Write(WriteArguments w)
         {
             // The base call runs before any value is added, and WriteToBuffer runs only after the
             // last value. Moving either one would split the segment.
@@ -184,7 +184,7 @@ namespace SolnoVel.Docs.x4010
         /// elements are ignored. With fewer elements, the later properties keep whatever values
         /// they already had.
         /// </summary>
-        public override void Load(LightWeight.LightWeightSegment segment)
+        public override void Load(LightWeightSegment segment)
         {
             for (var x = 0; x < segment.Elements.Count; x++)
             {

@@ -4,7 +4,7 @@ namespace SolnoVel.Docs.x4010
     /// One CV segment. There are 14 elements, and the repeated Quantity and MonetaryAmount fields
     /// are told apart only by position.
     /// </summary>
-    public class CV : Document.DocumentSegment
+    public class CV : DocumentSegment
     {
         public CV()
         {
@@ -99,7 +99,7 @@ namespace SolnoVel.Docs.x4010
         /// Writes the tag, then the 14 elements in fixed order. Null values are added as well, so
         /// each element keeps its position.
         /// </summary>
-        public override void Write(Document.WriteArguments w)
+        public override void Write(WriteArguments w)
         {
             // Values are added only between the base Write and WriteToBuffer calls. That order
             // must stay.
@@ -128,7 +128,7 @@ namespace SolnoVel.Docs.x4010
         /// Assigns element x to the property at position x after the tag. Elements past index 13
         /// are skipped. When the segment is shorter, the remaining properties are not cleared.
         /// </summary>
-        public override void Load(LightWeight.LightWeightSegment segment)
+        public override void Load(LightWeightSegment segment)
         {
             for (var x = 0; x < segment.Elements.Count; x++)
             {

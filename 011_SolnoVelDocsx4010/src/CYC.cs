@@ -3,7 +3,7 @@ namespace SolnoVel.Docs.x4010
     /// <summary>
     /// One CYC segment with six elements, in the order Write emits them.
     /// </summary>
-    public class CYC : Document.DocumentSegment
+    public class CYC : DocumentSegment
     {
         public CYC()
         {
@@ -49,7 +49,7 @@ namespace SolnoVel.Docs.x4010
         /// <summary>
         /// Writes the tag, then the six elements in order. Null values still take up their slots.
         /// </summary>
-        public override void Write(Document.WriteArguments w)
+        public override void Write(WriteArguments w)
         {
             base.Write(w);
 
@@ -69,7 +69,7 @@ namespace SolnoVel.Docs.x4010
         /// the tag before Year. Indexes above 5 are ignored. Properties missing from a short
         /// segment keep their earlier values.
         /// </summary>
-        public override void Load(LightWeight.LightWeightSegment segment)
+        public override void Load(LightWeightSegment segment)
         {
             for (var x = 0; x < segment.Elements.Count; x++)
             {

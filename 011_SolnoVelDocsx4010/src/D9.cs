@@ -4,7 +4,7 @@ namespace SolnoVel.Docs.x4010
     /// One D9 segment. It has two sets of location fields, which are told apart only by position,
     /// for example CountryCode at 3 and CountryCode1 at 11.
     /// </summary>
-    public class D9 : Document.DocumentSegment
+    public class D9 : DocumentSegment
     {
         public D9()
         {
@@ -87,7 +87,7 @@ namespace SolnoVel.Docs.x4010
         /// Writes the tag, then all 12 elements. The order is not grouped by location.
         /// StandardPointLocationCode and PostalCode alternate at positions 7 to 10.
         /// </summary>
-        public override void Write(Document.WriteArguments w)
+        public override void Write(WriteArguments w)
         {
             base.Write(w);
 
@@ -112,7 +112,7 @@ namespace SolnoVel.Docs.x4010
         /// Maps element position to property. Case numbers must follow the order in Write. Elements
         /// beyond 11 are ignored, and missing ones leave their properties unchanged.
         /// </summary>
-        public override void Load(LightWeight.LightWeightSegment segment)
+        public override void Load(LightWeightSegment segment)
         {
             for (var x = 0; x < segment.Elements.Count; x++)
             {

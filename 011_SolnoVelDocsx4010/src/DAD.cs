@@ -4,7 +4,7 @@ namespace SolnoVel.Docs.x4010
     /// One DAD segment with 15 elements. Date/Date1 and
     /// ReferenceIdentification/ReferenceIdentification1 are told apart only by position.
     /// </summary>
-    public class DAD : Document.DocumentSegment
+    public class DAD : DocumentSegment
     {
         public DAD()
         {
@@ -105,7 +105,7 @@ namespace SolnoVel.Docs.x4010
         /// Writes the tag, then the 15 elements in fixed order. Null values still take up their
         /// positions, so AccountNumber always stays 13th after the tag.
         /// </summary>
-        public override void Write(Document.WriteArguments w)
+        public override void Write(WriteArguments w)
         {
             // The base Write comes first and WriteToBuffer comes last. Values added outside these
             // two calls would not belong to this segment.
@@ -135,7 +135,7 @@ namespace SolnoVel.Docs.x4010
         /// Reads elements 0 to 14 into properties by position, and ignores any later ones. If the
         /// segment has fewer elements, the unmatched properties keep their previous values.
         /// </summary>
-        public override void Load(LightWeight.LightWeightSegment segment)
+        public override void Load(LightWeightSegment segment)
         {
             for (var x = 0; x < segment.Elements.Count; x++)
             {

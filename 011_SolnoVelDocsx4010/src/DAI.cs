@@ -3,7 +3,7 @@ namespace SolnoVel.Docs.x4010
     /// <summary>
     /// One DAI segment with three elements.
     /// </summary>
-    public class DAI : Document.DocumentSegment
+    public class DAI : DocumentSegment
     {
         public DAI()
         {
@@ -32,7 +32,7 @@ namespace SolnoVel.Docs.x4010
         /// Writes the tag, then the three elements in order. A null value is still added, so its
         /// slot is kept.
         /// </summary>
-        public override void Write(Document.WriteArguments w)
+        public override void Write(WriteArguments w)
         {
             base.Write(w);
 
@@ -48,7 +48,7 @@ namespace SolnoVel.Docs.x4010
         /// Index 0 is the first element after the tag. Elements past index 2 are ignored, and
         /// properties that are not reached are left as they were.
         /// </summary>
-        public override void Load(LightWeight.LightWeightSegment segment)
+        public override void Load(LightWeightSegment segment)
         {
             for (var x = 0; x < segment.Elements.Count; x++)
             {

@@ -4,7 +4,7 @@ namespace SolnoVel.Docs.x4010
     /// One DAM segment. Status, area and amount repeat five times, and CurrencyCode sits only after
     /// the first group.
     /// </summary>
-    public class DAM : Document.DocumentSegment
+    public class DAM : DocumentSegment
     {
         public DAM()
         {
@@ -111,7 +111,7 @@ namespace SolnoVel.Docs.x4010
         /// Writes the tag, then 16 elements. Because of CurrencyCode, group n (n ≥ 1) starts at 4 +
         /// 3(n−1), so DamageStatusCode4 is at 4 + 9 = 13.
         /// </summary>
-        public override void Write(Document.WriteArguments w)
+        public override void Write(WriteArguments w)
         {
             base.Write(w);
 
@@ -141,7 +141,7 @@ namespace SolnoVel.Docs.x4010
         /// group by one. Indexes above 15 are ignored. A short segment leaves the later properties
         /// unchanged.
         /// </summary>
-        public override void Load(LightWeight.LightWeightSegment segment)
+        public override void Load(LightWeightSegment segment)
         {
             for (var x = 0; x < segment.Elements.Count; x++)
             {

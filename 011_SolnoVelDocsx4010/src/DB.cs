@@ -4,7 +4,7 @@ namespace SolnoVel.Docs.x4010
     /// One DB segment with six elements. There are three MonetaryAmount slots, told apart only by
     /// position.
     /// </summary>
-    public class DB : Document.DocumentSegment
+    public class DB : DocumentSegment
     {
         public DB()
         {
@@ -50,7 +50,7 @@ namespace SolnoVel.Docs.x4010
         /// <summary>
         /// Writes the tag, then the six elements in order. Null values keep their slots.
         /// </summary>
-        public override void Write(Document.WriteArguments w)
+        public override void Write(WriteArguments w)
         {
             base.Write(w);
 
@@ -69,7 +69,7 @@ namespace SolnoVel.Docs.x4010
         /// Maps elements 0 to 5 to properties by position and ignores the rest. Properties whose
         /// element is missing are not reset.
         /// </summary>
-        public override void Load(LightWeight.LightWeightSegment segment)
+        public override void Load(LightWeightSegment segment)
         {
             for (var x = 0; x < segment.Elements.Count; x++)
             {

@@ -4,7 +4,7 @@ namespace SolnoVel.Docs.x4010
     /// One DD segment. IndustryCode and CodeListQualifierCode appear three times, at positions 0–1,
     /// 4–5 and 8–9.
     /// </summary>
-    public class DD : Document.DocumentSegment
+    public class DD : DocumentSegment
     {
         public DD()
         {
@@ -74,7 +74,7 @@ namespace SolnoVel.Docs.x4010
         /// <summary>
         /// Writes the tag, then the ten elements. This order must match the case numbers in Load.
         /// </summary>
-        public override void Write(Document.WriteArguments w)
+        public override void Write(WriteArguments w)
         {
             base.Write(w);
 
@@ -97,7 +97,7 @@ namespace SolnoVel.Docs.x4010
         /// Element index equals the position after the tag. Elements past index 9 are ignored. Any
         /// property left unassigned keeps its prior value.
         /// </summary>
-        public override void Load(LightWeight.LightWeightSegment segment)
+        public override void Load(LightWeightSegment segment)
         {
             for (var x = 0; x < segment.Elements.Count; x++)
             {

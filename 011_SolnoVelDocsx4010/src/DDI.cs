@@ -3,7 +3,7 @@ namespace SolnoVel.Docs.x4010
     /// <summary>
     /// One DDI segment holding a single Description element.
     /// </summary>
-    public class DDI : Document.DocumentSegment
+    public class DDI : DocumentSegment
     {
         public DDI()
         {
@@ -19,7 +19,7 @@ namespace SolnoVel.Docs.x4010
         /// <summary>
         /// Writes the tag, then Description, even when Description is null.
         /// </summary>
-        public override void Write(Document.WriteArguments w)
+        public override void Write(WriteArguments w)
         {
             base.Write(w);
 
@@ -32,7 +32,7 @@ namespace SolnoVel.Docs.x4010
         /// <summary>
         /// Only element 0 is read. Any further elements are ignored.
         /// </summary>
-        public override void Load(LightWeight.LightWeightSegment segment)
+        public override void Load(LightWeightSegment segment)
         {
             for (var x = 0; x < segment.Elements.Count; x++)
             {

@@ -4,7 +4,7 @@ namespace SolnoVel.Docs.x4010
     /// One DED segment with nine elements. ReferenceIdentification appears three times, at
     /// positions 1, 4 and 7.
     /// </summary>
-    public class DED : Document.DocumentSegment
+    public class DED : DocumentSegment
     {
         public DED()
         {
@@ -68,7 +68,7 @@ namespace SolnoVel.Docs.x4010
         /// <summary>
         /// Writes the tag, then the nine elements in order. Null values keep their positions.
         /// </summary>
-        public override void Write(Document.WriteArguments w)
+        public override void Write(WriteArguments w)
         {
             base.Write(w);
 
@@ -91,7 +91,7 @@ namespace SolnoVel.Docs.x4010
         /// Maps positions 0 to 8 to properties and ignores extra elements. Properties missing from
         /// a short segment keep their earlier values.
         /// </summary>
-        public override void Load(LightWeight.LightWeightSegment segment)
+        public override void Load(LightWeightSegment segment)
         {
             for (var x = 0; x < segment.Elements.Count; x++)
             {

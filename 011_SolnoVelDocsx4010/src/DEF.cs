@@ -3,7 +3,7 @@ namespace SolnoVel.Docs.x4010
     /// <summary>
     /// One DEF segment with five elements, in the order Write emits them.
     /// </summary>
-    public class DEF : Document.DocumentSegment
+    public class DEF : DocumentSegment
     {
         public DEF()
         {
@@ -44,7 +44,7 @@ namespace SolnoVel.Docs.x4010
         /// Writes the tag, then the five elements. A null value is still added, so the following
         /// elements keep their positions.
         /// </summary>
-        public override void Write(Document.WriteArguments w)
+        public override void Write(WriteArguments w)
         {
             base.Write(w);
 
@@ -62,7 +62,7 @@ namespace SolnoVel.Docs.x4010
         /// Index 0 is the first element after the tag. Indexes above 4 are ignored, and properties
         /// that are not reached are left unchanged.
         /// </summary>
-        public override void Load(LightWeight.LightWeightSegment segment)
+        public override void Load(LightWeightSegment segment)
         {
             for (var x = 0; x < segment.Elements.Count; x++)
             {

@@ -3,7 +3,7 @@ namespace SolnoVel.Docs.x4010
     /// <summary>
     /// One DEG segment with five elements, in the order Write emits them.
     /// </summary>
-    public class DEG : Document.DocumentSegment
+    public class DEG : DocumentSegment
     {
         public DEG()
         {
@@ -43,7 +43,7 @@ namespace SolnoVel.Docs.x4010
         /// <summary>
         /// Writes the tag, then the five elements in fixed order. Null values are included.
         /// </summary>
-        public override void Write(Document.WriteArguments w)
+        public override void Write(WriteArguments w)
         {
             base.Write(w);
 
@@ -61,7 +61,7 @@ namespace SolnoVel.Docs.x4010
         /// Maps elements 0 to 4 to properties by position. Extra elements are ignored, and missing
         /// ones do not clear their properties.
         /// </summary>
-        public override void Load(LightWeight.LightWeightSegment segment)
+        public override void Load(LightWeightSegment segment)
         {
             for (var x = 0; x < segment.Elements.Count; x++)
             {

@@ -3,7 +3,7 @@ namespace SolnoVel.Docs.x4010
     /// <summary>
     /// One DEL segment with five elements, in the order Write emits them.
     /// </summary>
-    public class DEL : Document.DocumentSegment
+    public class DEL : DocumentSegment
     {
         public DEL()
         {
@@ -43,7 +43,7 @@ namespace SolnoVel.Docs.x4010
         /// <summary>
         /// Writes the tag, then the five elements. Null values keep their positions.
         /// </summary>
-        public override void Write(Document.WriteArguments w)
+        public override void Write(WriteArguments w)
         {
             base.Write(w);
 
@@ -61,7 +61,7 @@ namespace SolnoVel.Docs.x4010
         /// Maps elements 0 to 4 by position and ignores any later ones. A short segment leaves the
         /// remaining properties as they were.
         /// </summary>
-        public override void Load(LightWeight.LightWeightSegment segment)
+        public override void Load(LightWeightSegment segment)
         {
             for (var x = 0; x < segment.Elements.Count; x++)
             {

@@ -126,7 +126,7 @@ namespace SolnoVel.Docs.x4010
 		/// Writes the tag and then the twenty-one element values in the fixed X12 order. Null
 		/// properties are still added, so every later element keeps its position.
 		/// </summary>
-		public override void Write(DorreNorTools.EdiWriter.WriteArguments w)
+		public override void Write(WriteArguments w)
 		{
 			// The base call runs before any value is added. Whatever it sets up on the arguments
 			// has to be in place before this segment's values are appended.
@@ -167,7 +167,7 @@ w.Values.Add(ProductServiceID9);
 		/// segment with fewer elements leaves the remaining properties unchanged rather than
 		/// clearing them.
 		/// </summary>
-		public override void Load(DorreNorTools.EdiValidationMessages.LightWeightSegment segment)
+		public override void Load(LightWeightSegment segment)
 		{
   // The loop runs on the parsed element count, so an empty segment assigns nothing.
   for (int i = 0; i < segment.Elements.Count; i++)

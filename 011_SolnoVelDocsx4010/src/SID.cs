@@ -49,7 +49,7 @@ namespace SolnoVel.Docs.x4010
 		/// Writes the tag and then the six elements in order. Null values are still added, so the
 		/// positions stay fixed.
 		/// </summary>
-		public override void Write(DorreNorTools.EdiWriter.WriteArguments w)
+		public override void Write(WriteArguments w)
 		{
 			base.Write(w);
 			w.Values.Add("SID");
@@ -69,7 +69,7 @@ w.Values.Add(YesNoConditionOrResponseCode1);
 		/// Loads by element position, starting at 0 for the first element after the tag. Missing
 		/// trailing elements leave their properties as they were.
 		/// </summary>
-		public override void Load(DorreNorTools.EdiValidationMessages.LightWeightSegment segment)
+		public override void Load(LightWeightSegment segment)
 		{
   for (int i = 0; i < segment.Elements.Count; i++)
              {

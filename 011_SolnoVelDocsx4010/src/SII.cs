@@ -58,7 +58,7 @@ namespace SolnoVel.Docs.x4010
 		/// Writes the tag and then seven elements. The fourth element is the unit of measure
 		/// composite, joined into a single value.
 		/// </summary>
-		public override void Write(DorreNorTools.EdiWriter.WriteArguments w)
+		public override void Write(WriteArguments w)
 		{
 			base.Write(w);
 			w.Values.Add("SII");
@@ -80,7 +80,7 @@ w.Values.Add(MonetaryAmount);
 		/// Loads by position. The composite at index 3 is parsed into the existing object instead
 		/// of being read as plain text.
 		/// </summary>
-		public override void Load(DorreNorTools.EdiValidationMessages.LightWeightSegment segment)
+		public override void Load(LightWeightSegment segment)
 		{
   for (int i = 0; i < segment.Elements.Count; i++)
              {

@@ -52,7 +52,7 @@ namespace SolnoVel.Docs.x4010
 		/// <summary>
 		/// Writes the tag and six elements. The last one is the unit of measure composite.
 		/// </summary>
-		public override void Write(DorreNorTools.EdiWriter.WriteArguments w)
+		public override void Write(WriteArguments w)
 		{
 			base.Write(w);
 			w.Values.Add("SIN");
@@ -71,7 +71,7 @@ w.Values.Add(this.CompositeUnitOfMeasure.GetString(w.Delimiters.CompositeTermina
 		/// Loads by position, where index 5 is the composite. Missing elements leave the prior
 		/// values in place.
 		/// </summary>
-		public override void Load(DorreNorTools.EdiValidationMessages.LightWeightSegment segment)
+		public override void Load(LightWeightSegment segment)
 		{
   for (int i = 0; i < segment.Elements.Count; i++)
              {

@@ -67,7 +67,7 @@ namespace SolnoVel.Docs.x4010
 		/// element meanings the order follows. For example, InternationalDomesticCode is documented
 		/// as an agreement element, so the position decides what is sent, not the name.
 		/// </summary>
-		public override void Write(DorreNorTools.EdiWriter.WriteArguments w)
+		public override void Write(WriteArguments w)
 		{
 			base.Write(w);
 			w.Values.Add("SL1");
@@ -92,7 +92,7 @@ w.Values.Add(InternationalDomesticCode);
 		/// Loads by position, from 0 to 8 after the tag. Short segments leave the trailing
 		/// properties unchanged.
 		/// </summary>
-		public override void Load(DorreNorTools.EdiValidationMessages.LightWeightSegment segment)
+		public override void Load(LightWeightSegment segment)
 		{
   for (int i = 0; i < segment.Elements.Count; i++)
              {

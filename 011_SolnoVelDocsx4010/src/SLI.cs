@@ -136,7 +136,7 @@ namespace SolnoVel.Docs.x4010
 		/// date period pairs must stay next to each other. For example, index 9 is the format
 		/// qualifier for the date at index 10.
 		/// </summary>
-		public override void Write(DorreNorTools.EdiWriter.WriteArguments w)
+		public override void Write(WriteArguments w)
 		{
 			base.Write(w);
 			w.Values.Add("SLI");
@@ -175,7 +175,7 @@ w.Values.Add(PaymentMethodCode);
 		/// Loads by position from 0 to 21. A shorter segment leaves the later properties unchanged,
 		/// so reusing one instance for several loads can carry values over.
 		/// </summary>
-		public override void Load(DorreNorTools.EdiValidationMessages.LightWeightSegment segment)
+		public override void Load(LightWeightSegment segment)
 		{
   for (int i = 0; i < segment.Elements.Count; i++)
              {

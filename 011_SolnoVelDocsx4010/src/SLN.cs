@@ -163,7 +163,7 @@ namespace SolnoVel.Docs.x4010
 		/// Writes the tag and then twenty-eight elements. The composite sits at the fifth position,
 		/// and ten qualifier and ID pairs follow the relationship code at the eighth position.
 		/// </summary>
-		public override void Write(DorreNorTools.EdiWriter.WriteArguments w)
+		public override void Write(WriteArguments w)
 		{
 			base.Write(w);
 			w.Values.Add("SLN");
@@ -208,7 +208,7 @@ w.Values.Add(ProductServiceID9);
 		/// Loads by position from 0 to 27. The composite is at index 4. Missing trailing elements
 		/// leave their properties unchanged.
 		/// </summary>
-		public override void Load(DorreNorTools.EdiValidationMessages.LightWeightSegment segment)
+		public override void Load(LightWeightSegment segment)
 		{
   for (int i = 0; i < segment.Elements.Count; i++)
              {

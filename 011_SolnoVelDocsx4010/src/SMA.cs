@@ -45,7 +45,7 @@ namespace SolnoVel.Docs.x4010
 		/// Writes the tag and then the five address elements in order. Null values are still added,
 		/// so the positions stay fixed.
 		/// </summary>
-		public override void Write(DorreNorTools.EdiWriter.WriteArguments w)
+		public override void Write(WriteArguments w)
 		{
 			base.Write(w);
 			w.Values.Add("SMA");
@@ -63,7 +63,7 @@ w.Values.Add(PostalCode);
 		/// <summary>
 		/// Loads by position from 0 to 4. Missing elements leave earlier values in place.
 		/// </summary>
-		public override void Load(DorreNorTools.EdiValidationMessages.LightWeightSegment segment)
+		public override void Load(LightWeightSegment segment)
 		{
   for (int i = 0; i < segment.Elements.Count; i++)
              {

@@ -65,7 +65,7 @@ namespace SolnoVel.Docs.x4010
 		/// Writes the tag and then nine elements. Several properties share similar names and
 		/// descriptions, so the position alone decides which element each one fills.
 		/// </summary>
-		public override void Write(DorreNorTools.EdiWriter.WriteArguments w)
+		public override void Write(WriteArguments w)
 		{
 			base.Write(w);
 			w.Values.Add("SMB");
@@ -91,7 +91,7 @@ w.Values.Add(StationTypeCode4);
 		/// Loads by position from 0 to 8, mirroring the order in Write. Short segments leave the
 		/// trailing properties unchanged.
 		/// </summary>
-		public override void Load(DorreNorTools.EdiValidationMessages.LightWeightSegment segment)
+		public override void Load(LightWeightSegment segment)
 		{
   for (int i = 0; i < segment.Elements.Count; i++)
              {

@@ -33,7 +33,7 @@ namespace SolnoVel.Docs.x4010
 		/// Writes the tag and then the three elements in order. Null values are still added, so the
 		/// positions stay fixed.
 		/// </summary>
-		public override void Write(DorreNorTools.EdiWriter.WriteArguments w)
+		public override void Write(WriteArguments w)
 		{
 			base.Write(w);
 			w.Values.Add("SMD");
@@ -48,7 +48,7 @@ w.Values.Add(PickupOrDeliveryCode);
 		/// <summary>
 		/// Loads by position from 0 to 2. Missing elements leave the prior values as they were.
 		/// </summary>
-		public override void Load(DorreNorTools.EdiValidationMessages.LightWeightSegment segment)
+		public override void Load(LightWeightSegment segment)
 		{
   for (int i = 0; i < segment.Elements.Count; i++)
              {

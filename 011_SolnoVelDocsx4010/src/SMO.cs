@@ -53,7 +53,7 @@ namespace SolnoVel.Docs.x4010
 		/// Writes the tag and then seven elements in fixed order. Two yes or no codes sit next to
 		/// each other at the third and fourth positions.
 		/// </summary>
-		public override void Write(DorreNorTools.EdiWriter.WriteArguments w)
+		public override void Write(WriteArguments w)
 		{
 			base.Write(w);
 			w.Values.Add("SMO");
@@ -75,7 +75,7 @@ w.Values.Add(ImportExportCode);
 		/// Loads by position from 0 to 6. Missing trailing elements leave their properties
 		/// unchanged.
 		/// </summary>
-		public override void Load(DorreNorTools.EdiValidationMessages.LightWeightSegment segment)
+		public override void Load(LightWeightSegment segment)
 		{
   for (int i = 0; i < segment.Elements.Count; i++)
              {

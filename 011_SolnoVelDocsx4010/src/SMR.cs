@@ -38,7 +38,7 @@ namespace SolnoVel.Docs.x4010
 		/// Writes the tag and then four elements in order. Null values are still added, so the
 		/// positions stay fixed.
 		/// </summary>
-		public override void Write(DorreNorTools.EdiWriter.WriteArguments w)
+		public override void Write(WriteArguments w)
 		{
 			base.Write(w);
 			w.Values.Add("SMR");
@@ -54,7 +54,7 @@ w.Values.Add(StateOrProvinceCode);
 		/// <summary>
 		/// Loads by position from 0 to 3. Missing elements leave the earlier values in place.
 		/// </summary>
-		public override void Load(DorreNorTools.EdiValidationMessages.LightWeightSegment segment)
+		public override void Load(LightWeightSegment segment)
 		{
   for (int i = 0; i < segment.Elements.Count; i++)
              {

@@ -34,7 +34,7 @@ namespace SolnoVel.Docs.x4010
         /// Field order here must mirror the case numbers in Load, or a written segment will not
         /// read back into the same properties.
         /// </summary>
-        public override void Write(Docs.WriteArguments w)
+        public override void Write(WriteArguments w)
         {
             // The base Write runs before any value is added, so whatever it prepares is in place
             // when the tag and fields are appended.

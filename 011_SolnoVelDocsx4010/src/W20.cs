@@ -26,7 +26,7 @@ namespace SolnoVel.Docs.x4010
         /// Write order must match the Load cases; swapping two Add calls swaps those fields on the
         /// next read.
         /// </summary>
-        public override void Write(Docs.WriteArguments w)
+        public override void Write(WriteArguments w)
         {
             base.Write(w);
             // The tag precedes the fields, so Pack, at case 0 in Load, is the second value

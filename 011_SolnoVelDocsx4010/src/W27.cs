@@ -25,7 +25,7 @@ namespace SolnoVel.Docs.x4010
         /// Each Add fixes a field's position; it has to match the case number in Load for a round
         /// trip to hold.
         /// </summary>
-        public override void Write(Docs.WriteArguments w)
+        public override void Write(WriteArguments w)
         {
             base.Write(w);
             // Tag first, so TransportationMethodTypeCode, at case 0 in Load, is the second value

@@ -23,7 +23,7 @@ namespace SolnoVel.Docs.x4010
         /// Order of Add calls must match Load's case indexes: ConsolidationCode is position 0,
         /// BillOfLadingWaybillNumber 7.
         /// </summary>
-        public override void Write(Docs.WriteArguments w)
+        public override void Write(WriteArguments w)
         {
             base.Write(w);
             // The tag is added before any field, so the field at case 0 is the second value

@@ -20,7 +20,7 @@ namespace SolnoVel.Docs.x4010
         /// <summary>
         /// Add order defines each field's position and must match the Load switch.
         /// </summary>
-        public override void Write(Docs.WriteArguments w)
+        public override void Write(WriteArguments w)
         {
             base.Write(w);
             w.Values.Add("W3");

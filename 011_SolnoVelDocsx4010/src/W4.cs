@@ -19,7 +19,7 @@ namespace SolnoVel.Docs.x4010
         /// <summary>
         /// The tag comes first, then fields in the same order Load expects them by index.
         /// </summary>
-        public override void Write(Docs.WriteArguments w)
+        public override void Write(WriteArguments w)
         {
             base.Write(w);
             w.Values.Add("W4");

@@ -22,7 +22,7 @@ namespace SolnoVel.Docs.x4010
         /// Pairs are written code then city; Load reads them back at positions 0 and 1, 2 and 3, 4
         /// and 5.
         /// </summary>
-        public override void Write(Docs.WriteArguments w)
+        public override void Write(WriteArguments w)
         {
             base.Write(w);
             w.Values.Add("W5");

@@ -18,7 +18,7 @@ namespace SolnoVel.Docs.x4010
         /// <summary>
         /// All four slots are always added, even when null, so a code keeps its position.
         /// </summary>
-        public override void Write(Docs.WriteArguments w)
+        public override void Write(WriteArguments w)
         {
             base.Write(w);
             w.Values.Add("W6");

@@ -25,7 +25,7 @@ namespace SolnoVel.Docs.x4010
         /// The Add sequence fixes positions; FOBPointCode is 5 and FOBPoint is 6, matching the Load
         /// cases.
         /// </summary>
-        public override void Write(Docs.WriteArguments w)
+        public override void Write(WriteArguments w)
         {
             base.Write(w);
             // The tag leads, so ShipmentMethodOfPayment, at case 0 in Load, is the second value

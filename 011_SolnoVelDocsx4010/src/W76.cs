@@ -21,7 +21,7 @@ namespace SolnoVel.Docs.x4010
         /// Write and Load share one order: quantity, weight, unit code, volume, second unit code,
         /// sizing factor.
         /// </summary>
-        public override void Write(Docs.WriteArguments w)
+        public override void Write(WriteArguments w)
         {
             base.Write(w);
             w.Values.Add("W76");

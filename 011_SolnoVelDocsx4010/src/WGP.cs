@@ -36,7 +36,7 @@ namespace SolnoVel.Docs.x4010
         /// All sixteen values are added even when null, so a gap never shifts a later weight into
         /// an earlier slot.
         /// </summary>
-        public override void Write(Docs.WriteArguments w)
+        public override void Write(WriteArguments w)
         {
             base.Write(w);
             // The tag is written first, so Weight is the second value in the list.

@@ -17,7 +17,7 @@ namespace SolnoVel.Docs.x4010
         /// <summary>
         /// Tag first, then the pattern code and the two times in the order Load reads them.
         /// </summary>
-        public override void Write(Docs.WriteArguments w)
+        public override void Write(WriteArguments w)
         {
             base.Write(w);
             w.Values.Add("WS");

@@ -25,7 +25,7 @@ namespace SolnoVel.Docs.x4010
         /// Add order is the field order; each qualifier comes just before or beside the value it
         /// applies to.
         /// </summary>
-        public override void Write(Docs.WriteArguments w)
+        public override void Write(WriteArguments w)
         {
             base.Write(w);
             // The tag precedes the fields, so StandardCarrierAlphaCode, at case 0 in Load, is the

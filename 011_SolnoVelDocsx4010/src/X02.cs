@@ -20,7 +20,7 @@ namespace SolnoVel.Docs.x4010
         /// Three carrier codes and two waybill numbers interleave; their positions must match the
         /// Load cases.
         /// </summary>
-        public override void Write(Docs.WriteArguments w)
+        public override void Write(WriteArguments w)
         {
             base.Write(w);
             w.Values.Add("X02");

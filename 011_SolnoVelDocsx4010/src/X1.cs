@@ -31,7 +31,7 @@ namespace SolnoVel.Docs.x4010
         /// Sixteen fields follow the tag; their Add order must match the Load cases 0 to 15
         /// exactly.
         /// </summary>
-        public override void Write(Docs.WriteArguments w)
+        public override void Write(WriteArguments w)
         {
             base.Write(w);
             // Tag first, so LicensingAgencyCode, at case 0 in Load, is the second value written.
