@@ -87,8 +87,9 @@ namespace SolnoVel.Docs.x4010
 				{
 					case 0:
 						{
-							// If the first element is not a composite or has no sub-elements,
-							// PositionInSegment keeps its earlier values.
+							// A plain value is read as the first component; an empty element
+							// leaves PositionInSegment with its earlier values.
+							element = CompositeValue.AsComposite(element);
 							if (element.Composite && element.Elements != null)
 							{
 								// Only the first two components are read; any more are dropped.

@@ -21,11 +21,12 @@ namespace SolnoVel.Docs.x4010
             return Write(compElemSep, eles);
         }
         /// <summary>
-        /// Returns without change unless the element is composite with components; extra components
+        /// A plain value fills the first component; an empty element changes nothing. Extra components
         /// past index 1 are dropped.
         /// </summary>
         public void Init(LightWeightElement element, DocumentSegment ds)
         {
+			element = CompositeValue.AsComposite(element);
 			if (element.Composite && element.Elements != null)
             {
 				for (int i = 0;i<element.Elements.Count;i++)

@@ -35,11 +35,12 @@ namespace SolnoVel.Docs.x4010
             return Write(compElemSep, eles);
         }
         /// <summary>
-        /// Reads only a composite element with components; a ninth or later component matches no
-        /// case and is ignored.
+        /// A plain value fills the first component; a ninth or later component matches no case and is
+        /// ignored.
         /// </summary>
         public void Init(LightWeightElement element, DocumentSegment ds)
         {
+			element = CompositeValue.AsComposite(element);
 			if (element.Composite && element.Elements != null)
             {
 				for (int i = 0;i<element.Elements.Count;i++)

@@ -39,10 +39,11 @@ namespace SolnoVel.Docs.x4010
 
         /// <summary>
         /// Fills the properties by position. Even indices are qualifiers and odd indices are
-        /// identifications. The method does nothing unless the element is composite with Elements.
+        /// identifications. A plain value fills the first qualifier only.
         /// </summary>
         public void Init(LightWeightElement element, DocumentSegment ds)
         {
+            element = CompositeValue.AsComposite(element);
             if (element.Composite && element.Elements != null)
             {
                 for (var i = 0; i < element.Elements.Count; i++)

@@ -815,7 +815,7 @@ namespace SolnoVel.Docs.x4010
             {
                 return new COM();
             });
-            staticItemMap.Add("CONN", () =>
+            staticItemMap.Add("CON", () =>
             {
                 return new CON();
             });
@@ -4034,8 +4034,8 @@ namespace SolnoVel.Docs.x4010
         }
 
         /// <summary>
-        /// This constructor sets no Delimiters. Records created through GetDocumentSegment get
-        /// whatever value Delimiters holds at that time.
+        /// This constructor sets no Delimiters; Load takes them from the parsed document, and a
+        /// document built in code passes its delimiters to ToEDIString.
         /// </summary>
         public Typed4010Document()
         {
@@ -4052,6 +4052,16 @@ namespace SolnoVel.Docs.x4010
             // Load, those records get whatever Delimiters held before the assignment.
             Delimiters = document.Delimiters;
             Load(document);
+        }
+
+        /// <summary>
+        /// Takes the separators of the parsed document before loading it, so that records created
+        /// through GetDocumentSegment get them also after the parameterless constructor.
+        /// </summary>
+        public override void Load(EDILightWeightDocument lightWeightDocument)
+        {
+            Delimiters = lightWeightDocument.Delimiters;
+            base.Load(lightWeightDocument);
         }
 
         /// <summary>
