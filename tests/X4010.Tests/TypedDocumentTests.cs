@@ -48,5 +48,85 @@ namespace X4010.Tests
             // Empty trailing components are not written back (CLM11 "AA>>>>>>" becomes "AA").
             Assert.Equal(Segments(Regex.Replace(edi, "(?<=\\w)>+(?=[*~])", "")), Segments(written));
         }
+
+        /// <summary>
+        /// A document built in code: SE01, GE01 and IEA01 are counted while writing (the values set
+        /// here are wrong on purpose) and the ISA elements are padded to their fixed widths.
+        /// </summary>
+        [Fact]
+        public void DocumentBuiltInCodeWritesCountsAndPadsISA()
+        {
+            var document = new Typed4010Document
+            {
+                AutoPlaceNumOfTransactions = true,
+                AutoPlaceNumOfFunctionalGroups = true,
+                PadISAElementValues = true
+            };
+            DocumentLoop interchange = document.MainSection.CreateLoop("INTERCHANGE HEADER");
+            ISA isa = interchange.CreateSegment<ISA>();
+            isa.AuthorizationInformationQualifier = "00";
+            isa.AuthorizationInformation = "";
+            isa.SecurityInformationQualifier = "00";
+            isa.SecurityInformation = "";
+            isa.InterchangeIDQualifier1 = "ZZ";
+            isa.InterchangeSenderID = "SENDER";
+            isa.InterchangeIDQualifier2 = "ZZ";
+            isa.InterchangeReceiverID = "RECEIVER";
+            isa.InterchangeDate = "030101";
+            isa.InterchangeTime = "1253";
+            isa.InterchangeControlStandardsIdentifier = "U";
+            isa.InterchangeControlVersionNumber = "00401";
+            isa.InterchangeControlNumber = "000000905";
+            isa.AcknowledgmentRequested = "1";
+            isa.InterchangeUsageIndicator = "T";
+            isa.ComponentElementSeparator = ">";
+
+            DocumentLoop group = interchange.CreateLoop("FUNCTIONAL GROUP");
+            GS gs = group.CreateSegment<GS>();
+            gs.FunctionalIdentifierCode = "HC";
+            gs.ApplicationSenderCode = "SENDER";
+            gs.ApplicationReceiverCode = "RECEIVER";
+            gs.Date = "20030101";
+            gs.Time = "1253";
+            gs.GroupControlNumber = "905";
+            gs.ResponsibleAgencyCode = "X";
+            gs.VersionReleaseIndustryIdentifierCode = "004010X098A1";
+
+            DocumentLoop transaction = group.CreateLoop("ST HEADER");
+            ST st = transaction.CreateSegment<ST>();
+            st.TransactionSetIdentifierCode = "837";
+            st.TransactionSetControlNumber = "0001";
+            DocumentLoop submitter = transaction.CreateLoop("1000A");
+            NM1 nm1 = submitter.CreateSegment<NM1>();
+            nm1.EntityIdentifierCode = "41";
+            nm1.EntityTypeQualifier = "2";
+            nm1.NameLastOrOrganizationName = "ABC LABORATORY";
+            PER per = submitter.CreateSegment<PER>();
+            per.ContactFunctionCode = "IC";
+            per.CommunicationNumberQualifier1 = "TE";
+            per.CommunicationNumber1 = "2125550100";
+            SE se = transaction.CreateLoop("SE").CreateSegment<SE>();
+            se.NumberOfIncludedSegments = "99";
+            se.TransactionSetControlNumber = "0001";
+            GE ge = group.CreateLoop("GE").CreateSegment<GE>();
+            ge.NumberOfTransactionSetsIncluded = "99";
+            ge.GroupControlNumber = "905";
+            IEA iea = interchange.CreateLoop("IEA").CreateSegment<IEA>();
+            iea.NumberOfIncludedFunctionalGroups = "99";
+            iea.InterchangeControlNumber = "000000905";
+
+            string written = document.ToEDIString(new Delimiters { CompositeTerminatorCharacter = '>' });
+
+            Assert.Equal(
+                "ISA*00*          *00*          *ZZ*SENDER         *ZZ*RECEIVER       *030101*1253*U*00401*000000905*1*T*>~" +
+                "GS*HC*SENDER*RECEIVER*20030101*1253*905*X*004010X098A1~" +
+                "ST*837*0001~" +
+                "NM1*41*2*ABC LABORATORY~" +
+                "PER*IC**TE*2125550100~" +
+                "SE*4*0001~" +
+                "GE*1*905~" +
+                "IEA*1*000000905~",
+                written.Replace(Environment.NewLine, ""));
+        }
     }
 }
