@@ -128,5 +128,37 @@ namespace X4010.Tests
                 "IEA*1*000000905~",
                 written.Replace(Environment.NewLine, ""));
         }
+
+        /// <summary>
+        /// The loop names of a path come from the rules file the validator ran with; a document
+        /// loaded from EDIFileLoader holds its segments in one "EDI Data" loop instead.
+        /// </summary>
+        [Fact]
+        public void PathLookupFindsTheClaimOfA2300Loop()
+        {
+            var validator = new EDIValidator
+            {
+                EDIRulesFile = Path.Combine(DataDir, "837P.Rules"),
+                EDIDataString = File.ReadAllText(Path.Combine(DataDir, "837P.txt"))
+            };
+            validator.Validate();
+
+            var document = new Typed4010Document(validator.EDILightWeightDocument);
+
+            DocumentLoop claim = document.MainSection.GetLoop("INTERCHANGE HEADER/FUNCTIONAL GROUP/ST HEADER/2000A/2000B/2300");
+            Assert.Equal("A37YH556", claim.GetSegment<CLM>().ClaimSubmitterIdentifier);
+        }
+
+        [Fact]
+        public void ConSegmentIsLoadedAsCon()
+        {
+            EDILightWeightDocument lightWeight = new EDIFileLoader().Load(
+                "ISA*00*          *00*          *ZZ*SENDER         *ZZ*RECEIVER       *030101*1253*U*00401*000000905*1*T*>~" +
+                "GS*HC*SENDER*RECEIVER*20030101*1253*905*X*004010X098A1~ST*837*0001~CON*CT*12345*A~SE*3*0001~GE*1*905~IEA*1*000000905~");
+
+            CON con = new Typed4010Document(lightWeight).MainSection.GetSegment<CON>();
+
+            Assert.Equal("12345", con.ReferenceIdentification);
+        }
     }
 }
