@@ -25,8 +25,7 @@ namespace X4010.Tests
 
         /// <summary>
         /// The 837P that 001 and 004 carry: parsed by EDIFileLoader, loaded into typed segments and
-        /// written back. Every segment comes back as it was, SV107 and QTY-like single-value
-        /// composites included.
+        /// written back segment for segment, SV107 (a composite holding a single value) included.
         /// </summary>
         [Fact]
         public void Sample837PLoadsIntoTypedSegmentsAndWritesBackSegmentForSegment()
