@@ -50,7 +50,7 @@ namespace GarveVioSampleApp
             this.ediValidator = new SolnoVel.EDIValidator(this.components);
             this.ediRuleReader = new SolnoVel.EDIRulesReader(this.components);
             this.btnSource = new System.Windows.Forms.Button();
-            this.centerHeading1 = new SolnoVel.UserControls.CenterHeading();
+            this.centerHeading1 = new SolnoVel.UI.Winforms.Controls.CenterHeading();
             this.tabControl1.SuspendLayout();
             this.tabPage2.SuspendLayout();
             this.groupBox5.SuspendLayout();
@@ -473,7 +473,7 @@ namespace GarveVioSampleApp
         private System.Windows.Forms.Label label9;
         private System.Windows.Forms.DataGrid dataGrid;
         private System.Windows.Forms.GroupBox groupBox4;
-        private SolnoVel.UserControls.CenterHeading centerHeading1;
+        private SolnoVel.UI.Winforms.Controls.CenterHeading centerHeading1;
         private System.Windows.Forms.TabPage tabPage2;
         private System.Windows.Forms.GroupBox groupBox6;
         private System.Windows.Forms.DataGrid dgFunctionalHeader;

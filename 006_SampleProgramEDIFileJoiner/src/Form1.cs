@@ -22,8 +22,8 @@ namespace SampleProgram_EDIFileJoiner
         {
             EDIFileJoiner joiner = new EDIFileJoiner();
             joiner.AutoDetectDelimiters = true;
-            // ST merges at transaction-set level; the group button uses GS instead.
-            joiner.FileJoinLevel = FileJoinLevel.ST;
+            // HEADER merges at transaction-set level; the group button uses FUNCTIONALGROUP instead.
+            joiner.FileJoinLevel = FileJoinLevel.HEADER;
             joiner.OnFileOperationCompleted += new EventHandler<FileOperationCompletedEventArgs>(joiner_OnFileOperationCompleted);
 
             List<String> files = new List<String>();
@@ -49,7 +49,7 @@ namespace SampleProgram_EDIFileJoiner
         {
             EDIFileJoiner joiner = new EDIFileJoiner();
             joiner.AutoDetectDelimiters = true;
-            joiner.FileJoinLevel = FileJoinLevel.GS;
+            joiner.FileJoinLevel = FileJoinLevel.FUNCTIONALGROUP;
             joiner.OnFileOperationCompleted+=new EventHandler<FileOperationCompletedEventArgs>(joiner_OnFileOperationCompleted);
 
             List<String> files = new List<String>();
@@ -72,14 +72,14 @@ namespace SampleProgram_EDIFileJoiner
 
         void joiner_OnFileOperationCompleted(object sender, FileOperationCompletedEventArgs e)
         {
-            // Any status other than Finished counts as failure; the merged file is then not read.
-            if (e.Status != FileOperationStatus.Finished)
+            // Any status other than Success counts as failure; the merged file is then not read.
+            if (e.Status != FileOperationStatus.Success)
             {
                 MessageBox.Show("Error combining files", "Error");
                 return;
             }
 
-            if (e.Status == FileOperationStatus.Finished)
+            if (e.Status == FileOperationStatus.Success)
             {
                 // The completion event may arrive off the UI thread, so the text box is updated
                 // through Invoke.

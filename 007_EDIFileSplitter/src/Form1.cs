@@ -19,9 +19,9 @@ namespace EDIFileSplitter
 
             //Example using code, without using the designer.
             SolnoVel.EDIFileSplitter splitter = new SolnoVel.EDIFileSplitter();
-            splitter.EDIFileType = SolnoVel.FileType.HIPAA_837I;
-            splitter.FileSplitLevel = SolnoVel.FileSplitLevel.Document_STtoSE_;
-            // With Document_STtoSE_ level, each output file holds two ST to SE documents.
+            splitter.EDIFileType = SolnoVel.FileType.X12;
+            splitter.FileSplitLevel = SolnoVel.FileSplitLevel.HEADER;
+            // With HEADER level, each output file holds two ST to SE documents.
             splitter.NumberOfItemsPerFile = 2;
             
             splitter.OutputFilename = "MySplitFile";

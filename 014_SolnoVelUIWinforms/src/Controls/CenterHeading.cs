@@ -3,7 +3,7 @@ using System.Drawing;
 
 namespace SolnoVel.UI.Winforms.Controls
 {
-    internal sealed class CenterHeading : UserControl
+    public sealed class CenterHeading : UserControl
     {
         private System.ComponentModel.IContainer components;
         private Label lblHeader;

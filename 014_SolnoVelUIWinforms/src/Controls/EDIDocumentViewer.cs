@@ -1,4 +1,3 @@
-using SolnoVel.UI.Winforms.Controls.EDIDocumentViewerHelpers;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -239,7 +238,7 @@ namespace SolnoVel.UI.Winforms.Controls
 
 								var tnode = new TreeNode();
 								childrenSegs[i] = tnode;
-								if (DocumentCreator == DocumentCreator.OpenText)
+								if (DocumentCreator == DocumentCreator.EDIFileLoader)
 								{
 									tnode.Text = d.Name + "[" + d.OrdinalNumber + "]";
 								}
@@ -340,7 +339,7 @@ namespace SolnoVel.UI.Winforms.Controls
 								LightWeightSegment d = lmain.Segments[i];
 								var tnode = new TreeNode();
 								childrenSegs[i] = tnode;
-								if (DocumentCreator == DocumentCreator.OpenText)
+								if (DocumentCreator == DocumentCreator.EDIFileLoader)
 								{
 									tnode.Text = d.Name + "[" + d.OrdinalNumber + "]";
 								}
@@ -372,7 +371,7 @@ namespace SolnoVel.UI.Winforms.Controls
 										{
 											LightWeightSegment sg = l.Segments[j];
 											var nod = new TreeNode();
-											if (DocumentCreator == DocumentCreator.OpenText)
+											if (DocumentCreator == DocumentCreator.EDIFileLoader)
 											{
 												nod.Text = sg.Name + "[" + sg.OrdinalNumber + "]";
 											}
