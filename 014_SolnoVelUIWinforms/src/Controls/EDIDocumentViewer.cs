@@ -129,7 +129,7 @@ namespace SolnoVel.UI.Winforms.Controls
 					// numbering in order.
 					var copy = new TreeNode[current.Nodes.Count];
 					current.Nodes.CopyTo(copy, 0);
-					foreach (TreeNode child in copy.Reverse())
+					foreach (TreeNode child in Enumerable.Reverse(copy))
 					{
 						if (child.Tag is LightWeightLoop)
 						{
