@@ -403,7 +403,10 @@ namespace GarveVioSampleApp
         private void Form1_Load(object sender, EventArgs e)
         {
             //load EDI Rule File
-            ediValidator.EDIRulesFile = "EDIFiles\\Sample837.Rules";
+            ediValidator.EDIRulesFile = "EDIFiles/Sample837.Rules";
+            // A new rules path drops the validator's reader, so the Designer's reader (with its
+            // progress and error handlers) is set again after it.
+            ediValidator.EDIRulesReader = ediRuleReader;
         }
 
         private void btnSource_Click(object sender, EventArgs e)
