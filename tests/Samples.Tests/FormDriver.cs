@@ -15,14 +15,7 @@ namespace Samples.Tests
         {
             var shown = new List<string>();
             var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
-                {
-                    shown.Add(MessageText(open));
-                    open.Close();
-                }
-            };
+            timer.Tick += (s, e) => CloseMessageBoxes(form, shown);
             timer.Start();
             try
             {
@@ -44,12 +37,17 @@ namespace Samples.Tests
             while (!done() && DateTime.Now < end)
             {
                 Application.DoEvents();
-                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
-                {
-                    shown.Add(MessageText(open));
-                    open.Close();
-                }
+                CloseMessageBoxes(form, shown);
                 System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        private static void CloseMessageBoxes(Form form, List<string> shown)
+        {
+            foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+            {
+                shown.Add(MessageText(open));
+                open.Close();
             }
         }
 
