@@ -87,9 +87,8 @@ namespace SolnoVel.Docs.x4010
 				{
 					case 0:
 						{
-							// A plain value is read as the first component; an empty element
-							// leaves PositionInSegment with its earlier values.
-							element = CompositeValue.AsComposite(element);
+							// If the first element is not a composite or has no sub-elements,
+							// PositionInSegment keeps its earlier values.
 							if (element.Composite && element.Elements != null)
 							{
 								// Only the first two components are read; any more are dropped.

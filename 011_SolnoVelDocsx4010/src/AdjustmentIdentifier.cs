@@ -21,12 +21,11 @@ namespace SolnoVel.Docs.x4010
             return Write(compElemSep, eles);
         }
         /// <summary>
-        /// A plain value fills the first component; an empty element changes nothing. Extra components
+        /// Returns without change unless the element is composite with components; extra components
         /// past index 1 are dropped.
         /// </summary>
         public void Init(LightWeightElement element, DocumentSegment ds)
         {
-			element = CompositeValue.AsComposite(element);
 			if (element.Composite && element.Elements != null)
             {
 				for (int i = 0;i<element.Elements.Count;i++)

@@ -35,12 +35,11 @@ namespace SolnoVel.Docs.x4010
             return Write(compElemSep, eles);
         }
         /// <summary>
-        /// A plain value fills the first component; a ninth or later component matches no case and is
-        /// ignored.
+        /// Reads only a composite element with components; a ninth or later component matches no
+        /// case and is ignored.
         /// </summary>
         public void Init(LightWeightElement element, DocumentSegment ds)
         {
-			element = CompositeValue.AsComposite(element);
 			if (element.Composite && element.Elements != null)
             {
 				for (int i = 0;i<element.Elements.Count;i++)

@@ -65,12 +65,12 @@ namespace SolnoVel.Docs.x4010
         }
 
         /// <summary>
-        /// Fills the properties by component position. A plain value fills the first component; an
-        /// empty element assigns nothing and the current property values stay as they were.
+        /// Fills the properties by component position. The element must be marked Composite and
+        /// have an Elements list; otherwise nothing is assigned and the current property values
+        /// stay as they were.
         /// </summary>
         public void Init(LightWeightElement element, DocumentSegment ds)
         {
-            element = CompositeValue.AsComposite(element);
             if (element.Composite && element.Elements != null)
             {
                 // Only as many properties are set as there are parsed components. With three

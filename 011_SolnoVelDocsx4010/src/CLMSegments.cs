@@ -1215,13 +1215,12 @@ namespace SolnoVel.Docs.x4010
         }
         
         /// <summary>
-        /// Same contract as the other composite Init: a plain value fills the first field; it
-        /// reads at most four sub-elements, and never clears fields the element does not
+        /// Same contract as the other composite Init: it acts only on a composite element with
+        /// sub-elements, reads at most four of them, and never clears fields the element does not
         /// supply.
         /// </summary>
         public void Init(LightWeightElement element, DocumentSegment ds)
         {
-            element = CompositeValue.AsComposite(element);
             if ((element.Composite && (element.Elements != null)))
             {
                 for (int i = 0; (i < element.Elements.Count); i = (i + 1))
@@ -1279,13 +1278,12 @@ namespace SolnoVel.Docs.x4010
         }
         
         /// <summary>
-        /// A plain value fills the first field; an empty element changes nothing.
+        /// Does nothing unless the element is marked composite and has a sub-element list.
         /// Sub-elements past the third are ignored. Fields with no matching sub-element keep their
         /// earlier values, so calling Init twice can mix data from both elements.
         /// </summary>
         public void Init(LightWeightElement element, DocumentSegment ds)
         {
-            element = CompositeValue.AsComposite(element);
             if ((element.Composite && (element.Elements != null)))
             {
                 for (int i = 0; (i < element.Elements.Count); i = (i + 1))

@@ -59,7 +59,6 @@ namespace SolnoVel.Docs.x4010
         /// </summary>
         public void Init(LightWeightElement element, DocumentSegment ds)
         {
-            element = CompositeValue.AsComposite(element);
             if (element.Composite && element.Elements != null)
             {
                 // A short element fills only its leading groups, and the later groups keep their

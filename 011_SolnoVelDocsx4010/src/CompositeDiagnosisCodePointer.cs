@@ -25,12 +25,11 @@ namespace SolnoVel.Docs.x4010
             return Write(compElemSep, eles);
         }
         /// <summary>
-        /// Components fill these by position, a plain value the first; a fifth or later matches
+        /// Only a composite element with components fills these; a fifth or later component matches
         /// no case and is ignored.
         /// </summary>
         public void Init(LightWeightElement element, DocumentSegment ds)
         {
-			element = CompositeValue.AsComposite(element);
 			if (element.Composite && element.Elements != null)
             {
 				for (int i = 0;i<element.Elements.Count;i++)

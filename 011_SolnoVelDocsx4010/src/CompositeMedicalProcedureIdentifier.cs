@@ -44,12 +44,11 @@ namespace SolnoVel.Docs.x4010
         }
 
         /// <summary>
-        /// Fills the properties by position. A plain value fills the first property, and any
-        /// component after index 7 is ignored.
+        /// Fills the properties by position. The method does nothing unless the element is
+        /// composite with Elements, and any component after index 7 is ignored.
         /// </summary>
         public void Init(LightWeightElement element, DocumentSegment ds)
         {
-            element = CompositeValue.AsComposite(element);
             if (element.Composite && element.Elements != null)
             {
                 for (var i = 0; i < element.Elements.Count; i++)

@@ -35,12 +35,11 @@ namespace SolnoVel.Docs.x4010
         }
 
         /// <summary>
-        /// Fills the properties by position. A plain value fills the first property; an empty
-        /// element assigns none. Components after index 4 are ignored.
+        /// Fills the properties by position. If the element is not composite or Elements is null,
+        /// no property is assigned. Components after index 4 are ignored.
         /// </summary>
         public void Init(LightWeightElement element, DocumentSegment ds)
         {
-            element = CompositeValue.AsComposite(element);
             if (element.Composite && element.Elements != null)
             {
                 for (var i = 0; i < element.Elements.Count; i++)

@@ -35,12 +35,11 @@ namespace SolnoVel.Docs.x4010
         }
 
         /// <summary>
-        /// Fills the properties by component position. A plain value fills the first property.
-        /// Components past index 4 are dropped.
+        /// Fills the properties by component position. The method does nothing without a composite
+        /// element that has Elements. Components past index 4 are dropped.
         /// </summary>
         public void Init(LightWeightElement element, DocumentSegment ds)
         {
-            element = CompositeValue.AsComposite(element);
             if (element.Composite && element.Elements != null)
             {
                 for (var i = 0; i < element.Elements.Count; i++)

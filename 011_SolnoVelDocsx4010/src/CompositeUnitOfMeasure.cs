@@ -50,12 +50,11 @@ namespace SolnoVel.Docs.x4010
             return Write(compElemSep, eles);
         }
         /// <summary>
-        /// A plain value fills the first component; an empty element leaves the properties with their
-        /// prior values.
+        /// Does nothing unless the element is marked composite and has a component list; properties
+        /// then keep their prior values.
         /// </summary>
         public void Init(LightWeightElement element, DocumentSegment ds)
         {
-			element = CompositeValue.AsComposite(element);
 			if (element.Composite && element.Elements != null)
             {
 				// Components past index 14 match no case and are dropped; fewer components leave

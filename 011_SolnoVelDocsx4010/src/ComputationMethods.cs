@@ -25,12 +25,11 @@ namespace SolnoVel.Docs.x4010
         }
 
         /// <summary>
-        /// Position 0 goes to AssuranceAlgorithm and position 1 to HashingAlgorithm. A plain
-        /// value fills AssuranceAlgorithm only.
+        /// Position 0 goes to AssuranceAlgorithm and position 1 to HashingAlgorithm. The method
+        /// does nothing unless the element is composite and has Elements.
         /// </summary>
         public void Init(LightWeightElement element, DocumentSegment ds)
         {
-            element = CompositeValue.AsComposite(element);
             if (element.Composite && element.Elements != null)
             {
                 for (var i = 0; i < element.Elements.Count; i++)

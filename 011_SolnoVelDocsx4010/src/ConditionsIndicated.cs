@@ -28,12 +28,11 @@ namespace SolnoVel.Docs.x4010
             return Write(compElemSep, eles);
         }
         /// <summary>
-        /// A plain value fills the first component; components beyond the fifth match no
+        /// Needs a composite element with a component list; components beyond the fifth match no
         /// case and are skipped, and missing ones leave properties as they were.
         /// </summary>
         public void Init(LightWeightElement element, DocumentSegment ds)
         {
-			element = CompositeValue.AsComposite(element);
 			if (element.Composite && element.Elements != null)
             {
 				for (int i = 0;i<element.Elements.Count;i++)

@@ -31,12 +31,11 @@ namespace SolnoVel.Docs.x4010
         }
 
         /// <summary>
-        /// Fills the properties by position. A plain value fills the first property, and any
-        /// extra components are ignored.
+        /// Fills the properties by position. It does nothing unless the element is Composite and
+        /// Elements is not null, and any extra components are ignored.
         /// </summary>
         public void Init(LightWeightElement element, DocumentSegment ds)
         {
-            element = CompositeValue.AsComposite(element);
             if (element.Composite && element.Elements != null)
             {
                 for (var i = 0; i < element.Elements.Count; i++)

@@ -41,12 +41,11 @@ namespace SolnoVel.Docs.x4010
         }
 
         /// <summary>
-        /// Fills the properties by position. A plain value fills the first property; an empty element
-        /// leaves every property unchanged. Components past index 6 are dropped.
+        /// Fills the properties by position. A non-composite element or null Elements leaves every
+        /// property unchanged. Components past index 6 are dropped.
         /// </summary>
         public void Init(LightWeightElement element, DocumentSegment ds)
         {
-            element = CompositeValue.AsComposite(element);
             if (element.Composite && element.Elements != null)
             {
                 for (var i = 0; i < element.Elements.Count; i++)

@@ -28,12 +28,11 @@ namespace SolnoVel.Docs.x4010
         }
 
         /// <summary>
-        /// Fills the properties by position. A plain value fills the first property, and extra
-        /// components are dropped.
+        /// Fills the properties by position. The method does nothing for a non-composite element or
+        /// null Elements, and extra components are dropped.
         /// </summary>
         public void Init(LightWeightElement element, DocumentSegment ds)
         {
-            element = CompositeValue.AsComposite(element);
             if (element.Composite && element.Elements != null)
             {
                 for (var i = 0; i < element.Elements.Count; i++)

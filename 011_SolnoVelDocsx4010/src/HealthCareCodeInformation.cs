@@ -41,12 +41,11 @@ namespace SolnoVel.Docs.x4010
         }
 
         /// <summary>
-        /// Fills the properties by position. A plain value fills the first property. Components
-        /// after index 6 are dropped.
+        /// Fills the properties by position. The method does nothing unless the element is
+        /// Composite and Elements is not null. Components after index 6 are dropped.
         /// </summary>
         public void Init(LightWeightElement element, DocumentSegment ds)
         {
-            element = CompositeValue.AsComposite(element);
             if (element.Composite && element.Elements != null)
             {
                 for (var i = 0; i < element.Elements.Count; i++)

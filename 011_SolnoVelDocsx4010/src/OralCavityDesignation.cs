@@ -27,12 +27,11 @@ namespace SolnoVel.Docs.x4010
             return Write(compElemSep, eles);
         }
         /// <summary>
-        /// A plain value is read as the first component; components past index 4 are
+        /// Only a composite element with a component list is read; components past index 4 are
         /// dropped and missing ones leave earlier values in place.
         /// </summary>
         public void Init(LightWeightElement element, DocumentSegment ds)
         {
-			element = CompositeValue.AsComposite(element);
 			if (element.Composite && element.Elements != null)
             {
 				for (int i = 0;i<element.Elements.Count;i++)

@@ -32,7 +32,6 @@ namespace SolnoVel.Docs.x4010
         /// </summary>
         public void Init(LightWeightElement element, DocumentSegment ds)
         {
-            element = CompositeValue.AsComposite(element);
             if (element.Composite && element.Elements != null)
             {
                 for (var i = 0; i < element.Elements.Count; i++)

@@ -39,11 +39,10 @@ namespace SolnoVel.Docs.x4010
 
         /// <summary>
         /// Fills the properties by position. Even indices are qualifiers and odd indices are
-        /// identifications. A plain value fills the first qualifier only.
+        /// identifications. The method does nothing unless the element is composite with Elements.
         /// </summary>
         public void Init(LightWeightElement element, DocumentSegment ds)
         {
-            element = CompositeValue.AsComposite(element);
             if (element.Composite && element.Elements != null)
             {
                 for (var i = 0; i < element.Elements.Count; i++)

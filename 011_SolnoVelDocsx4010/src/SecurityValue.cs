@@ -24,12 +24,11 @@ namespace SolnoVel.Docs.x4010
         }
 
         /// <summary>
-        /// Position 0 goes to the qualifier and position 1 to the value. A plain value
-        /// fills the qualifier only.
+        /// Position 0 goes to the qualifier and position 1 to the value. The method does nothing
+        /// for a non-composite element or null Elements.
         /// </summary>
         public void Init(LightWeightElement element, DocumentSegment ds)
         {
-            element = CompositeValue.AsComposite(element);
             if (element.Composite && element.Elements != null)
             {
                 for (var i = 0; i < element.Elements.Count; i++)

@@ -28,12 +28,11 @@ namespace SolnoVel.Docs.x4010
             return Write(compElemSep, eles);
         }
         /// <summary>
-        /// A plain value fills the first component; a sixth or later component is
+        /// Runs only for a composite element with components; a sixth or later component is
         /// ignored, and absent ones leave properties unchanged.
         /// </summary>
         public void Init(LightWeightElement element, DocumentSegment ds)
         {
-			element = CompositeValue.AsComposite(element);
 			if (element.Composite && element.Elements != null)
             {
 				for (int i = 0;i<element.Elements.Count;i++)
