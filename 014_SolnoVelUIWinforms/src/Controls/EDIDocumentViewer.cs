@@ -1,4 +1,3 @@
-using SolnoVel.UI.Winforms.Controls.EDIDocumentViewerHelpers;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -130,7 +129,7 @@ namespace SolnoVel.UI.Winforms.Controls
 					// numbering in order.
 					var copy = new TreeNode[current.Nodes.Count];
 					current.Nodes.CopyTo(copy, 0);
-					foreach (TreeNode child in copy.Reverse())
+					foreach (TreeNode child in Enumerable.Reverse(copy))
 					{
 						if (child.Tag is LightWeightLoop)
 						{
@@ -239,7 +238,7 @@ namespace SolnoVel.UI.Winforms.Controls
 
 								var tnode = new TreeNode();
 								childrenSegs[i] = tnode;
-								if (DocumentCreator == DocumentCreator.OpenText)
+								if (DocumentCreator == DocumentCreator.EDIFileLoader)
 								{
 									tnode.Text = d.Name + "[" + d.OrdinalNumber + "]";
 								}
@@ -340,7 +339,7 @@ namespace SolnoVel.UI.Winforms.Controls
 								LightWeightSegment d = lmain.Segments[i];
 								var tnode = new TreeNode();
 								childrenSegs[i] = tnode;
-								if (DocumentCreator == DocumentCreator.OpenText)
+								if (DocumentCreator == DocumentCreator.EDIFileLoader)
 								{
 									tnode.Text = d.Name + "[" + d.OrdinalNumber + "]";
 								}
@@ -372,7 +371,7 @@ namespace SolnoVel.UI.Winforms.Controls
 										{
 											LightWeightSegment sg = l.Segments[j];
 											var nod = new TreeNode();
-											if (DocumentCreator == DocumentCreator.OpenText)
+											if (DocumentCreator == DocumentCreator.EDIFileLoader)
 											{
 												nod.Text = sg.Name + "[" + sg.OrdinalNumber + "]";
 											}
