@@ -359,8 +359,8 @@ namespace SolnoVel
             // replaced.
             this.formBitmap = new Bitmap(image);
             Graphics graphics = Graphics.FromImage(formBitmap);
-            // Inches here match the centimetre-to-inch conversion of each cell below.
-            graphics.PageUnit = GraphicsUnit.Inch;
+            // Each cell is turned from inches into the image's pixels below: Mono draws strings at
+            // unconverted positions under an Inch page unit.
             StringFormat strFormat = new StringFormat();
             strFormat.FormatFlags = StringFormatFlags.NoWrap;
             RectangleF rect = new RectangleF();
@@ -385,6 +385,11 @@ namespace SolnoVel
                 // ImageX and ImageY are in inches, since they are added after conversion.
                 rect.X += imageX;
                 rect.Y += imageY;
+
+                rect.X *= graphics.DpiX;
+                rect.Y *= graphics.DpiY;
+                rect.Width *= graphics.DpiX;
+                rect.Height *= graphics.DpiY;
 
                 strFormat.Alignment = cell.StringAlignment;
                 strFormat.LineAlignment = cell.LineAlignment;

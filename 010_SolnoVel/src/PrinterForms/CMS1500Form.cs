@@ -27,9 +27,9 @@ namespace SolnoVel.PrinterForms
         private const float INCH_TO_CENTIMETER = 1 / .3937f;
 
         /// <summary>
-        /// PrintToImage draws in inches at the resolution of its copy of the image, which is the
-        /// screen's. The page image is made this many times larger, with cells, fonts and the form
-        /// scaled alike, so the values stay sharp on paper.
+        /// PrintToImage draws at the resolution of its copy of the image, which is the screen's.
+        /// The page image is made this many times larger, with cells, fonts and the form scaled
+        /// alike, so the values stay sharp on paper.
         /// </summary>
         private const float SCALE = 2f;
 
@@ -64,12 +64,15 @@ namespace SolnoVel.PrinterForms
         private int pageIndex = 0;
 
         /// <summary>
-        /// Set only while a page is laid out for a preview: the form is drawn on it.
+        /// Set only while a page is laid out for a preview: the form is drawn on it, in pixels of
+        /// the page image (Mono places strings by pixels whatever the page unit).
         /// </summary>
         private Graphics form = null;
-        private Font captionFont = new Font("Arial", 5f);
-        private Font titleFont = new Font("Arial", 11f, FontStyle.Bold);
-        private Pen formPen = new Pen(Color.FromArgb(204, 32, 32), .01f);
+        private float pixelsPerInchX;
+        private float pixelsPerInchY;
+        private Font captionFont = new Font("Arial", 5f * SCALE);
+        private Font titleFont = new Font("Arial", 11f * SCALE, FontStyle.Bold);
+        private Pen formPen = new Pen(Color.FromArgb(204, 32, 32), SCALE);
         private Brush formBrush = new SolidBrush(Color.FromArgb(204, 32, 32));
         private Brush shadeBrush = new SolidBrush(Color.FromArgb(255, 228, 228));
 
@@ -166,23 +169,18 @@ namespace SolnoVel.PrinterForms
         private void printDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
             KeyValuePair<CMSFormData, int> page = pages[pageIndex];
-            float dpiX, dpiY;
             using (Bitmap probe = new Bitmap(1, 1))
             using (Graphics graphics = Graphics.FromImage(probe))
             {
-                dpiX = graphics.DpiX;
-                dpiY = graphics.DpiY;
+                pixelsPerInchX = graphics.DpiX * SCALE;
+                pixelsPerInchY = graphics.DpiY * SCALE;
             }
 
-            using (Bitmap image = new Bitmap((int)(PAGE_WIDTH * dpiX * SCALE), (int)(PAGE_HEIGHT * dpiY * SCALE)))
+            using (Bitmap image = new Bitmap((int)(PAGE_WIDTH * pixelsPerInchX), (int)(PAGE_HEIGHT * pixelsPerInchY)))
             {
                 PrintController controller = printDocument.PrintController;
                 if (controller != null && controller.IsPreview)
-                {
                     form = Graphics.FromImage(image);
-                    form.PageUnit = GraphicsUnit.Inch;
-                    form.ScaleTransform(SCALE, SCALE);
-                }
 
                 formPrinter.Cells.Clear();
                 try
@@ -230,8 +228,8 @@ namespace SolnoVel.PrinterForms
             Check(d.Box1C, 1.55f, y + LINE, "TRICARE");
             Check(d.Box1D, 2.1f, y + LINE, "CHAMPVA");
             Check(false, 2.7f, y + LINE, "GROUP HEALTH PLAN");
-            Check(false, 3.6f, y + LINE, "FECA BLK LUNG");
-            Check(d.Box1E, 4.45f, y + LINE, "OTHER");
+            Check(false, 3.75f, y + LINE, "FECA BLK LUNG");
+            Check(d.Box1E, 4.55f, y + LINE, "OTHER");
             Box(XB, y, X3 - XB, ROW, "1a. INSURED'S I.D. NUMBER");
             Value(d.Box1Aa, XB + .1f, y + LINE, X3 - XB - .2f);
 
@@ -447,24 +445,24 @@ namespace SolnoVel.PrinterForms
         {
             // Left edges of columns A (from, to), B, C, D (code, four modifiers), E, F, G, H, I, J.
             float[] columns = { X0, 1.05f, 1.85f, 2.2f, 2.45f, 3.15f, 3.4f, 3.65f, 3.9f, 4.15f, 4.75f, 5.55f, 5.95f, 6.2f, 6.55f };
-            string[] captions = { "24. A. DATE(S) OF SERVICE From", "To", "B. PLACE OF", "C.", "D. PROCEDURES, SERVICES", "MODIFIER", "", "", "", "E. DIAGNOSIS", "F. $ CHARGES", "G. DAYS OR", "H. EPSDT", "I. ID.", "J. RENDERING" };
-            string[] captions2 = { "MM   DD   YY", "MM   DD   YY", "SERVICE", "EMG", "CPT/HCPCS", "", "", "", "", "POINTER", "", "UNITS", "Family Plan", "QUAL.", "PROVIDER ID. #" };
+            string[] captions = { "24. A. DATE(S) OF SERVICE", "", "B. PLACE", "C.", "D. PROCEDURES, SERVICES, OR SUPPLIES", "", "", "", "", "E. DIAGNOSIS", "F.", "G. DAYS", "H.", "I. ID.", "J. RENDERING" };
+            string[] captions2 = { "From   MM  DD  YY", "To   MM  DD  YY", "OF SERV.", "EMG", "CPT/HCPCS", "MODIFIER", "", "", "", "POINTER", "$ CHARGES", "OR UNITS", "EPSDT", "QUAL.", "PROVIDER ID. #" };
 
             if (form != null)
             {
-                form.DrawRectangle(formPen, X0, y, X3 - X0, ROW + LINES_PER_PAGE * ROW);
+                Rectangle(X0, y, X3 - X0, ROW + LINES_PER_PAGE * ROW);
                 for (int k = 0; k < LINES_PER_PAGE; k++)
                 {
                     float lineY = y + ROW + k * ROW;
-                    form.FillRectangle(shadeBrush, X0, lineY, X3 - X0, LINE);
-                    form.DrawLine(formPen, X0, lineY, X3, lineY);
+                    form.FillRectangle(shadeBrush, X0 * pixelsPerInchX, lineY * pixelsPerInchY, (X3 - X0) * pixelsPerInchX, LINE * pixelsPerInchY);
+                    Line(X0, lineY, X3, lineY);
                     Caption("NPI", columns[13] + .05f, lineY + LINE + .04f);
                 }
                 for (int c = 0; c < columns.Length; c++)
                 {
-                    // Modifiers share one caption, so their inner borders start below it.
-                    bool modifier = c >= 6 && c <= 8;
-                    form.DrawLine(formPen, columns[c], modifier ? y + LINE : y, columns[c], y + ROW + LINES_PER_PAGE * ROW);
+                    // Captions spanning columns keep the borders under them short.
+                    float top = c >= 6 && c <= 8 ? y + ROW : c == 1 || c == 5 ? y + LINE : y;
+                    Line(columns[c], top, columns[c], y + ROW + LINES_PER_PAGE * ROW);
                     Caption(captions[c], columns[c] + .03f, y + .04f);
                     Caption(captions2[c], columns[c] + .03f, y + LINE + .04f);
                 }
@@ -515,7 +513,7 @@ namespace SolnoVel.PrinterForms
             if (form == null)
                 return;
 
-            form.DrawRectangle(formPen, x, y, width, height);
+            Rectangle(x, y, width, height);
             Caption(caption, x + .03f, y + .01f);
         }
 
@@ -530,7 +528,17 @@ namespace SolnoVel.PrinterForms
         private void Text(string text, float x, float y, Font font)
         {
             if (form != null)
-                form.DrawString(text, font, formBrush, x, y);
+                form.DrawString(text, font, formBrush, x * pixelsPerInchX, y * pixelsPerInchY);
+        }
+
+        private void Rectangle(float x, float y, float width, float height)
+        {
+            form.DrawRectangle(formPen, x * pixelsPerInchX, y * pixelsPerInchY, width * pixelsPerInchX, height * pixelsPerInchY);
+        }
+
+        private void Line(float x1, float y1, float x2, float y2)
+        {
+            form.DrawLine(formPen, x1 * pixelsPerInchX, y1 * pixelsPerInchY, x2 * pixelsPerInchX, y2 * pixelsPerInchY);
         }
 
         /// <summary>
@@ -540,7 +548,7 @@ namespace SolnoVel.PrinterForms
         {
             if (form != null)
             {
-                form.DrawRectangle(formPen, x, y + (LINE - CHECK) / 2, CHECK, CHECK);
+                Rectangle(x, y + (LINE - CHECK) / 2, CHECK, CHECK);
                 Caption(caption, x + CHECK + .03f, y + .04f);
             }
             if (value)
@@ -564,7 +572,7 @@ namespace SolnoVel.PrinterForms
         {
             float cents = x + width - CENTS_WIDTH;
             if (form != null)
-                form.DrawLine(formPen, cents - .02f, y + .3f * LINE, cents - .02f, y + LINE);
+                Line(cents - .02f, y + .3f * LINE, cents - .02f, y + LINE);
             if (!amount.HasValue)
                 return;
 
