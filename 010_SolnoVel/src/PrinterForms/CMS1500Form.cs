@@ -401,7 +401,7 @@ namespace SolnoVel.PrinterForms
             Box(XB + 2.1f, y, X3 - XB - 2.1f, ROW, "30. Rsvd for NUCC Use");
             if (lastPage)
             {
-                Amount(d.Box28, XB + .05f, y + LINE, 1.1f);
+                Amount(d.Box28 != 0 ? d.Box28 : (decimal?)null, XB + .05f, y + LINE, 1.1f);
                 Amount(d.Box29 != 0 ? d.Box29 : (decimal?)null, XB + 1.25f, y + LINE, .8f);
                 Amount(d.Box30, XB + 2.15f, y + LINE, X3 - XB - 2.2f);
             }
