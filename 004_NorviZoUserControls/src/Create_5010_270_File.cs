@@ -16,7 +16,7 @@ namespace NorviZo.UserControls
     public class Create_5010_270_File : UserControl
     {
         private RichTextBox txtFile;
-        private NorviZo.MaterialRaisedButton btnCreateEDIFile;
+        private MaterialSkin.Controls.MaterialRaisedButton btnCreateEDIFile;
         private EDIDocumentViewer ediDocumentViewer;
         private LinkLabel lnk;
         /// <summary>
@@ -116,12 +116,12 @@ namespace NorviZo.UserControls
 
                 DocumentLoop senderNameLoop = informationSourceLoop.CreateLoop("INFORMATION SOURCE NAME");
 
-                NM1 sender = senderNameLoop.CreateSegment<NM1>();
-                sender.EntityIdentifierCode = "PR";
-                sender.EntityTypeQualifier = "2";
-                sender.NameLastOrOrganizationName = "ABC COMPANY";
-                sender.IdentificationCodeQualifier = "PI";
-                sender.IdentificationCode = "842610001";
+                NM1 informationSource = senderNameLoop.CreateSegment<NM1>();
+                informationSource.EntityIdentifierCode = "PR";
+                informationSource.EntityTypeQualifier = "2";
+                informationSource.NameLastOrOrganizationName = "ABC COMPANY";
+                informationSource.IdentificationCodeQualifier = "PI";
+                informationSource.IdentificationCode = "842610001";
 
                 // Information Receiver Loop
                 DocumentLoop informationReceiverLoop = transactionHeaderLoop.CreateLoop("INFORMATION RECEIVER LEVEL");
@@ -243,7 +243,7 @@ namespace NorviZo.UserControls
         {
             this.components = new Container();
             this.txtFile = new RichTextBox();
-            this.btnCreateEDIFile = new NorviZo.MaterialRaisedButton();
+            this.btnCreateEDIFile = new MaterialSkin.Controls.MaterialRaisedButton();
             this.ediDocumentViewer = new EDIDocumentViewer();
             this.lnk = new LinkLabel();
             this.SuspendLayout();
@@ -265,7 +265,7 @@ namespace NorviZo.UserControls
             this.btnCreateEDIFile.Depth = 0;
             this.btnCreateEDIFile.Icon = null;
             this.btnCreateEDIFile.Location = new Point(14, 17);
-            this.btnCreateEDIFile.MouseState = NorviZo.MouseState.HOVER;
+            this.btnCreateEDIFile.MouseState = MaterialSkin.MouseState.HOVER;
             this.btnCreateEDIFile.Name = "btnCreateEDIFile";
             this.btnCreateEDIFile.Primary = true;
             this.btnCreateEDIFile.Size = new Size(299, 41);

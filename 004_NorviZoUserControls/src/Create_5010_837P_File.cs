@@ -12,7 +12,7 @@ namespace NorviZo.UserControls
         private RichTextBox txtFile;
 		private SolnoVel.EDIFileLoader ediFileLoader = new SolnoVel.EDIFileLoader();
 		private SolnoVel.UI.Winforms.Controls.EDIDocumentViewer ediDocumentViewer1;
-        private NorviZo.MaterialRaisedButton btnCreateEDIFile;
+        private MaterialSkin.Controls.MaterialRaisedButton btnCreateEDIFile;
         private LinkLabel lnk;
        
 		private IContainer components = null;
@@ -157,7 +157,7 @@ namespace NorviZo.UserControls
             //PRV
             SolnoVel.Docs.x5010.PRV prv = loop2000A.CreateSegment<SolnoVel.Docs.x5010.PRV>();
             prv.ProviderCode = "BI";
-            prv.ReferenceIdentification = "PXC";
+            prv.ReferenceIdentificationQualifier = "PXC";
             prv.ReferenceIdentification = "203BF0100Y";
 
             //2010AA BILLING PROVIDER NAME------------------
@@ -415,7 +415,7 @@ namespace NorviZo.UserControls
             per.CommunicationNumberQualifier1 = "TE";
             per.CommunicationNumber1 = "3055552222";
             per.CommunicationNumberQualifier2 = "EX";
-            per.CommunicationNumber3 = "231";
+            per.CommunicationNumber2 = "231";
             
             
         }
@@ -479,7 +479,7 @@ namespace NorviZo.UserControls
             this.components = new System.ComponentModel.Container();
             this.txtFile = new System.Windows.Forms.RichTextBox();
             this.ediDocumentViewer1 = new SolnoVel.UI.Winforms.Controls.EDIDocumentViewer();
-            this.btnCreateEDIFile = new NorviZo.MaterialRaisedButton();
+            this.btnCreateEDIFile = new MaterialSkin.Controls.MaterialRaisedButton();
             this.lnk = new System.Windows.Forms.LinkLabel();
             this.SuspendLayout();
             // 
@@ -510,7 +510,7 @@ namespace NorviZo.UserControls
             this.btnCreateEDIFile.Depth = 0;
             this.btnCreateEDIFile.Icon = null;
             this.btnCreateEDIFile.Location = new System.Drawing.Point(8, 11);
-            this.btnCreateEDIFile.MouseState = NorviZo.MouseState.OUT;
+            this.btnCreateEDIFile.MouseState = MaterialSkin.MouseState.OUT;
             this.btnCreateEDIFile.Name = "btnCreateEDIFile";
             this.btnCreateEDIFile.Primary = true;
             this.btnCreateEDIFile.Size = new System.Drawing.Size(288, 41);
