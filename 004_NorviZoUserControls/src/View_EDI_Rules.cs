@@ -22,7 +22,7 @@ namespace NorviZo.UserControls
             {
                 EDIRulesReader reader = new EDIRulesReader();
                 reader.ProgressChanged += RulesReader_ProgressChanged;
-                reader.EDIRulesFilePath = @"ValidationRules\Rules_5010_834_005010X220A1.Rules";
+                reader.EDIRulesFilePath = @"ValidationRules/Rules_5010_834_005010X220A1.Rules";
                 reader.Parse();
                 // The builder only appends children, so without this a second load would add a
                 // duplicate copy of the whole tree.

@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using NorviZo.UserControls;
 using SolnoVel;
+using SolnoVel.UI.Winforms.Controls;
 using Xunit;
 
 namespace NorviZo.Tests
@@ -12,6 +15,10 @@ namespace NorviZo.Tests
     /// </summary>
     public class NorviZoTests
     {
+        /// <summary>
+        /// Shows the screen in a form and clicks the button. A message box (the screens report every
+        /// failure in one) is closed by a timer ticking in its modal loop and fails the test.
+        /// </summary>
         private static T Click<T>(string button) where T : Control, new()
         {
             var screen = new T();
@@ -19,8 +26,22 @@ namespace NorviZo.Tests
             form.Controls.Add(screen);
             form.Show();
             PackageLicense.Key = "";
+            var shown = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+                {
+                    var text = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    shown.Add(text != null ? (string)text.GetValue(box) : box.Text);
+                    box.Close();
+                }
+            };
+            timer.Start();
             ((Button)screen.Controls.Find(button, true).Single()).PerformClick();
+            timer.Stop();
             Application.DoEvents();
+            Assert.Empty(shown);
             return screen;
         }
 
@@ -41,16 +62,21 @@ namespace NorviZo.Tests
             Assert.StartsWith("IEA*1*", segs[segs.Length - 1]);
 
             // The viewer shows the text parsed back: one root holding the interchange.
-            TreeView tree = FindTree(screen.Controls.Find("ediDocumentViewer", true).Single());
+            TreeView tree = Find<TreeView>(Find<EDIDocumentViewer>(screen));
             Assert.Single(tree.Nodes);
             Assert.NotEmpty(tree.Nodes[0].Nodes);
             return segs;
         }
 
-        private static TreeView FindTree(Control parent)
+        private static T Find<T>(Control parent) where T : Control
         {
-            return parent.Controls.OfType<TreeView>().FirstOrDefault()
-                ?? parent.Controls.Cast<Control>().Select(FindTree).First(t => t != null);
+            foreach (Control child in parent.Controls)
+            {
+                T found = child as T ?? Find<T>(child);
+                if (found != null)
+                    return found;
+            }
+            return null;
         }
 
         [Fact]
@@ -93,16 +119,19 @@ namespace NorviZo.Tests
         public void ViewEDIRulesShowsThe834Tree()
         {
             var screen = Click<View_EDI_Rules>("btnLoadRules");
-            TreeNode root = FindTree(screen).Nodes.Cast<TreeNode>().Single();
-            Assert.Equal("INTERCHANGE HEADER Repeat>1 [Interchange Control Header]", root.Text);
-            TreeNode st = root.Nodes[1].Nodes[1];
-            Assert.StartsWith("ST HEADER Repeat>1", st.Text);
-            TreeNode member = st.Nodes.Cast<TreeNode>().Single(n => n.Text.StartsWith("2000 "));
-            Assert.StartsWith("INS[12] Repeat=1 Usage=", member.Nodes[0].Text);
+            TreeNode root = Find<TreeView>(screen).Nodes.Cast<TreeNode>().Single();
+            TreeNode isa = root.Nodes.Cast<TreeNode>().Single();
+            Assert.Equal("INTERCHANGE HEADER Repeat>1 [Interchange Control Header]", isa.Text);
+            TreeNode st = isa.Nodes[1].Nodes[1];
+            Assert.Equal(new[] { "ST[3]", "BGN[4]", "REF[5]", "DTP[6]", "QTY[7]", "1000A", "1000B", "1000C", "2000", "END" },
+                st.Nodes.Cast<TreeNode>().Select(n => n.Text.Split(' ')[0]));
+            TreeNode member = st.Nodes[8];
+            Assert.Equal("INS[12] Repeat=1 Usage=REQUIRED [Member Level Detail]", member.Nodes[0].Text);
             TreeNode name = member.Nodes.Cast<TreeNode>().Single(n => n.Text.StartsWith("2100A "));
             Assert.Equal("2100A Repeat=1 [Member Name]", name.Text);
             TreeNode nm101 = name.Nodes[0].Nodes[0];
-            Assert.Contains("IL : Insured or Subscriber", nm101.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.Equal(new[] { "IL : Insured or Subscriber", "74 : Corrected Insured" },
+                nm101.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
         }
     }
 }
