@@ -95,13 +95,29 @@ namespace SolnoVel.Tests
         }
 
         [Fact]
+        public void TextThatIsNotEdiGivesNoSegments()
+        {
+            const string letter = "This is a plain letter, not EDI.\nRegards";
+            var loader = new EDIFileLoader();
+            Assert.Empty(loader.Load(letter).Loops[0].Segments);
+            Assert.Null(EDISpecification.FindSpecificationFromString(letter).X12Version);
+        }
+
+        [Fact]
         public void LicensedJobsRefuseAPlaceholderSerial()
         {
             try
             {
-                PackageLicense.Key = "XXXX-XXXX-XXXX-XXXX";
+                // The serial the sample programs set.
+                PackageLicense.Key = "Enter Serial Here";
                 Assert.Throws<LicenseException>(() => new EDIFileLoader().Load(Multi()));
                 Assert.Throws<LicenseException>(() => new EDIFileSplitter().SplitString(Multi()));
+                Assert.Throws<LicenseException>(() => new EDIFileJoiner().Join(new List<string> { EdiFile }, Path.Combine(dir, "j.edi")));
+                Assert.Throws<LicenseException>(() => new EDIFileScrubber().Scrub(Multi()));
+                Assert.Throws<LicenseException>(() => new EDIFileParser(EdiFile).BeginFileLoad());
+                Assert.Throws<LicenseException>(() => new EDIDocument().GenerateEDIData());
+                Assert.Throws<LicenseException>(() => new EDILightWeightDocument().GenerateEDIData());
+                Assert.False(File.Exists(Path.Combine(dir, "j.edi")));
             }
             finally
             {
