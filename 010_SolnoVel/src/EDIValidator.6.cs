@@ -552,24 +552,12 @@ namespace SolnoVel
             if (lastSegment != null)
             {
 
-                // A blank parent starts a new hierarchy. Earlier HLs are dropped and this one
-                // becomes the only entry.
+                // A blank parent starts a new hierarchy. It belongs to the top HL loop, so it is
+                // handed on, as the enclosing loops close and drop their HLs, until no HL is
+                // recorded; the first-HL branch below then takes it.
                 int currParent_Int = 0;
                 if (!int.TryParse(curr_Seg.Elements[1].DataValue, out currParent_Int))
                 {
-                    hlSegments.Clear();
-
-                    int curLevel = Convert.ToInt32(curr_Seg.Elements[0].DataValue);
-
-                    if (curLevel != hierarchyLevel)
-                    {
-                        LogError(new EDIError(lineNumber, schemaLoop.Name, curr_Seg.Name, 1, 0, EDIValidationMessage.InternalElementHasWrongValue,
-                        "HL level should be " + hierarchyLevel.ToString() + " found " + curLevel.ToString() + " instead",
-                        currentSTSegment, currentGSSegment, segSchema.Position, numSegments, segSchema), true);
-                    }
-
-                    curr_Seg.OrdinalNumber = segSchema.OrdinalNumber;
-                    hlSegments.Add(curr_Seg);
                     return true;
                 }
 
