@@ -168,13 +168,13 @@ namespace NorviZo.UserControls
                             foreach (QTY qty in LIT1.GetSegments<QTY>("QTY"))
                             {
                                 // Only quantity qualifiers T5 and 39 are kept, and only their
-                                // composite multiplier is shown. Any other QTY is skipped, so a
+                                // quantity (QTY02) is shown. Any other QTY is skipped, so a
                                 // column with no match stays null in the grid. A second QTY with
                                 // the same qualifier overwrites the first.
                                 if (qty.QuantityQualifier == "T5")
-                                    item.TotalNumberOfUnits = qty.CompositeUnitOfMeasure.Multiplier;
+                                    item.TotalNumberOfUnits = qty.Quantity;
                                 else if (qty.QuantityQualifier == "39")
-                                    item.ShippedQuantity = qty.CompositeUnitOfMeasure.Multiplier;
+                                    item.ShippedQuantity = qty.Quantity;
                             }
 
                             items.Add(item);

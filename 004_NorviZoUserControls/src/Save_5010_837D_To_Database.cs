@@ -199,6 +199,7 @@ namespace NorviZo.UserControls
 
                         DocumentLoop loop2010ca = loop2000c.GetLoop("2010CA");
                         NM1 strNameInfoDepedent = loop2010ca.GetSegment<NM1>();
+                        strNameInfo = strNameInfoDepedent;
                         DMG dmgCA = loop2010ca.GetSegment<DMG>();
                         dob = dmgCA.DateTimePeriod.ToString();
                         gender = dmgCA.GenderCode;
