@@ -80,6 +80,19 @@ namespace NorviZo.Tests
         }
 
         [Fact]
+        public void MainWindowHostsTheTenScreens()
+        {
+            using (var main = new MainForm())
+            {
+                main.Show();
+                TabControl tabs = Find<TabControl>(main);
+                Assert.Equal(10, tabs.TabPages.Count);
+                Assert.All(tabs.TabPages.Cast<TabPage>(), page => Assert.IsAssignableFrom<UserControl>(page.Controls[0]));
+                Assert.Equal("View EDI Rules", tabs.TabPages[9].Text);
+            }
+        }
+
+        [Fact]
         public void Create270BuildsTheEligibilityInquiry()
         {
             string[] segs = CreateDocument<Create_5010_270_File>();
