@@ -66,11 +66,5 @@ namespace MaterialSkin.Controls
             TextRenderer.DrawText(g, Text.ToUpper(), SkinManager.Font, textRect, fore,
                 TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
         }
-
-        public override Size GetPreferredSize(Size proposedSize)
-        {
-            Size text = TextRenderer.MeasureText(Text.ToUpper(), SkinManager.Font);
-            return new Size(text.Width + (Icon != null ? 44 : 16), 36);
-        }
     }
 }
