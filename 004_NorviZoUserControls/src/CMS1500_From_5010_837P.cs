@@ -43,7 +43,7 @@ namespace NorviZo.UserControls
 
     private void InitializeEDI()
     {
-      ediValidator.EDIRulesFile = @"ValidationRules\Rules_5010_837P_005010X222A1.Rules";
+      ediValidator.EDIRulesFile = @"ValidationRules/Rules_5010_837P_005010X222A1.Rules";
 
       // The display text and the validator both read the same relative path, which resolves
       // against the working directory.

@@ -19,7 +19,7 @@ namespace NorviZo.Tests
         /// Shows the screen in a form and clicks the button. A message box (the screens report every
         /// failure in one) is closed by a timer ticking in its modal loop and fails the test.
         /// </summary>
-        private static T Click<T>(string button) where T : Control, new()
+        internal static T Click<T>(string button) where T : Control, new()
         {
             var screen = new T();
             var form = new Form { Width = 1400, Height = 900 };
@@ -68,7 +68,7 @@ namespace NorviZo.Tests
             return segs;
         }
 
-        private static T Find<T>(Control parent) where T : Control
+        internal static T Find<T>(Control parent) where T : Control
         {
             foreach (Control child in parent.Controls)
             {
