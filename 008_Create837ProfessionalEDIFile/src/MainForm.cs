@@ -23,6 +23,9 @@ namespace Create837ProfessionalEDIFile
         {
             // Visual styles must be enabled before any form is created for them to apply to the
             // controls.
+            // .NET shows the message of an exception a handler leaves (e.g. the licence-expired
+            // message); Mono would end the program instead.
+            Application.ThreadException += (sender, e) => MessageBox.Show(e.Exception.Message);
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new Form1());
