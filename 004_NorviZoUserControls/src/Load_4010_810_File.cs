@@ -77,7 +77,7 @@ namespace NorviZo.UserControls
 
         private void InitializeEDI()
         {
-            ediValidator.EDIRulesFile = @"ValidationRules\Rules_4010_810_004010.Rules"; //Rules_4010_810_004010.Rules
+            ediValidator.EDIRulesFile = @"ValidationRules/Rules_4010_810_004010.Rules"; //Rules_4010_810_004010.Rules
             ediValidator.EDIFile = @"EDIFiles\Sample_4010_810.txt";            
         }
        

@@ -343,7 +343,7 @@ namespace NorviZo.UserControls
         {
             // A relative path, resolved against the process's current directory rather than the
             // assembly folder.
-            ediValidator.EDIRulesFile = @"ValidationRules\Rules_4010_837P_004010X098A1.Rules";
+            ediValidator.EDIRulesFile = @"ValidationRules/Rules_4010_837P_004010X098A1.Rules";
             ediValidator.EDIDataString = SampleEDI837Data;
         }
 

@@ -83,7 +83,7 @@ namespace NorviZo.UserControls
         {
             // The rules file must be set before Validate runs in LoadEDI. The grids, tree and raw
             // text all come from the same sample file.
-            this.ediValidator.EDIRulesFile = @"ValidationRules\Rules_5010_837D_005010X224A2.Rules";
+            this.ediValidator.EDIRulesFile = @"ValidationRules/Rules_5010_837D_005010X224A2.Rules";
             this.txtEDIData.Text = File.ReadAllText(@"EDIFiles\Sample_5010_837D_For_Database.txt");
             this.ediValidator.EDIFile = @"EDIFiles\Sample_5010_837D_For_Database.txt";
         }
@@ -556,6 +556,9 @@ namespace NorviZo.UserControls
             dataGridViewCellStyle1.BackColor = System.Drawing.Color.WhiteSmoke;
             this.dgPatients.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
             this.dgPatients.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            // Fill-mode columns never need a horizontal scroll bar. Under Mono one that comes and
+            // goes with the vertical bar makes the grid repaint without end.
+            this.dgPatients.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.dgPatients.BackgroundColor = System.Drawing.Color.White;
             this.dgPatients.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.dgPatients.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
@@ -606,6 +609,7 @@ namespace NorviZo.UserControls
             this.dgClaims.AllowUserToDeleteRows = false;
             this.dgClaims.AllowUserToResizeRows = false;
             this.dgClaims.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.dgClaims.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.dgClaims.BackgroundColor = System.Drawing.Color.White;
             this.dgClaims.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.dgClaims.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
@@ -638,6 +642,7 @@ namespace NorviZo.UserControls
             this.dgServiceLines.AllowUserToDeleteRows = false;
             this.dgServiceLines.AllowUserToResizeRows = false;
             this.dgServiceLines.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.dgServiceLines.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.dgServiceLines.BackgroundColor = System.Drawing.Color.White;
             this.dgServiceLines.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.dgServiceLines.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
