@@ -12,13 +12,17 @@ namespace NorviZo.Tests
 {
     public class DatabaseScreenTests
     {
-        private static List<object[]> Query(string sql)
+        private static List<object[]> Query(string sql, params object[] values)
         {
             var rows = new List<object[]>();
             using (var connection = new SQLiteConnection("Data Source=MyDatabase.sqlite1;Version=3;"))
+            using (var command = new SQLiteCommand(sql, connection))
             {
                 connection.Open();
-                using (var command = new SQLiteCommand(sql, connection))
+                for (int i = 0; i < values.Length; i++)
+                {
+                    command.Parameters.AddWithValue("@p" + i, values[i]);
+                }
                 using (SQLiteDataReader reader = command.ExecuteReader())
                 {
                     while (reader.Read())
@@ -42,12 +46,12 @@ namespace NorviZo.Tests
                 Assert.Equal(10L, Query("SELECT COUNT(*) FROM ServiceLines")[0][0]);
                 // The third patient is the subscriber's son (2000C), saved under his own name.
                 Assert.Equal(new object[] { 3, "NOAH", "HARRIS", "DELTA DENTAL OF TENNESSEE", "19", "CI", "20150607", "M" },
-                    Query("SELECT * FROM Patients WHERE Id = 3")[0]);
+                    Query("SELECT * FROM Patients WHERE Id = @p0", 3)[0]);
                 Assert.Equal(new object[] { 3, 2, "GHD-24031201", 420.0, "K05321", "GREEN HILLS DENTAL ARTS", "621987654" },
-                    Query("SELECT * FROM Claims WHERE ClaimID = 'GHD-24031201'")[0]);
+                    Query("SELECT * FROM Claims WHERE ClaimID = @p0", "GHD-24031201")[0]);
                 Assert.Equal(new[] { "D1351:3", "D1351:14", "D2150:30" },
-                    Query("SELECT Procedure, ToothNo FROM ServiceLines WHERE ClaimID = 4 ORDER BY Id").Select(r => r[0] + ":" + r[1]));
-                Assert.Equal(new object[] { 1235.0, "20240316" }, Query("SELECT Charge, ServiceDate FROM ServiceLines WHERE Procedure = 'D6010'")[0]);
+                    Query("SELECT Procedure, ToothNo FROM ServiceLines WHERE ClaimID = @p0 ORDER BY Id", 4).Select(r => r[0] + ":" + r[1]));
+                Assert.Equal(new object[] { 1235.0, "20240316" }, Query("SELECT Charge, ServiceDate FROM ServiceLines WHERE Procedure = @p0", "D6010")[0]);
             }
         }
 
