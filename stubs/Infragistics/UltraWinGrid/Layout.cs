@@ -1,0 +1,303 @@
+// Stand-in for the Infragistics WinForms controls: the grid's layout objects (bands, columns,
+// overrides, column filters) and its enums, kept over the DataGridViews of an UltraGrid.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    public enum AllowAddNew { Default, No, Yes, TemplateOnBottom, TemplateOnTop, TemplateOnTopWithTabRepeat, FixedAddRowOnTop, FixedAddRowOnBottom }
+
+    public enum ColumnStyle { Default, Edit, Button, DropDown, DropDownList }
+
+    public enum FilterComparisionOperator { Equals, NotEquals, LessThan, LessThanOrEqualTo, GreaterThan, GreaterThanOrEqualTo, Like, NotLike, StartsWith, Contains }
+
+    public class UltraGridOverride
+    {
+        public AllowAddNew AllowAddNew { get; set; }
+
+        public DefaultableBoolean AllowDelete { get; set; }
+
+        public DefaultableBoolean AllowUpdate { get; set; }
+
+        public DefaultableBoolean RowSelectors { get; set; }
+    }
+
+    public class UltraGridLayout
+    {
+        private readonly BandsCollection bands = new BandsCollection();
+        private readonly BandsSerializer bandsSerializer = new BandsSerializer();
+
+        internal UltraGridLayout()
+        {
+            Override = new UltraGridOverride();
+            Appearance = new Appearance();
+        }
+
+        public BandsCollection Bands
+        {
+            get { return bands; }
+        }
+
+        /// <summary>Bands given in the designer; their overrides apply to the bound band of the same index.</summary>
+        public BandsSerializer BandsSerializer
+        {
+            get { return bandsSerializer; }
+        }
+
+        public UltraGridOverride Override { get; private set; }
+
+        public Appearance Appearance { get; set; }
+    }
+
+    public class BandsCollection : List<UltraGridBand>
+    {
+    }
+
+    public class BandsSerializer : List<UltraGridBand>
+    {
+    }
+
+    public class ColumnHeader
+    {
+        private readonly UltraGridColumn column;
+        private string caption;
+
+        internal ColumnHeader(UltraGridColumn column)
+        {
+            this.column = column;
+        }
+
+        public string Caption
+        {
+            get { return caption ?? column.Key; }
+            set
+            {
+                caption = value;
+                if (column.GridColumn != null)
+                {
+                    column.GridColumn.HeaderText = value;
+                }
+            }
+        }
+    }
+
+    /// <summary>A column of a band: one DataTable column, shown by one DataGridView column.</summary>
+    public class UltraGridColumn
+    {
+        private bool hidden;
+        private ColumnStyle style;
+        private EmbeddableEditorBase editor;
+
+        internal UltraGridColumn(UltraGridBand band, DataColumn dataColumn, DataGridViewColumn gridColumn)
+        {
+            Band = band;
+            DataColumn = dataColumn;
+            GridColumn = gridColumn;
+            Header = new ColumnHeader(this);
+            if (gridColumn != null && dataColumn.ColumnMapping == MappingType.Hidden)
+            {
+                gridColumn.Visible = false;
+            }
+        }
+
+        internal DataColumn DataColumn { get; private set; }
+
+        internal DataGridViewColumn GridColumn { get; private set; }
+
+        public UltraGridBand Band { get; private set; }
+
+        public string Key
+        {
+            get { return DataColumn.ColumnName; }
+        }
+
+        public int Index
+        {
+            get { return DataColumn.Ordinal; }
+        }
+
+        public ColumnHeader Header { get; private set; }
+
+        public bool Hidden
+        {
+            get { return hidden; }
+            set
+            {
+                hidden = value;
+                if (GridColumn != null)
+                {
+                    GridColumn.Visible = !value;
+                }
+            }
+        }
+
+        /// <summary>Button: each cell shows its value on a button and clicking it raises ClickCellButton.</summary>
+        public ColumnStyle Style
+        {
+            get { return style; }
+            set
+            {
+                style = value;
+                if (value == ColumnStyle.Button && GridColumn != null && !(GridColumn is DataGridViewButtonColumn))
+                {
+                    DataGridView grid = GridColumn.DataGridView;
+                    DataGridViewButtonColumn button = new DataGridViewButtonColumn();
+                    button.Name = GridColumn.Name;
+                    button.DataPropertyName = GridColumn.DataPropertyName;
+                    button.HeaderText = GridColumn.HeaderText;
+                    button.Visible = GridColumn.Visible;
+                    int index = GridColumn.Index;
+                    grid.Columns.RemoveAt(index);
+                    grid.Columns.Insert(index, button);
+                    GridColumn = button;
+                }
+            }
+        }
+
+        /// <summary>The editor every cell of the column uses unless the cell has its own.</summary>
+        public EmbeddableEditorBase Editor
+        {
+            get { return editor; }
+            set
+            {
+                editor = value;
+                Band.ApplyColumnEditor(this);
+            }
+        }
+    }
+
+    public class ColumnsCollection : IEnumerable<UltraGridColumn>
+    {
+        private readonly List<UltraGridColumn> columns = new List<UltraGridColumn>();
+
+        internal void Add(UltraGridColumn column)
+        {
+            columns.Add(column);
+        }
+
+        public int Count
+        {
+            get { return columns.Count; }
+        }
+
+        public UltraGridColumn this[int index]
+        {
+            get { return columns[index]; }
+        }
+
+        public UltraGridColumn this[string key]
+        {
+            get
+            {
+                UltraGridColumn column = columns.Find(c => string.Equals(c.Key, key, StringComparison.OrdinalIgnoreCase));
+                if (column == null)
+                {
+                    throw new ArgumentException("Key not found: " + key, "key");
+                }
+                return column;
+            }
+        }
+
+        public IEnumerator<UltraGridColumn> GetEnumerator()
+        {
+            return columns.GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
+        }
+    }
+
+    public class FilterCondition
+    {
+        internal FilterCondition(FilterComparisionOperator comparisionOperator, object compareValue)
+        {
+            ComparisionOperator = comparisionOperator;
+            CompareValue = compareValue;
+        }
+
+        public FilterComparisionOperator ComparisionOperator { get; private set; }
+
+        public object CompareValue { get; private set; }
+    }
+
+    public class FilterConditionsCollection : List<FilterCondition>
+    {
+        private readonly ColumnFilter owner;
+
+        internal FilterConditionsCollection(ColumnFilter owner)
+        {
+            this.owner = owner;
+        }
+
+        public FilterCondition Add(FilterComparisionOperator comparisionOperator, object compareValue)
+        {
+            FilterCondition condition = new FilterCondition(comparisionOperator, compareValue);
+            base.Add(condition);
+            owner.Band.ApplyFilters();
+            return condition;
+        }
+
+        public new void Clear()
+        {
+            base.Clear();
+            owner.Band.ApplyFilters();
+        }
+    }
+
+    public class ColumnFilter
+    {
+        internal ColumnFilter(UltraGridBand band, UltraGridColumn column)
+        {
+            Band = band;
+            Column = column;
+            FilterConditions = new FilterConditionsCollection(this);
+        }
+
+        internal UltraGridBand Band { get; private set; }
+
+        public UltraGridColumn Column { get; private set; }
+
+        public FilterConditionsCollection FilterConditions { get; private set; }
+    }
+
+    public class ColumnFiltersCollection
+    {
+        private readonly UltraGridBand band;
+        private readonly Dictionary<int, ColumnFilter> filters = new Dictionary<int, ColumnFilter>();
+
+        internal ColumnFiltersCollection(UltraGridBand band)
+        {
+            this.band = band;
+        }
+
+        public ColumnFilter this[int index]
+        {
+            get
+            {
+                ColumnFilter filter;
+                if (!filters.TryGetValue(index, out filter))
+                {
+                    filter = new ColumnFilter(band, band.Columns[index]);
+                    filters.Add(index, filter);
+                }
+                return filter;
+            }
+        }
+
+        internal IEnumerable<ColumnFilter> All
+        {
+            get { return filters.Values; }
+        }
+
+        public void ClearAllFilters()
+        {
+            filters.Clear();
+            band.ApplyFilters();
+        }
+    }
+}

@@ -1,0 +1,526 @@
+// Stand-in for the Infragistics WinForms controls: a band (one DataTable shown by one
+// DataGridView), its rows and its cells.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Text;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    public class UltraGridBand
+    {
+        private ColumnsCollection columns = new ColumnsCollection();
+        private ColumnFiltersCollection columnFilters;
+
+        public UltraGridBand(string key, int parentIndex)
+        {
+            Key = key;
+            Override = new UltraGridOverride();
+            columnFilters = new ColumnFiltersCollection(this);
+        }
+
+        public string Key { get; private set; }
+
+        public int Index { get; internal set; }
+
+        public UltraGridOverride Override { get; internal set; }
+
+        public ColumnsCollection Columns
+        {
+            get { return columns; }
+        }
+
+        public ColumnFiltersCollection ColumnFilters
+        {
+            get { return columnFilters; }
+        }
+
+        internal UltraGrid Owner { get; set; }
+
+        internal DataGridView Grid { get; set; }
+
+        internal BindingSource Source { get; set; }
+
+        internal DataTable Table { get; set; }
+
+        /// <summary>Makes the band's columns from its table once the DataGridView has made its own.</summary>
+        internal void BuildColumns()
+        {
+            columns = new ColumnsCollection();
+            foreach (DataColumn dataColumn in Table.Columns)
+            {
+                DataGridViewColumn gridColumn = null;
+                foreach (DataGridViewColumn c in Grid.Columns)
+                {
+                    if (c.DataPropertyName == dataColumn.ColumnName)
+                    {
+                        gridColumn = c;
+                    }
+                }
+                columns.Add(new UltraGridColumn(this, dataColumn, gridColumn));
+            }
+        }
+
+        /// <summary>Adds a row (AfterRowInsert sets its defaults), commits it and makes it the active row.</summary>
+        public UltraGridRow AddNew()
+        {
+            object item = Source.AddNew();
+            UltraGridRow row = RowOf(item);
+            if (row != null)
+            {
+                Owner.RaiseAfterRowInsert(row);
+            }
+            Source.EndEdit();
+            row = RowOf(item);
+            if (row != null && Grid.Visible)
+            {
+                try
+                {
+                    Grid.CurrentCell = FirstVisibleCell(row.GridRow);
+                }
+                catch (InvalidOperationException)
+                {
+                }
+            }
+            return row;
+        }
+
+        internal UltraGridRow RowOf(object item)
+        {
+            foreach (DataGridViewRow r in Grid.Rows)
+            {
+                if (!r.IsNewRow && r.DataBoundItem == item)
+                {
+                    return Wrap(Grid.Rows[r.Index]);
+                }
+            }
+            return null;
+        }
+
+        internal UltraGridRow Wrap(DataGridViewRow gridRow)
+        {
+            if (gridRow == null || gridRow.Index < 0)
+            {
+                return null;
+            }
+            UltraGridRow row = gridRow.Tag as UltraGridRow;
+            if (row == null)
+            {
+                row = new UltraGridRow(this, gridRow);
+                gridRow.Tag = row;
+            }
+            return row;
+        }
+
+        private static DataGridViewCell FirstVisibleCell(DataGridViewRow row)
+        {
+            foreach (DataGridViewCell cell in row.Cells)
+            {
+                if (cell.Visible)
+                {
+                    return cell;
+                }
+            }
+            return null;
+        }
+
+        internal void ApplyColumnEditor(UltraGridColumn column)
+        {
+            foreach (DataGridViewRow r in Grid.Rows)
+            {
+                if (!r.IsNewRow)
+                {
+                    UltraGridRow row = Wrap(Grid.Rows[r.Index]);
+                    if (!row.HasOwnEditor(column.Index))
+                    {
+                        row.SetEditor(column.Index, column.Editor, false);
+                    }
+                }
+            }
+        }
+
+        /// <summary>Turns the column filters into the binding source's row filter (all must hold).</summary>
+        internal void ApplyFilters()
+        {
+            if (Source == null)
+            {
+                return;
+            }
+            StringBuilder filter = new StringBuilder();
+            foreach (ColumnFilter columnFilter in columnFilters.All)
+            {
+                foreach (FilterCondition condition in columnFilter.FilterConditions)
+                {
+                    if (filter.Length > 0)
+                    {
+                        filter.Append(" AND ");
+                    }
+                    string value = Convert.ToString(condition.CompareValue).Replace("'", "''");
+                    string op = condition.ComparisionOperator == FilterComparisionOperator.Like ? "LIKE"
+                        : condition.ComparisionOperator == FilterComparisionOperator.NotLike ? "NOT LIKE"
+                        : condition.ComparisionOperator == FilterComparisionOperator.NotEquals ? "<>" : "=";
+                    filter.Append("Convert([" + columnFilter.Column.Key.Replace("]", "\\]") + "], 'System.String') " + op + " '" + value + "'");
+                }
+            }
+            Source.Filter = filter.Length == 0 ? null : filter.ToString();
+        }
+    }
+
+    /// <summary>The rows of the first band.</summary>
+    public class RowsCollection : IEnumerable<UltraGridRow>
+    {
+        private readonly UltraGridBand band;
+
+        internal RowsCollection(UltraGridBand band)
+        {
+            this.band = band;
+        }
+
+        public UltraGridBand Band
+        {
+            get { return band; }
+        }
+
+        private List<UltraGridRow> List()
+        {
+            List<UltraGridRow> rows = new List<UltraGridRow>();
+            if (band != null)
+            {
+                foreach (DataGridViewRow r in band.Grid.Rows)
+                {
+                    if (!r.IsNewRow)
+                    {
+                        rows.Add(band.Wrap(band.Grid.Rows[r.Index]));
+                    }
+                }
+            }
+            return rows;
+        }
+
+        public int Count
+        {
+            get { return List().Count; }
+        }
+
+        public UltraGridRow this[int index]
+        {
+            get { return List()[index]; }
+        }
+
+        public IEnumerator<UltraGridRow> GetEnumerator()
+        {
+            return List().GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
+        }
+    }
+
+    public class UltraGridRow
+    {
+        private readonly Dictionary<int, EmbeddableEditorBase> editors = new Dictionary<int, EmbeddableEditorBase>();
+        private readonly HashSet<int> ownEditors = new HashSet<int>();
+        private readonly HashSet<int> hiddenCells = new HashSet<int>();
+
+        internal UltraGridRow(UltraGridBand band, DataGridViewRow gridRow)
+        {
+            Band = band;
+            GridRow = gridRow;
+            Cells = new CellsCollection(this);
+            ParentRow = band.Index > 0 ? band.Owner.ParentRowOfChildBand() : null;
+        }
+
+        internal DataGridViewRow GridRow { get; private set; }
+
+        public UltraGridBand Band { get; private set; }
+
+        public UltraGridRow ParentRow { get; private set; }
+
+        public CellsCollection Cells { get; private set; }
+
+        public int Index
+        {
+            get { return GridRow.Index; }
+        }
+
+        public object ListObject
+        {
+            get { return GridRow.DataBoundItem; }
+        }
+
+        /// <summary>Deletes the row after BeforeRowsDeleted (which may cancel it or turn off the prompt).</summary>
+        public bool Delete()
+        {
+            BeforeRowsDeletedEventArgs e = new BeforeRowsDeletedEventArgs(new UltraGridRow[] { this });
+            Band.Owner.RaiseBeforeRowsDeleted(e);
+            if (e.Cancel)
+            {
+                return false;
+            }
+            if (e.DisplayPromptMsg && MessageBox.Show("You have selected 1 row for deletion.\nChoose Yes to delete the row or No to exit.",
+                "Delete Rows", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+            {
+                return false;
+            }
+            DataRowView item = GridRow.DataBoundItem as DataRowView;
+            if (item != null)
+            {
+                item.Delete();
+            }
+            else
+            {
+                Band.Grid.Rows.Remove(GridRow);
+            }
+            return true;
+        }
+
+        internal bool HasOwnEditor(int index)
+        {
+            return ownEditors.Contains(index);
+        }
+
+        internal EmbeddableEditorBase EditorOf(int index)
+        {
+            EmbeddableEditorBase editor;
+            editors.TryGetValue(index, out editor);
+            return editor;
+        }
+
+        /// <summary>Puts a cell of the editor's kind (list or masked text) in the DataGridView row.</summary>
+        internal void SetEditor(int index, EmbeddableEditorBase editor, bool own)
+        {
+            editors[index] = editor;
+            if (own)
+            {
+                ownEditors.Add(index);
+            }
+            UltraGridColumn column = Band.Columns[index];
+            if (column.GridColumn == null || column.GridColumn is DataGridViewButtonColumn)
+            {
+                return;
+            }
+            DataGridViewCell cell;
+            if (editor is EditorWithCombo && editor.Owner.Settings.ValueList is UltraDropDown)
+            {
+                EditorComboCell combo = new EditorComboCell();
+                combo.Editor = editor;
+                cell = combo;
+            }
+            else
+            {
+                DataGridViewTextBoxCell text = new DataGridViewTextBoxCell();
+                string mask = editor == null ? null : editor.Owner.Settings.MaskInput;
+                if (!string.IsNullOrEmpty(mask))
+                {
+                    text.MaxInputLength = mask.Length;
+                }
+                cell = text;
+            }
+            int gridIndex = column.GridColumn.Index;
+            if (Band.Grid.IsCurrentCellInEditMode && Band.Grid.CurrentCell != null
+                && Band.Grid.CurrentCell.RowIndex == GridRow.Index && Band.Grid.CurrentCell.ColumnIndex == gridIndex)
+            {
+                return;
+            }
+            GridRow.Cells[gridIndex] = cell;
+        }
+
+        internal bool IsHidden(int index)
+        {
+            return hiddenCells.Contains(index);
+        }
+
+        internal void SetHidden(int index, bool hidden)
+        {
+            if (hidden)
+            {
+                hiddenCells.Add(index);
+            }
+            else
+            {
+                hiddenCells.Remove(index);
+            }
+            Band.Grid.InvalidateRow(GridRow.Index);
+        }
+    }
+
+    public class CellsCollection
+    {
+        private readonly UltraGridRow row;
+
+        internal CellsCollection(UltraGridRow row)
+        {
+            this.row = row;
+        }
+
+        public int Count
+        {
+            get { return row.Band.Columns.Count; }
+        }
+
+        public UltraGridCell this[int index]
+        {
+            get
+            {
+                if (index < 0 || index >= Count)
+                {
+                    throw new ArgumentOutOfRangeException("index");
+                }
+                return new UltraGridCell(row, row.Band.Columns[index]);
+            }
+        }
+
+        public UltraGridCell this[string key]
+        {
+            get { return new UltraGridCell(row, row.Band.Columns[key]); }
+        }
+    }
+
+    public class UltraGridCell
+    {
+        internal UltraGridCell(UltraGridRow row, UltraGridColumn column)
+        {
+            Row = row;
+            Column = column;
+        }
+
+        public UltraGridRow Row { get; private set; }
+
+        public UltraGridColumn Column { get; private set; }
+
+        private DataGridViewCell GridCell
+        {
+            get { return Column.GridColumn == null ? null : Row.GridRow.Cells[Column.GridColumn.Index]; }
+        }
+
+        /// <summary>The cell's data (DBNull when empty); setting it writes through to the bound row.</summary>
+        public object Value
+        {
+            get
+            {
+                DataGridViewCell cell = GridCell;
+                if (cell != null)
+                {
+                    return cell.Value ?? DBNull.Value;
+                }
+                DataRowView item = Row.GridRow.DataBoundItem as DataRowView;
+                return item == null ? DBNull.Value : item[Column.Index];
+            }
+            set
+            {
+                DataGridViewCell cell = GridCell;
+                DataRowView item = Row.GridRow.DataBoundItem as DataRowView;
+                if (item != null)
+                {
+                    item[Column.Index] = value ?? DBNull.Value;
+                    if (cell != null)
+                    {
+                        Row.Band.Grid.InvalidateCell(cell);
+                    }
+                }
+                else if (cell != null)
+                {
+                    cell.Value = value;
+                }
+                Row.Band.Owner.RaiseAfterCellUpdate(this);
+            }
+        }
+
+        public string Text
+        {
+            get
+            {
+                DataGridViewCell cell = GridCell;
+                object formatted = cell == null ? Value : cell.FormattedValue;
+                return Convert.ToString(formatted);
+            }
+        }
+
+        public EmbeddableEditorBase Editor
+        {
+            get { return Row.EditorOf(Column.Index) ?? Column.Editor; }
+            set { Row.SetEditor(Column.Index, value, true); }
+        }
+
+        /// <summary>A hidden cell is drawn empty and cannot be edited.</summary>
+        public bool Hidden
+        {
+            get { return Row.IsHidden(Column.Index); }
+            set { Row.SetHidden(Column.Index, value); }
+        }
+
+        /// <summary>Makes this the grid's current cell.</summary>
+        public void Activate()
+        {
+            DataGridViewCell cell = GridCell;
+            if (cell != null && cell.Visible)
+            {
+                try
+                {
+                    Row.Band.Grid.CurrentCell = cell;
+                }
+                catch (InvalidOperationException)
+                {
+                }
+            }
+            Row.Band.Owner.ActiveBand = Row.Band;
+        }
+    }
+
+    /// <summary>A drop-down list cell for an EditorWithCombo: shows the display text of its value and
+    /// keeps the value of the chosen (or, when allowed, typed) text.</summary>
+    internal class EditorComboCell : DataGridViewComboBoxCell
+    {
+        internal EmbeddableEditorBase Editor { get; set; }
+
+        private UltraDropDown List
+        {
+            get { return Editor == null ? null : Editor.Owner.Settings.ValueList as UltraDropDown; }
+        }
+
+        public override object Clone()
+        {
+            EditorComboCell clone = (EditorComboCell)base.Clone();
+            clone.Editor = Editor;
+            return clone;
+        }
+
+        protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
+            System.ComponentModel.TypeConverter valueTypeConverter, System.ComponentModel.TypeConverter formattedValueTypeConverter,
+            DataGridViewDataErrorContexts context)
+        {
+            return List == null ? Convert.ToString(value) : List.TextOf(value);
+        }
+
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+            System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter)
+        {
+            if (Editor != null && Editor.ValueSet)
+            {
+                Editor.ValueSet = false;
+                return Editor.Value;
+            }
+            string text = Convert.ToString(formattedValue);
+            int index = -1;
+            object value = List == null ? null : List.GetValue(text, ref index);
+            return index >= 0 ? value : text;
+        }
+
+        public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+        {
+            Items.Clear();
+            if (List != null)
+            {
+                foreach (KeyValuePair<object, string> item in List.GetItems())
+                {
+                    Items.Add(item.Value);
+                }
+            }
+            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+        }
+    }
+}
