@@ -18,7 +18,7 @@ namespace SolnoVel
         bool uniqueValueOnRepetition;
         Usage usage = Usage.REQUIRED;
         ElementDataType type = ElementDataType.STRING;
-        DataElements elements = new DataElements();
+        DataElements elements;
         string desc = string.Empty;
         char paddingChar = ' ';
         Usage defaultUsage = Usage.USE_DEFAULT;
@@ -283,8 +283,14 @@ namespace SolnoVel
         /// </summary>
         public DataElements Elements
         {
-            get { return elements; }
-            set { elements = value; }
+            // The base class's list is kept in step, so an element seen as a LightWeightElement
+            // shows the same components.
+            get { return elements ?? (Elements = new DataElements()); }
+            set
+            {
+                elements = value;
+                base.Elements = value?.LightWeightElements;
+            }
         }
 
         /// <summary>
@@ -422,6 +428,36 @@ namespace SolnoVel
     /// </summary>
     public class DataElements : Collection<DataElement>
     {
+        /// <summary>
+        /// The same elements as a light-weight list, kept in step with this collection, so that
+        /// an owner seen as its light-weight base shows them too.
+        /// </summary>
+        internal readonly List<LightWeightElement> LightWeightElements = new List<LightWeightElement>();
+
+        protected override void InsertItem(int index, DataElement item)
+        {
+            base.InsertItem(index, item);
+            LightWeightElements.Insert(index, item);
+        }
+
+        protected override void SetItem(int index, DataElement item)
+        {
+            base.SetItem(index, item);
+            LightWeightElements[index] = item;
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            base.RemoveItem(index);
+            LightWeightElements.RemoveAt(index);
+        }
+
+        protected override void ClearItems()
+        {
+            base.ClearItems();
+            LightWeightElements.Clear();
+        }
+
         /// <summary>
         /// Initializes a new instance of the elements collection
         /// </summary>        
