@@ -33,17 +33,17 @@ namespace EDIValidatorTester
                 dtItems.Columns.Add("Usage");
 
                 DataRow drItem = dtItems.NewRow();
-                drItem[0] = (int)Usage.NotUsed;
+                drItem[0] = (int)Usage.NOTUSED;
                 drItem[1] = "NOT USED";
                 dtItems.Rows.Add(drItem);
 
                 drItem = dtItems.NewRow();
-                drItem[0] = (int)Usage.Required;
+                drItem[0] = (int)Usage.REQUIRED;
                 drItem[1] = "REQUIRED";
                 dtItems.Rows.Add(drItem);
 
                 drItem = dtItems.NewRow();
-                drItem[0] = (int)Usage.Optional;
+                drItem[0] = (int)Usage.OPTIONAL;
                 drItem[1] = "OPTIONAL";
                 dtItems.Rows.Add(drItem);
 
@@ -59,7 +59,7 @@ namespace EDIValidatorTester
 
                 dropDown.DataSource = dtItems;
                 // ValueMember and DisplayMember must match dtItems column names exactly. The cell
-                // stores the ID and shows the text, so a cell holding (int)Usage.Required reads
+                // stores the ID and shows the text, so a cell holding (int)Usage.REQUIRED reads
                 // "REQUIRED".
                 dropDown.ValueMember = "ID";
                 dropDown.DisplayMember = "Usage";
@@ -161,32 +161,32 @@ namespace EDIValidatorTester
                 dtItems.Columns.Add("Operator");
 
                 DataRow drItem = dtItems.NewRow();
-                drItem[0] = (int)RuleOperator.Equal;
+                drItem[0] = (int)RuleOperator.EQ;
                 drItem[1] = "Equal";
                 dtItems.Rows.Add(drItem);
 
                 drItem = dtItems.NewRow();
-                drItem[0] = (int)RuleOperator.NotEqual;
+                drItem[0] = (int)RuleOperator.NE;
                 drItem[1] = "Not Equal";
                 dtItems.Rows.Add(drItem);
 
                 drItem = dtItems.NewRow();
-                drItem[0] = (int)RuleOperator.GreaterThan;
+                drItem[0] = (int)RuleOperator.GT;
                 drItem[1] = "Greater Than";
                 dtItems.Rows.Add(drItem);
 
                 drItem = dtItems.NewRow();
-                drItem[0] = (int)RuleOperator.GreaterThanOrEqualTo;
+                drItem[0] = (int)RuleOperator.GE;
                 drItem[1] = "Greater Than Or Equal To";
                 dtItems.Rows.Add(drItem);
 
                 drItem = dtItems.NewRow();
-                drItem[0] = (int)RuleOperator.LessThan;
+                drItem[0] = (int)RuleOperator.LT;
                 drItem[1] = "Less Than";
                 dtItems.Rows.Add(drItem);
 
                 drItem = dtItems.NewRow();
-                drItem[0] = (int)RuleOperator.LessThanOrEqualTo;
+                drItem[0] = (int)RuleOperator.LE;
                 drItem[1] = "Less Than Or Equal To";
                 dtItems.Rows.Add(drItem);
 
@@ -355,17 +355,17 @@ namespace EDIValidatorTester
                 dtItems.Columns.Add("Usage");
 
                 DataRow drItem = dtItems.NewRow();
-                drItem[0] = (int)Usage.NotUsed;
+                drItem[0] = (int)Usage.NOTUSED;
                 drItem[1] = "NOT USED";
                 dtItems.Rows.Add(drItem);
 
                 drItem = dtItems.NewRow();
-                drItem[0] = (int)Usage.Required;
+                drItem[0] = (int)Usage.REQUIRED;
                 drItem[1] = "REQUIRED";
                 dtItems.Rows.Add(drItem);
 
                 drItem = dtItems.NewRow();
-                drItem[0] = (int)Usage.UseDefaults;
+                drItem[0] = (int)Usage.USE_DEFAULT;
                 drItem[1] = "USE DEFAULT";
                 dtItems.Rows.Add(drItem);
 

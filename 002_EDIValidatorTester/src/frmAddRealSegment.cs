@@ -186,13 +186,13 @@ namespace EDIValidatorTester
                 // from Init.
                 switch (segment.Usage)
                 {
-                    case SolnoVel.Usage.Required:
+                    case SolnoVel.Usage.REQUIRED:
                         cbxUsage.SelectedIndex = 0;
                         break;
-                    case SolnoVel.Usage.Optional:
+                    case SolnoVel.Usage.OPTIONAL:
                         cbxUsage.SelectedIndex = 1;
                         break;
-                    case SolnoVel.Usage.Dependent:
+                    case SolnoVel.Usage.DEPENDENT:
                         cbxUsage.SelectedIndex = 2;
                         break;
                 }
@@ -853,12 +853,12 @@ namespace EDIValidatorTester
 
 
 
-                if (el.Usage == SolnoVel.Usage.NotUsed)
+                if (el.Usage == SolnoVel.Usage.NOTUSED)
                 {
                     elNode.Override.NodeAppearance.Image = EDIValidatorTester.Properties.Resources.Element_NotUsed;
                     elNode.Override.NodeAppearance.ForeColor = Color.Gray;
                 }
-                else if (el.Usage == SolnoVel.Usage.Optional)
+                else if (el.Usage == SolnoVel.Usage.OPTIONAL)
                 {
                     elNode.Override.NodeAppearance.Image = EDIValidatorTester.Properties.Resources.Element_Selection;
                 }
@@ -876,12 +876,12 @@ namespace EDIValidatorTester
 
                         compElement.Override.NodeAppearance.Image = EDIValidatorTester.Properties.Resources.Element;
 
-                        if (e.Usage == SolnoVel.Usage.NotUsed)
+                        if (e.Usage == SolnoVel.Usage.NOTUSED)
                         {
                             compElement.Override.NodeAppearance.Image = EDIValidatorTester.Properties.Resources.Element_NotUsed;
                             compElement.Override.NodeAppearance.ForeColor = Color.Gray;
                         }
-                        else if (e.Usage == SolnoVel.Usage.Optional)
+                        else if (e.Usage == SolnoVel.Usage.OPTIONAL)
                         {
                             compElement.Override.NodeAppearance.Image = EDIValidatorTester.Properties.Resources.Element_Selection;
                         }
@@ -956,8 +956,8 @@ namespace EDIValidatorTester
                 e.Layout.Bands[1].Columns["Number"].Hidden = true;
                 e.Layout.Bands[1].Columns["CompIndex"].Hidden = true;
                 // Button style makes the Format cell raise ClickCellButton.
-                e.Layout.Bands[0].Columns["Format"].Style = ColumnStyle.Button;
-                e.Layout.Bands[1].Columns["Format"].Style = ColumnStyle.Button;
+                e.Layout.Bands[0].Columns["Format"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Button;
+                e.Layout.Bands[1].Columns["Format"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Button;
             }
             else
             {

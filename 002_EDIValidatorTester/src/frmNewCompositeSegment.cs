@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using Infragistics.Win;
-using Infragistics.Shared;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 using SolnoVel;
@@ -127,7 +126,7 @@ namespace EDIValidatorTester
         #region Self Rules
         private DataTable dts = new DataTable();
         private DataSet dss = new DataSet();
-        private Collection<SelfRule> selfRules = new Collection<SelfRule>();
+        private List<SelfRule> selfRules = new List<SelfRule>();
         private bool SetSelfRules()
         {
             // AcceptChanges removes rows the user deleted. Reading a field of a deleted row would

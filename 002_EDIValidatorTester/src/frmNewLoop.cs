@@ -382,12 +382,12 @@ namespace EDIValidatorTester
                     ele.Tag = ds;
                     seg.Nodes.Add(ele);
                     ele.Text = string.Format(strStr, new object[] { "[" + s.Name + i.ToString("D2") + "]", ds.ElementNumber.ToString(), "Min:" + ds.MinimumLength.ToString(), "Max: " + ds.MaximumLength.ToString(), "Usage=" + ds.Usage.ToString() });
-                    if (ds.Usage == SolnoVel.Usage.NotUsed)
+                    if (ds.Usage == SolnoVel.Usage.NOTUSED)
                     {
                         ele.Override.NodeAppearance.Image = Properties.Resources.Element_NotUsed;
                         ele.Override.NodeAppearance.ForeColor = System.Drawing.Color.Gray;
                     }
-                    else if (ds.Usage == SolnoVel.Usage.Select)
+                    else if (ds.Usage == SolnoVel.Usage.OPTIONAL)
                         ele.Override.NodeAppearance.Image = Properties.Resources.Element_Selection;
 
                     // Set after the usage images so the composite icon replaces the NotUsed or
@@ -405,12 +405,12 @@ namespace EDIValidatorTester
                         {
                             Infragistics.Win.UltraWinTree.UltraTreeNode ele1 = new Infragistics.Win.UltraWinTree.UltraTreeNode();
                             ele1.Override.NodeAppearance.Image = Properties.Resources.Element;
-                            if (de.Usage == SolnoVel.Usage.NotUsed)
+                            if (de.Usage == SolnoVel.Usage.NOTUSED)
                             {
                                 ele1.Override.NodeAppearance.Image = Properties.Resources.Element_NotUsed;
                                 ele1.Override.NodeAppearance.ForeColor = System.Drawing.Color.Gray;
                             }
-                            else if (de.Usage == SolnoVel.Usage.Select)
+                            else if (de.Usage == SolnoVel.Usage.OPTIONAL)
                                 ele1.Override.NodeAppearance.Image = Properties.Resources.Element_Selection;
 
                             ele.Nodes.Add(ele1);

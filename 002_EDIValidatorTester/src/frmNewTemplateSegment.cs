@@ -64,7 +64,7 @@ namespace EDIValidatorTester
         /// <summary>
         /// collection of self rules
         /// </summary>
-        Collection<SelfRule> selfRules = new Collection<SelfRule>();
+        List<SelfRule> selfRules = new List<SelfRule>();
         #endregion
 
         #region Grid Editors
@@ -672,11 +672,11 @@ namespace EDIValidatorTester
                             Mask mask = new Mask();
                             for (int r = 0; r < dt.Rows.Count; r++)
                             {
-                                // A mask cell that still holds Usage.Optional_Repeats is saved
+                                // A mask cell that still holds Usage.USE_DEFAULT is saved
                                 // with the element's own Usage column value. Every other value
                                 // overrides the element usage for this mask.
                                 Usage usage = (Usage)Convert.ToInt32(dt.Rows[r][c].ToString());
-                                if (usage == Usage.Optional_Repeats)
+                                if (usage == Usage.USE_DEFAULT)
                                 {
                                     usage = (Usage)Convert.ToInt32(dt.Rows[r][(int)GridColumns.Usage].ToString());
                                 }
@@ -704,13 +704,13 @@ namespace EDIValidatorTester
                                 {
                                     switch (usage)
                                     {
-                                        case Usage.Optional:
+                                        case Usage.OPTIONAL:
                                             mask.MaskData.Add("#");
                                             break;
-                                        case Usage.Mandatory:
+                                        case Usage.REQUIRED:
                                             mask.MaskData.Add("@");
                                             break;
-                                        case Usage.Excluded:
+                                        case Usage.NOTUSED:
                                             mask.MaskData.Add(".");
                                             break;
                                         default:
@@ -776,7 +776,7 @@ namespace EDIValidatorTester
                             for (int r = 0; r < dt.Rows.Count; r++)
                             {
                                 Usage usage = (Usage)Convert.ToInt32(dt.Rows[r][c].ToString());
-                                if (usage == Usage.Optional_Repeats)
+                                if (usage == Usage.USE_DEFAULT)
                                 {
                                     usage = (Usage)Convert.ToInt32(dt.Rows[r][(int)GridColumns.Usage].ToString());
                                 }

@@ -5,7 +5,6 @@ using System.Security.Permissions;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using Infragistics.Win.UltraWinTree;
-using Utilities;
 using SolnoVel;
 
 namespace EDIValidatorTester

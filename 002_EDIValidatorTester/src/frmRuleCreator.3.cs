@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using SolnoVel;
 using EDIValidatorTester.Properties;
-using Infragistics.Shared;
 using Infragistics.Win.UltraWinTree;
 
 namespace EDIValidatorTester
@@ -59,12 +58,12 @@ namespace EDIValidatorTester
                 snode.Nodes.Add(enode);
 
                 enode.Text = String.Format(frmt, "[" + seg.Name + i.ToString("D2") + "]", element.ElementNumber, "Min:" + element.MinimumLength, "Max: " + element.MaximumLength, "DataType=" + element.DataType, "Usage=" + element.Usage);
-                if (element.Usage == Usage.NotUsed)
+                if (element.Usage == Usage.NOTUSED)
                 {
                     enode.Override.NodeAppearance.Image = Resources.Element_NotUsed;
                     enode.Override.NodeAppearance.ForeColor = Color.Gray;
                 }
-                else if (element.Usage == Usage.Selection)
+                else if (element.Usage == Usage.OPTIONAL)
                     enode.Override.NodeAppearance.Image = Resources.Element_Selection;
 
                 // The composite icon replaces any NotUsed or Selection icon set above, but a
@@ -79,12 +78,12 @@ namespace EDIValidatorTester
                     {
                         var enode2 = new UltraTreeNode();
                         enode2.Override.NodeAppearance.Image = Resources.Element;
-                        if (elem.Usage == Usage.NotUsed)
+                        if (elem.Usage == Usage.NOTUSED)
                         {
                             enode2.Override.NodeAppearance.Image = Resources.Element_NotUsed;
                             enode2.Override.NodeAppearance.ForeColor = Color.Gray;
                         }
-                        else if (elem.Usage == Usage.Selection)
+                        else if (elem.Usage == Usage.OPTIONAL)
                             enode2.Override.NodeAppearance.Image = Resources.Element_Selection;
 
                         enode.Nodes.Add(enode2);
@@ -202,12 +201,12 @@ namespace EDIValidatorTester
 
                     elementCHildNode.Text = String.Format(frmt, "[" + seg.Name + i.ToString("D2") + "]", ele.ElementNumber, "Min:" + ele.MinimumLength, "Max: " + ele.MaximumLength, "DataType=" + ele.DataType, "Usage=" + ele.Usage);
 
-                    if (ele.Usage == Usage.NotUsed)
+                    if (ele.Usage == Usage.NOTUSED)
                     {
                         elementCHildNode.Override.NodeAppearance.Image = Resources.Element_NotUsed;
                         elementCHildNode.Override.NodeAppearance.ForeColor = Color.Gray;
                     }
-                    else if (ele.Usage == Usage.Selection)
+                    else if (ele.Usage == Usage.OPTIONAL)
                         elementCHildNode.Override.NodeAppearance.Image = Resources.Element_Selection;
 
                     if (ele.Composite)
@@ -223,12 +222,12 @@ namespace EDIValidatorTester
                         {
                             var celementCChildNode = new UltraTreeNode();
                             celementCChildNode.Override.NodeAppearance.Image = Resources.Element;
-                            if (celem.Usage == Usage.NotUsed)
+                            if (celem.Usage == Usage.NOTUSED)
                             {
                                 celementCChildNode.Override.NodeAppearance.Image = Resources.Element_NotUsed;
                                 celementCChildNode.Override.NodeAppearance.ForeColor = Color.Gray;
                             }
-                            else if (celem.Usage == Usage.Selection)
+                            else if (celem.Usage == Usage.OPTIONAL)
                                 celementCChildNode.Override.NodeAppearance.Image = Resources.Element_Selection;
 
                             elementCHildNode.Nodes.Add(celementCChildNode);

@@ -138,12 +138,12 @@ namespace EDIValidatorTester
                                                     "Usage=" + element.Usage.ToString()});
                 // NotUsed elements are greyed out and Selection elements get their own icon. Any
                 // other usage keeps the default element icon.
-                if (element.Usage == Usage.NotUsed)
+                if (element.Usage == Usage.NOTUSED)
                 {
                     eleNode.Override.NodeAppearance.Image = Resources.Element_NotUsed;
                     eleNode.Override.NodeAppearance.ForeColor = System.Drawing.Color.Gray;
                 }
-                else if (element.Usage == Usage.Selection)
+                else if (element.Usage == Usage.OPTIONAL)
                 {
                     eleNode.Override.NodeAppearance.Image = Resources.Element_Selection;
                 }
@@ -165,12 +165,12 @@ namespace EDIValidatorTester
                     {
                         UltraTreeNode subComp = new UltraTreeNode();
                         subComp.Override.NodeAppearance.Image = Resources.Element;
-                        if (comp.Usage == Usage.NotUsed)
+                        if (comp.Usage == Usage.NOTUSED)
                         {
                             subComp.Override.NodeAppearance.Image = Resources.Element_NotUsed;
                             subComp.Override.NodeAppearance.ForeColor = System.Drawing.Color.Gray;
                         }
-                        else if (comp.Usage == Usage.Selection)
+                        else if (comp.Usage == Usage.OPTIONAL)
                         {
                             subComp.Override.NodeAppearance.Image = Resources.Element_Selection;
                         }
@@ -872,12 +872,12 @@ namespace EDIValidatorTester
 
         private void tiMarkOptional_Click(object sender, EventArgs e)
         {
-            MarkSelectedSegmentUsage(Usage.Selection);
+            MarkSelectedSegmentUsage(Usage.OPTIONAL);
         }
 
         private void tiMarkRequired_Click(object sender, EventArgs e)
         {
-            MarkSelectedSegmentUsage(Usage.Required);
+            MarkSelectedSegmentUsage(Usage.REQUIRED);
         }
 
         /// <summary>

@@ -12,24 +12,6 @@ namespace EDIValidatorTester
 {
     public partial class frmRuleCreator : Form
     {
-        /// <summary>
-        /// This field is static, so every frmRuleCreator shares it, and each call to Init replaces
-        /// it for all of them.
-        /// </summary>
-        public static EDIRulesCreator ediRuleCreator;
-        private UltraTree tvSEF;
-        private UltraGrid dgSegments;
-        private UltraGrid dgElements;
-        private UltraGrid dgComposites;
-        private UltraGrid dgCodeList;
-        private UltraGrid dgFormats;
-        private SaveFileDialog sf;
-        private UltraGrid dgFileData;
-        private UltraGrid dgRules;
-        private UltraGrid dgElementEq;
-        private UltraGrid dgSummaries;
-        private UltraGrid dgElemCounters;
-        public static Collection<Loop> LoopCollection;
         private void ResetApplication()
         {
             // LoopCollection is static and shared by every instance of this form, so clearing it

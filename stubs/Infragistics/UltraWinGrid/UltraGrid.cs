@@ -159,6 +159,11 @@ namespace Infragistics.Win.UltraWinGrid
             grid.AutoGenerateColumns = true;
             grid.DataSource = source;
             band.BuildColumns();
+            foreach (DataGridViewColumn column in grid.Columns)
+            {
+                column.MinimumWidth = 60;
+                column.Width = 140;
+            }
 
             UltraGridOverride o = layout.Override;
             AllowAddNew addNew = band.Override.AllowAddNew != AllowAddNew.Default ? band.Override.AllowAddNew : o.AllowAddNew;
@@ -186,7 +191,6 @@ namespace Infragistics.Win.UltraWinGrid
             grid.SelectionMode = DataGridViewSelectionMode.RowHeaderSelect;
             grid.MultiSelect = false;
             grid.RowHeadersWidth = 36;
-            grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
             grid.Enter += delegate { ActiveBand = BandOf(grid); };
             grid.CurrentCellChanged += delegate { if (grid.CurrentCell != null) ActiveBand = BandOf(grid); };
             grid.DoubleClick += delegate { OnDoubleClick(EventArgs.Empty); };

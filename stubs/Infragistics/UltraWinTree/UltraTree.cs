@@ -125,7 +125,7 @@ namespace Infragistics.Win.UltraWinTree
         internal void Attached()
         {
             ApplyAppearance();
-            if (expand && Node.Parent != null && Node.Parent.Tag is UltraTreeNode)
+            if (expand && Node.TreeView != null)
             {
                 Node.Expand();
             }
