@@ -117,12 +117,20 @@ namespace EDIValidatorTester
                 // elements are checked for a duplicate number.
                 if (editMode)
                 {
+                    // A renumbered element is kept under its new number only (Add throws if the
+                    // number is taken, before anything changes).
+                    int number = Convert.ToInt32(this.neElementID.Value);
+                    if (number != this.element.ElementNumber)
+                    {
+                        frmRuleCreator.ediRuleCreator.Elements.Add(number, this.element);
+                        frmRuleCreator.ediRuleCreator.Elements.Remove(this.element.ElementNumber);
+                    }
                     this.element.ElementNumber = Convert.ToInt32(this.neElementID.Value);
                     this.element.Min = Convert.ToInt32(this.neMin.Value);
                     this.element.Max = Convert.ToInt32(this.neMax.Value);
                     // The cast relies on the combo items being in the same order as
                     // ElementDataType: index 0 Alphabetic Characters, 1 Identifier, 2 String, 3
-                    // Numeric, 7 Date, and so on. Reordering or inserting items changes which type
+                    // Numeric, 7 Time, 8 Date, and so on. Reordering or inserting items changes which type
                     // gets saved.
                     this.element.DataType = (ElementDataType)this.cbxElementDataType.SelectedIndex;
                     this.element.Description = this.txtDescription.Text;
@@ -193,18 +201,18 @@ namespace EDIValidatorTester
 
         private void btnDate88_Click(object sender, EventArgs e)
         {
-	        this.cbxElementDataType.SelectedIndex = 7;
+	        this.cbxElementDataType.SelectedIndex = 8;
 	        this.neMin.Value = 8;
 	        this.neMax.Value = 8;
         }
 
         /// <summary>
-        /// Index 7 is "Date" in the item list; 6 is "Decimal", 3 is "Numeric" and 1 is
+        /// Index 8 is "Date" in the item list (DATETIME); 6 is "Decimal", 3 is "Numeric" and 1 is
         /// "Identifier".
         /// </summary>
         private void btnDT_Click(object sender, EventArgs e)
         {
-	        this.cbxElementDataType.SelectedIndex = 7;
+	        this.cbxElementDataType.SelectedIndex = 8;
         }
 
         private void btnR_Click(object sender, EventArgs e)
@@ -365,8 +373,8 @@ namespace EDIValidatorTester
             this.cbxElementDataType.Items.Add(valueListItem5);
             this.cbxElementDataType.Items.Add(valueListItem6);
             this.cbxElementDataType.Items.Add(valueListItem7);
-            this.cbxElementDataType.Items.Add(valueListItem8);
             this.cbxElementDataType.Items.Add(valueListItem9);
+            this.cbxElementDataType.Items.Add(valueListItem8);
             this.cbxElementDataType.Location = new System.Drawing.Point(74, 29);
             this.cbxElementDataType.Name = "cbxElementDataType";
             this.cbxElementDataType.Size = new System.Drawing.Size(160, 22);

@@ -325,13 +325,13 @@ namespace EDIValidatorTester
             {
                 // Rows are matched to mask.Usages by position, so a mask must not list more usages
                 // than the grid has rows.
-                if (usage.ToString() == dtElements.Rows[ndx][3].ToString())
+                if (((int)usage).ToString() == dtElements.Rows[ndx][2].ToString())
                 {
-                    dtElements.Rows[ndx]["Mask" + maskNumber.ToString()] = "USE DEFAULT";
+                    dtElements.Rows[ndx]["Mask" + maskNumber.ToString()] = (int)SolnoVel.Usage.USE_DEFAULT;
                 }
                 else
                 {
-                    dtElements.Rows[ndx]["Mask" + maskNumber.ToString()] = usage.ToString();
+                    dtElements.Rows[ndx]["Mask" + maskNumber.ToString()] = (int)usage;
                 }
                 ndx++;
             }
@@ -619,8 +619,8 @@ namespace EDIValidatorTester
 
                                 SolnoVel.Element ele = frmRuleCreator.ediRuleCreator.Elements[elSchema.ElementNumber];
 
-                                element.MinimumLength = ele.Min;
-                                element.MaximumLength = ele.Max;
+                                childElement.MinimumLength = ele.Min;
+                                childElement.MaximumLength = ele.Max;
 
                                 if (mask != null)
                                 {

@@ -296,6 +296,13 @@ namespace EDIValidatorTester
             else
             {
                 ds.AcceptChanges();
+                // A renamed composite is kept under its new name only (Add throws if the name is
+                // taken, before anything changes).
+                if (txtSegmentName.Text != segment.Name)
+                {
+                    frmRuleCreator.ediRuleCreator.CompositeSegments.Add(txtSegmentName.Text, segment);
+                    frmRuleCreator.ediRuleCreator.CompositeSegments.Remove(segment.Name);
+                }
                 segment.ElementSchema.Clear();
                 segment.Masks.Clear();
                 segment.Name = string.Empty;

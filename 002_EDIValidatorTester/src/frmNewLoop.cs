@@ -240,6 +240,11 @@ namespace EDIValidatorTester
                     loop.MaximumOccurrences = Convert.ToInt32(neMax.Value.ToString());
                     loop.RepetitionIndefinite = chkRepeatIndefinite.Checked;
                     this.AddLoop(loop);
+                    // The loop joins the parent links and the loops "Copy Existing Loop" offers,
+                    // as loops read from the file do.
+                    loop.Parent = this.ParentLoop;
+                    if (!frmRuleCreator.LoopCollection.Contains(loop))
+                        frmRuleCreator.LoopCollection.Add(loop);
                     Infragistics.Win.UltraWinTree.UltraTreeNode node = new Infragistics.Win.UltraWinTree.UltraTreeNode();
                     // PrintStructure writes a label without the description, so Text is set again
                     // after it.

@@ -714,6 +714,8 @@ namespace EDIValidatorTester
                                             mask.MaskData.Add(".");
                                             break;
                                         default:
+                                            // Keeps MaskData in step with Usages, as edit mode does.
+                                            mask.MaskData.Add(string.Empty);
                                             break;
                                     }
                                 }
@@ -742,6 +744,14 @@ namespace EDIValidatorTester
                 }
                 else if(editMode)
                 {                   
+                    // A renamed segment is kept under its new name only (Add throws if the name
+                    // is taken, before anything changes).
+                    if (txtSegmentName.Text != segment.Name)
+                    {
+                        frmRuleCreator.ediRuleCreator.Segments.Add(txtSegmentName.Text, segment);
+                        frmRuleCreator.ediRuleCreator.Segments.Remove(segment.Name);
+                        segment.Name = txtSegmentName.Text;
+                    }
                     // Element schema and masks are rebuilt from the grid, replacing the edited
                     // segment's previous lists.
                     segment.LoopValidationIndex = Convert.ToInt32(neLoopValidationIndex.Value);

@@ -66,10 +66,8 @@ namespace EDIValidatorTester
                 // branch.
                 if (lp.IsSegmentLoop && lp.Segments.Count > 0)
                 {
-                    // CreateSegmentNode has already added segNode to parentNode.Nodes. This second
-                    // Add is applied to the same node.
+                    // CreateSegmentNode adds segNode to parentNode.Nodes.
                     UltraTreeNode segNode = CreateSegmentNode(parentNode, lp.Segments[0]);
-                    parentNode.Nodes.Add(segNode);
                 }
                 else
                 {
