@@ -63,7 +63,6 @@ namespace Infragistics.Win.UltraWinGrid
     public class ColumnHeader
     {
         private readonly UltraGridColumn column;
-        private string caption;
 
         internal ColumnHeader(UltraGridColumn column)
         {
@@ -72,10 +71,10 @@ namespace Infragistics.Win.UltraWinGrid
 
         public string Caption
         {
-            get { return caption ?? column.Key; }
+            get { return column.caption ?? column.Key; }
             set
             {
-                caption = value;
+                column.caption = value;
                 if (column.GridColumn != null)
                 {
                     column.GridColumn.HeaderText = value;
@@ -89,6 +88,7 @@ namespace Infragistics.Win.UltraWinGrid
     {
         private bool hidden;
         private ColumnStyle style;
+        internal string caption;
         private EmbeddableEditorBase editor;
 
         internal UltraGridColumn(UltraGridBand band, DataColumn dataColumn, DataGridViewColumn gridColumn)
@@ -105,7 +105,40 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal DataColumn DataColumn { get; private set; }
 
-        internal DataGridViewColumn GridColumn { get; private set; }
+        private DataGridViewColumn gridColumn;
+
+        /// <summary>The DataGridView column; found again (and set up again) when the grid has remade its columns.</summary>
+        internal DataGridViewColumn GridColumn
+        {
+            get
+            {
+                if (gridColumn != null && gridColumn.DataGridView == null && Band.Grid != null)
+                {
+                    gridColumn = null;
+                    foreach (DataGridViewColumn c in Band.Grid.Columns)
+                    {
+                        if (c.DataPropertyName == DataColumn.ColumnName)
+                        {
+                            gridColumn = c;
+                        }
+                    }
+                    if (gridColumn != null)
+                    {
+                        gridColumn.Visible = !hidden && DataColumn.ColumnMapping != MappingType.Hidden;
+                        if (caption != null)
+                        {
+                            gridColumn.HeaderText = caption;
+                        }
+                        if (style == ColumnStyle.Button)
+                        {
+                            Style = style;
+                        }
+                    }
+                }
+                return gridColumn;
+            }
+            private set { gridColumn = value; }
+        }
 
         public UltraGridBand Band { get; private set; }
 

@@ -27,9 +27,17 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridOverride Override { get; internal set; }
 
+        /// <summary>The table's columns; a column added to the table later joins them (and the DataGridView).</summary>
         public ColumnsCollection Columns
         {
-            get { return columns; }
+            get
+            {
+                if (Table != null && columns.Count != Table.Columns.Count)
+                {
+                    BuildColumns(false);
+                }
+                return columns;
+            }
         }
 
         public ColumnFiltersCollection ColumnFilters
@@ -46,52 +54,78 @@ namespace Infragistics.Win.UltraWinGrid
         internal DataTable Table { get; set; }
 
         /// <summary>Makes the band's columns from its table once the DataGridView has made its own.</summary>
-        internal void BuildColumns()
+        internal void BuildColumns(bool bound)
         {
-            columns = new ColumnsCollection();
+            if (bound)
+            {
+                columns = new ColumnsCollection();
+            }
+            ColumnsCollection built = new ColumnsCollection();
             foreach (DataColumn dataColumn in Table.Columns)
             {
-                DataGridViewColumn gridColumn = null;
-                foreach (DataGridViewColumn c in Grid.Columns)
+                UltraGridColumn column = null;
+                foreach (UltraGridColumn c in columns)
                 {
-                    if (c.DataPropertyName == dataColumn.ColumnName)
+                    if (c.DataColumn == dataColumn)
                     {
-                        gridColumn = c;
+                        column = c;
                     }
                 }
-                columns.Add(new UltraGridColumn(this, dataColumn, gridColumn));
+                if (column == null)
+                {
+                    DataGridViewColumn gridColumn = null;
+                    foreach (DataGridViewColumn c in Grid.Columns)
+                    {
+                        if (c.DataPropertyName == dataColumn.ColumnName)
+                        {
+                            gridColumn = c;
+                        }
+                    }
+                    if (gridColumn == null && !bound && dataColumn.ColumnMapping != MappingType.Hidden)
+                    {
+                        gridColumn = new DataGridViewTextBoxColumn();
+                        gridColumn.Name = dataColumn.ColumnName;
+                        gridColumn.DataPropertyName = dataColumn.ColumnName;
+                        gridColumn.Width = 140;
+                        Grid.Columns.Add(gridColumn);
+                    }
+                    column = new UltraGridColumn(this, dataColumn, gridColumn);
+                }
+                built.Add(column);
             }
+            columns = built;
         }
 
-        /// <summary>Adds a row (AfterRowInsert sets its defaults), commits it and makes it the active row.</summary>
+        /// <summary>Adds a row to the table, raises AfterRowInsert (which sets its defaults) and makes it the active row.</summary>
         public UltraGridRow AddNew()
         {
-            object item = Source.AddNew();
-            UltraGridRow row = RowOf(item);
+            DataRow dataRow = Table.NewRow();
+            Table.Rows.Add(dataRow);
+            UltraGridRow row = RowOf(dataRow);
             if (row != null)
             {
                 Owner.RaiseAfterRowInsert(row);
-            }
-            Source.EndEdit();
-            row = RowOf(item);
-            if (row != null && Grid.Visible)
-            {
-                try
+                if (Grid.Visible)
                 {
-                    Grid.CurrentCell = FirstVisibleCell(row.GridRow);
+                    try
+                    {
+                        Grid.CurrentCell = FirstVisibleCell(row.GridRow);
+                    }
+                    catch (InvalidOperationException)
+                    {
+                    }
                 }
-                catch (InvalidOperationException)
-                {
-                }
+                Owner.ActiveBand = this;
             }
             return row;
         }
 
-        internal UltraGridRow RowOf(object item)
+        internal UltraGridRow RowOf(DataRow dataRow)
         {
             foreach (DataGridViewRow r in Grid.Rows)
             {
-                if (!r.IsNewRow && r.DataBoundItem == item)
+                DataRowView item = r.IsNewRow ? null : r.DataBoundItem as DataRowView;
+                if (item != null && item.Row == dataRow)
                 {
                     return Wrap(Grid.Rows[r.Index]);
                 }
@@ -408,7 +442,7 @@ namespace Infragistics.Win.UltraWinGrid
                     return cell.Value ?? DBNull.Value;
                 }
                 DataRowView item = Row.GridRow.DataBoundItem as DataRowView;
-                return item == null ? DBNull.Value : item[Column.Index];
+                return item == null ? DBNull.Value : item.Row[Column.Index];
             }
             set
             {
@@ -416,7 +450,7 @@ namespace Infragistics.Win.UltraWinGrid
                 DataRowView item = Row.GridRow.DataBoundItem as DataRowView;
                 if (item != null)
                 {
-                    item[Column.Index] = value ?? DBNull.Value;
+                    item.Row[Column.Index] = value ?? DBNull.Value;
                     if (cell != null)
                     {
                         Row.Band.Grid.InvalidateCell(cell);

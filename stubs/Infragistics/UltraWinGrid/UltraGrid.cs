@@ -24,7 +24,10 @@ namespace Infragistics.Win.UltraWinGrid
         private readonly UltraGridLayout layout = new UltraGridLayout();
         private readonly DataGridView[] grids = new DataGridView[2];
         private readonly Splitter splitter = new Splitter();
+        private readonly Button addRow = new Button();
         private object dataSource;
+        private DataRelation childRelation;
+        private DataRowView childParent;
         private int raising;
 
         public UltraGrid()
@@ -38,7 +41,20 @@ namespace Infragistics.Win.UltraWinGrid
             grids[1].Visible = false;
             splitter.Dock = DockStyle.Bottom;
             splitter.Visible = false;
+            addRow.Text = "Add a new row";
+            addRow.Dock = DockStyle.Top;
+            addRow.FlatStyle = FlatStyle.Flat;
+            addRow.TextAlign = ContentAlignment.MiddleLeft;
+            addRow.Visible = false;
+            addRow.Click += delegate
+            {
+                if (layout.Bands.Count > 0)
+                {
+                    layout.Bands[0].AddNew();
+                }
+            };
             Controls.Add(grids[0]);
+            Controls.Add(addRow);
             Controls.Add(splitter);
             Controls.Add(grids[1]);
         }
@@ -114,7 +130,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 return;
             }
-            BindingSource source = set != null ? new BindingSource(set, table.TableName) : new BindingSource(table, null);
+            BindingSource source = set != null ? new BindingSource(set, table.TableName) : new BindingSource(table, "");
             AddBand(0, table, source);
             DataRelation relation = null;
             if (set != null)
@@ -127,9 +143,10 @@ namespace Infragistics.Win.UltraWinGrid
                     }
                 }
             }
+            childRelation = relation;
             if (relation != null)
             {
-                AddBand(1, relation.ChildTable, new BindingSource(source, relation.RelationName));
+                AddBand(1, relation.ChildTable, new BindingSource(ChildView(), ""));
             }
             grids[1].Visible = relation != null;
             splitter.Visible = relation != null;
@@ -142,6 +159,20 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 InitializeAllRows(band);
             }
+        }
+
+        private DataRowView ParentItem()
+        {
+            DataGridViewRow current = grids[0].CurrentRow;
+            return current == null ? null : current.DataBoundItem as DataRowView;
+        }
+
+        /// <summary>The child rows of band 0's current row (none when there is no current row).</summary>
+        private DataView ChildView()
+        {
+            DataRowView parent = ParentItem();
+            childParent = parent;
+            return parent != null ? parent.CreateChildView(childRelation) : new DataView(childRelation.ChildTable, "1 = 0", "", DataViewRowState.CurrentRows);
         }
 
         private void AddBand(int index, DataTable table, BindingSource source)
@@ -158,7 +189,7 @@ namespace Infragistics.Win.UltraWinGrid
             grid.Columns.Clear();
             grid.AutoGenerateColumns = true;
             grid.DataSource = source;
-            band.BuildColumns();
+            band.BuildColumns(true);
             foreach (DataGridViewColumn column in grid.Columns)
             {
                 column.MinimumWidth = 60;
@@ -167,7 +198,13 @@ namespace Infragistics.Win.UltraWinGrid
 
             UltraGridOverride o = layout.Override;
             AllowAddNew addNew = band.Override.AllowAddNew != AllowAddNew.Default ? band.Override.AllowAddNew : o.AllowAddNew;
-            grid.AllowUserToAddRows = addNew != AllowAddNew.Default && addNew != AllowAddNew.No;
+            // The add row is a strip above the first band (the DataGridView's own new row is not
+            // used: under Mono it breaks when rows are added to the bound table).
+            grid.AllowUserToAddRows = false;
+            if (index == 0)
+            {
+                addRow.Visible = addNew != AllowAddNew.Default && addNew != AllowAddNew.No;
+            }
             grid.AllowUserToDeleteRows = Pick(band.Override.AllowDelete, o.AllowDelete, false);
             grid.ReadOnly = !Pick(band.Override.AllowUpdate, o.AllowUpdate, true);
             grid.RowHeadersVisible = Pick(band.Override.RowSelectors, o.RowSelectors, true);
@@ -192,7 +229,17 @@ namespace Infragistics.Win.UltraWinGrid
             grid.MultiSelect = false;
             grid.RowHeadersWidth = 36;
             grid.Enter += delegate { ActiveBand = BandOf(grid); };
-            grid.CurrentCellChanged += delegate { if (grid.CurrentCell != null) ActiveBand = BandOf(grid); };
+            grid.CurrentCellChanged += delegate
+            {
+                if (grid.CurrentCell != null)
+                {
+                    ActiveBand = BandOf(grid);
+                }
+                if (index == 0 && childRelation != null && layout.Bands.Count > 1 && ParentItem() != childParent)
+                {
+                    layout.Bands[1].Source.DataSource = ChildView();
+                }
+            };
             grid.DoubleClick += delegate { OnDoubleClick(EventArgs.Empty); };
             grid.MouseDown += delegate(object sender, MouseEventArgs e)
             {
@@ -220,14 +267,6 @@ namespace Infragistics.Win.UltraWinGrid
                 if (band != null && band.Columns.Count > 0)
                 {
                     InitializeAllRows(band);
-                }
-            };
-            grid.DefaultValuesNeeded += delegate(object sender, DataGridViewRowEventArgs e)
-            {
-                UltraGridBand band = BandOf(grid);
-                if (band != null && e.Row.Index >= 0)
-                {
-                    RaiseAfterRowInsert(band.Wrap(grid.Rows[e.Row.Index]));
                 }
             };
             grid.RowValidating += delegate(object sender, DataGridViewCellCancelEventArgs e)
