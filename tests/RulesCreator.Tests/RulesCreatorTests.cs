@@ -158,5 +158,137 @@ namespace RulesCreator.Tests
             Assert.Equal(new[] { Usage.REQUIRED, Usage.OPTIONAL }, segment.ElementSchema.Select(e => e.Usage).ToArray());
             Assert.Contains(Ui.Get<UltraGrid>(form, "dgSegments").Rows, r => r.Cells[0].Value.ToString() == "ZZZ");
         }
+
+        private UltraTreeNode NodeOf(object tag)
+        {
+            return Find(Tree.Nodes, tag);
+        }
+
+        private static UltraTreeNode Find(TreeNodesCollection nodes, object tag)
+        {
+            foreach (UltraTreeNode node in nodes)
+            {
+                UltraTreeNode found = node.Tag == tag ? node : Find(node.Nodes, tag);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>Right-clicks the node (selecting it), then picks the item from the tree's menu.</summary>
+        private void TreeMenu(object tag, string item)
+        {
+            NodeOf(tag).Selected = true;
+            ContextMenuStrip menu = Ui.Get<ContextMenuStrip>(form, "cmLoop");
+            menu.Show(Tree, 10, 10);
+            Ui.Click(form, item);
+            menu.Close();
+        }
+
+        private static Loop StHeader(Loop main)
+        {
+            return main.GetLoop("INTERCHANGE HEADER").GetLoop("FUNCTIONAL GROUP").GetLoop("ST HEADER");
+        }
+
+        private static string[] Names(Loop loop)
+        {
+            return loop.Segments.Select(x => x.Name).ToArray();
+        }
+
+        [Fact]
+        public void TreeMenuInsertsCopiesMovesMarksAndDeletesSegments()
+        {
+            Loop st = StHeader(frmRuleCreator.ediRuleCreator.MainLoop);
+            DataSegment bht = st.Segments[1];
+            Ui.OnDialog<frmAddRealSegment>(d =>
+            {
+                UltraComboEditor templates = Ui.Get<UltraComboEditor>(d, "cbxSegments");
+                templates.SelectedIndex = templates.Items.FindIndex(i => i.DisplayText == "REF");
+                Ui.Click(d, "btnSave");
+            });
+            TreeMenu(bht, "tiInsertSegmentBeore");
+            Assert.Equal(new[] { "ST", "REF", "BHT", "REF" }, Names(st));
+
+            TreeMenu(bht, "tiCopySegmentAfter");
+            Assert.Equal(new[] { "ST", "REF", "BHT", "BHT", "REF" }, Names(st));
+            DataSegment copy = st.Segments[3];
+            Assert.NotSame(bht.Elements[0], copy.Elements[0]);
+
+            TreeMenu(copy, "tiMoveDown");
+            Assert.Equal(new[] { "ST", "REF", "BHT", "REF", "BHT" }, Names(st));
+
+            TreeMenu(copy, "tiMarkOptional");
+            Assert.Equal(Usage.OPTIONAL, copy.Usage);
+            Assert.Contains("Usage=OPTIONAL", NodeOf(copy).Text);
+
+            Ui.Answer("Yes");
+            TreeMenu(copy, "tiDeleteSegment");
+            Assert.Equal(new[] { "ST", "REF", "BHT", "REF" }, Names(st));
+            Assert.Null(NodeOf(copy));
+            UltraTreeNode stNode = NodeOf(st);
+            Assert.Equal(st.Segments.Count + st.Loops.Count, stNode.Nodes.Count);
+        }
+
+        [Fact]
+        public void TreeMenuAddsAndDeletesALoop()
+        {
+            Loop st = StHeader(frmRuleCreator.ediRuleCreator.MainLoop);
+            Ui.OnDialog<frmNewLoop>(d =>
+            {
+                Ui.Get<UltraTextEditor>(d, "txtLoopID").Text = "2000B";
+                Ui.Get<UltraNumericEditor>(d, "neMax").Value = 5;
+                Ui.Click(d, "btnSave");
+            });
+            TreeMenu(st, "tiNewLoop");
+
+            Loop loop = st.Loops.Last();
+            Assert.Equal("2000B", loop.Name);
+            Assert.Same(st, loop.Parent);
+            Assert.Contains(loop, frmRuleCreator.LoopCollection);
+            Assert.Equal("2000B Repeat=5", NodeOf(loop).Text);
+
+            Ui.Answer("Yes");
+            TreeMenu(loop, "tiDeleteLoop");
+            Assert.DoesNotContain(loop, st.Loops);
+            Assert.Null(NodeOf(loop));
+        }
+
+        [Fact]
+        public void SearchFiltersTheElementsGrid()
+        {
+            UltraGrid grid = Ui.Get<UltraGrid>(form, "dgElements");
+            Ui.Get<TextBox>(form, "txtElementNumber").Text = "13*";
+            Ui.Click(form, "btnSearchElements");
+            Assert.Equal(new[] { "1331", "1332", "1325", "1359", "1363" }.OrderBy(x => x), grid.Rows.Select(r => r.Cells[0].Value.ToString()).OrderBy(x => x));
+
+            Ui.Click(form, "btnShowAllElements");
+            Assert.Equal(frmRuleCreator.ediRuleCreator.Elements.Count, grid.Rows.Count);
+        }
+
+        [Fact]
+        public void SavedFileReadsBackWithTheChanges()
+        {
+            Loop st = StHeader(frmRuleCreator.ediRuleCreator.MainLoop);
+            NodeOf(st.Segments[1]).Selected = true;
+            Ui.Click(form, "tiMarkOptional");
+            Ui.OnDialog<frmNewFileData>(d =>
+            {
+                Ui.Get<UltraTextEditor>(d, "txtName").Text = "Sender";
+                Ui.Get<TextBox>(d, "txtValue").Text = "ACME";
+                Ui.Click(d, "btnSave");
+            });
+            Ui.Click(form, "btnNewFileData");
+
+            frmRuleCreator.ediRuleCreator.SaveFilename = file;
+            Ui.Click(form, "mnSave");
+
+            EDIRulesReader reader = new EDIRulesReader(file);
+            reader.Parse();
+            Assert.Equal("ACME", reader.FileData["Sender"]);
+            Assert.Equal(Usage.OPTIONAL, StHeader(reader.Schema).Segments[1].Usage);
+            Assert.Equal(frmRuleCreator.ediRuleCreator.Elements.Count, reader.Elements.Count);
+        }
     }
 }

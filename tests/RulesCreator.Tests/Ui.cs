@@ -23,7 +23,14 @@ namespace RulesCreator.Tests
             object control = owner.GetType().GetField(name, Any).GetValue(owner);
             if (control is ToolStripItem)
             {
-                ((ToolStripItem)control).PerformClick();
+                ToolStripItem item = (ToolStripItem)control;
+                // A click on a menu item tells its menu too (ItemClicked); Mono's PerformClick
+                // raises only the item's own Click.
+                if (item.Owner != null && Type.GetType("Mono.Runtime") != null)
+                {
+                    typeof(ToolStrip).GetMethod("OnItemClicked", Any).Invoke(item.Owner, new object[] { new ToolStripItemClickedEventArgs(item) });
+                }
+                item.PerformClick();
             }
             else
             {
