@@ -37,6 +37,17 @@ namespace RulesCreator.Tests
             get { return Ui.Get<UltraTree>(form, "tvSEF"); }
         }
 
+        private void AddFileData(string property, string data)
+        {
+            Ui.OnDialog<frmNewFileData>(d =>
+            {
+                Ui.Get<UltraTextEditor>(d, "txtName").Text = property;
+                Ui.Get<TextBox>(d, "txtValue").Text = data;
+                Ui.Click(d, "btnSave");
+            });
+            Ui.Click(form, "btnNewFileData");
+        }
+
         [Fact]
         public void OpenShowsTheStructureAndTheGrids()
         {
@@ -100,13 +111,7 @@ namespace RulesCreator.Tests
                 Ui.Click(d, "btnSave");
             });
             Ui.Click(form, "tsNewElementFormat");
-            Ui.OnDialog<frmNewFileData>(d =>
-            {
-                Ui.Get<UltraTextEditor>(d, "txtName").Text = "Sender";
-                Ui.Get<TextBox>(d, "txtValue").Text = "ACME";
-                Ui.Click(d, "btnSave");
-            });
-            Ui.Click(form, "btnNewFileData");
+            AddFileData("Sender", "ACME");
 
             Assert.Equal(@"^\d{4}$", frmRuleCreator.ediRuleCreator.ElementFormats["CCYY"]);
             Assert.Equal("ACME", frmRuleCreator.ediRuleCreator.EDIRuleFileData["Sender"]);
@@ -273,13 +278,7 @@ namespace RulesCreator.Tests
             Loop st = StHeader(frmRuleCreator.ediRuleCreator.MainLoop);
             NodeOf(st.Segments[1]).Selected = true;
             Ui.Click(form, "tiMarkOptional");
-            Ui.OnDialog<frmNewFileData>(d =>
-            {
-                Ui.Get<UltraTextEditor>(d, "txtName").Text = "Sender";
-                Ui.Get<TextBox>(d, "txtValue").Text = "ACME";
-                Ui.Click(d, "btnSave");
-            });
-            Ui.Click(form, "btnNewFileData");
+            AddFileData("Sender", "ACME");
 
             frmRuleCreator.ediRuleCreator.SaveFilename = file;
             Ui.Click(form, "mnSave");
