@@ -63,6 +63,7 @@ namespace Infragistics.Win.UltraWinGrid
     public class ColumnHeader
     {
         private readonly UltraGridColumn column;
+        private string caption;
 
         internal ColumnHeader(UltraGridColumn column)
         {
@@ -71,10 +72,10 @@ namespace Infragistics.Win.UltraWinGrid
 
         public string Caption
         {
-            get { return column.caption ?? column.Key; }
+            get { return caption ?? column.Key; }
             set
             {
-                column.caption = value;
+                caption = value;
                 if (column.GridColumn != null)
                 {
                     column.GridColumn.HeaderText = value;
@@ -88,7 +89,6 @@ namespace Infragistics.Win.UltraWinGrid
     {
         private bool hidden;
         private ColumnStyle style;
-        internal string caption;
         private EmbeddableEditorBase editor;
 
         internal UltraGridColumn(UltraGridBand band, DataColumn dataColumn, DataGridViewColumn gridColumn)
@@ -105,40 +105,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal DataColumn DataColumn { get; private set; }
 
-        private DataGridViewColumn gridColumn;
-
-        /// <summary>The DataGridView column; found again (and set up again) when the grid has remade its columns.</summary>
-        internal DataGridViewColumn GridColumn
-        {
-            get
-            {
-                if (gridColumn != null && gridColumn.DataGridView == null && Band.Grid != null)
-                {
-                    gridColumn = null;
-                    foreach (DataGridViewColumn c in Band.Grid.Columns)
-                    {
-                        if (c.DataPropertyName == DataColumn.ColumnName)
-                        {
-                            gridColumn = c;
-                        }
-                    }
-                    if (gridColumn != null)
-                    {
-                        gridColumn.Visible = !hidden && DataColumn.ColumnMapping != MappingType.Hidden;
-                        if (caption != null)
-                        {
-                            gridColumn.HeaderText = caption;
-                        }
-                        if (style == ColumnStyle.Button)
-                        {
-                            Style = style;
-                        }
-                    }
-                }
-                return gridColumn;
-            }
-            private set { gridColumn = value; }
-        }
+        internal DataGridViewColumn GridColumn { get; private set; }
 
         public UltraGridBand Band { get; private set; }
 
@@ -167,25 +134,16 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        /// <summary>Button: each cell shows its value on a button and clicking it raises ClickCellButton.</summary>
+        /// <summary>Button: each cell is drawn as a button showing its value, and clicking it raises ClickCellButton.</summary>
         public ColumnStyle Style
         {
             get { return style; }
             set
             {
                 style = value;
-                if (value == ColumnStyle.Button && GridColumn != null && !(GridColumn is DataGridViewButtonColumn))
+                if (GridColumn != null && GridColumn.DataGridView != null)
                 {
-                    DataGridView grid = GridColumn.DataGridView;
-                    DataGridViewButtonColumn button = new DataGridViewButtonColumn();
-                    button.Name = GridColumn.Name;
-                    button.DataPropertyName = GridColumn.DataPropertyName;
-                    button.HeaderText = GridColumn.HeaderText;
-                    button.Visible = GridColumn.Visible;
-                    int index = GridColumn.Index;
-                    grid.Columns.RemoveAt(index);
-                    grid.Columns.Insert(index, button);
-                    GridColumn = button;
+                    GridColumn.DataGridView.InvalidateColumn(GridColumn.Index);
                 }
             }
         }

@@ -81,7 +81,7 @@ namespace Infragistics.Win.UltraWinGrid
                             gridColumn = c;
                         }
                     }
-                    if (gridColumn == null && !bound && dataColumn.ColumnMapping != MappingType.Hidden)
+                    if (gridColumn == null && !bound)
                     {
                         gridColumn = new DataGridViewTextBoxColumn();
                         gridColumn.Name = dataColumn.ColumnName;
@@ -333,7 +333,7 @@ namespace Infragistics.Win.UltraWinGrid
                 ownEditors.Add(index);
             }
             UltraGridColumn column = Band.Columns[index];
-            if (column.GridColumn == null || column.GridColumn is DataGridViewButtonColumn)
+            if (column.GridColumn == null || column.Style == ColumnStyle.Button)
             {
                 return;
             }
@@ -505,9 +505,9 @@ namespace Infragistics.Win.UltraWinGrid
         }
     }
 
-    /// <summary>A drop-down list cell for an EditorWithCombo: shows the display text of its value and
-    /// keeps the value of the chosen (or, when allowed, typed) text.</summary>
-    internal class EditorComboCell : DataGridViewComboBoxCell
+    /// <summary>A cell for an EditorWithCombo: drawn as text (the list's text for its value) and
+    /// edited in a drop-down list that also takes typed text; it keeps the value of the chosen text.</summary>
+    internal class EditorComboCell : DataGridViewTextBoxCell
     {
         internal EmbeddableEditorBase Editor { get; set; }
 
@@ -516,18 +516,16 @@ namespace Infragistics.Win.UltraWinGrid
             get { return Editor == null ? null : Editor.Owner.Settings.ValueList as UltraDropDown; }
         }
 
+        public override Type EditType
+        {
+            get { return typeof(DataGridViewComboBoxEditingControl); }
+        }
+
         public override object Clone()
         {
             EditorComboCell clone = (EditorComboCell)base.Clone();
             clone.Editor = Editor;
             return clone;
-        }
-
-        protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
-            System.ComponentModel.TypeConverter valueTypeConverter, System.ComponentModel.TypeConverter formattedValueTypeConverter,
-            DataGridViewDataErrorContexts context)
-        {
-            return List == null ? Convert.ToString(value) : List.TextOf(value);
         }
 
         public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
@@ -546,15 +544,23 @@ namespace Infragistics.Win.UltraWinGrid
 
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
-            Items.Clear();
+            ComboBox combo = DataGridView.EditingControl as ComboBox;
+            if (combo == null)
+            {
+                return;
+            }
+            combo.DropDownStyle = ComboBoxStyle.DropDown;
+            combo.Items.Clear();
             if (List != null)
             {
                 foreach (KeyValuePair<object, string> item in List.GetItems())
                 {
-                    Items.Add(item.Value);
+                    combo.Items.Add(item.Value);
                 }
+                combo.ContextMenuStrip = List.ContextMenuStrip;
             }
-            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            combo.Font = dataGridViewCellStyle.Font;
+            combo.Text = Convert.ToString(initialFormattedValue);
         }
     }
 }

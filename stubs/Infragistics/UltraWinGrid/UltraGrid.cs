@@ -186,15 +186,21 @@ namespace Infragistics.Win.UltraWinGrid
             layout.Bands.Add(band);
 
             DataGridView grid = grids[index];
+            // The columns are made here, one per table column, so the DataGridView keeps them
+            // (and what the callers set on them) when it binds.
+            grid.AutoGenerateColumns = false;
             grid.Columns.Clear();
-            grid.AutoGenerateColumns = true;
+            foreach (DataColumn dataColumn in table.Columns)
+            {
+                DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
+                column.Name = dataColumn.ColumnName;
+                column.DataPropertyName = dataColumn.ColumnName;
+                column.HeaderText = dataColumn.ColumnName;
+                column.Width = 140;
+                grid.Columns.Add(column);
+            }
             grid.DataSource = source;
             band.BuildColumns(true);
-            foreach (DataGridViewColumn column in grid.Columns)
-            {
-                column.MinimumWidth = 60;
-                column.Width = 140;
-            }
 
             UltraGridOverride o = layout.Override;
             AllowAddNew addNew = band.Override.AllowAddNew != AllowAddNew.Default ? band.Override.AllowAddNew : o.AllowAddNew;
@@ -323,17 +329,6 @@ namespace Infragistics.Win.UltraWinGrid
                     e.Cancel = args.Cancel;
                 }
             };
-            grid.EditingControlShowing += delegate(object sender, DataGridViewEditingControlShowingEventArgs e)
-            {
-                EditorComboCell cell = grid.CurrentCell as EditorComboCell;
-                ComboBox combo = e.Control as ComboBox;
-                if (cell != null && combo != null)
-                {
-                    combo.DropDownStyle = ComboBoxStyle.DropDown;
-                    UltraDropDown list = cell.Editor.Owner.Settings.ValueList as UltraDropDown;
-                    combo.ContextMenuStrip = list == null ? null : list.ContextMenuStrip;
-                }
-            };
             grid.CellValidating += delegate(object sender, DataGridViewCellValidatingEventArgs e)
             {
                 UltraGridCell cell = CellAt(grid, e.RowIndex, e.ColumnIndex);
@@ -351,10 +346,21 @@ namespace Infragistics.Win.UltraWinGrid
                     InitializeOneRow(cell.Row, true);
                 }
             };
-            grid.CellContentClick += delegate(object sender, DataGridViewCellEventArgs e)
+            grid.CellFormatting += delegate(object sender, DataGridViewCellFormattingEventArgs e)
+            {
+                // A cell with a list editor shows the list's text for its value.
+                EditorComboCell cell = e.RowIndex < 0 || e.ColumnIndex < 0 ? null : grid.Rows[e.RowIndex].Cells[e.ColumnIndex] as EditorComboCell;
+                UltraDropDown list = cell == null || cell.Editor == null ? null : cell.Editor.Owner.Settings.ValueList as UltraDropDown;
+                if (list != null)
+                {
+                    e.Value = list.TextOf(e.Value);
+                    e.FormattingApplied = true;
+                }
+            };
+            grid.CellClick += delegate(object sender, DataGridViewCellEventArgs e)
             {
                 UltraGridCell cell = CellAt(grid, e.RowIndex, e.ColumnIndex);
-                if (cell != null && grid.Columns[e.ColumnIndex] is DataGridViewButtonColumn && ClickCellButton != null && !cell.Hidden)
+                if (cell != null && cell.Column.Style == ColumnStyle.Button && ClickCellButton != null && !cell.Hidden)
                 {
                     ClickCellButton(this, new CellEventArgs(cell));
                 }
@@ -374,7 +380,16 @@ namespace Infragistics.Win.UltraWinGrid
                 {
                     parts &= ~(DataGridViewPaintParts.ContentForeground | DataGridViewPaintParts.ContentBackground);
                 }
-                if (parts != e.PaintParts)
+                if (cell != null && cell.Column.Style == ColumnStyle.Button && !cell.Hidden)
+                {
+                    e.PaintBackground(e.ClipBounds, false);
+                    Rectangle button = Rectangle.Inflate(e.CellBounds, -1, -1);
+                    ControlPaint.DrawButton(e.Graphics, button, ButtonState.Normal);
+                    TextRenderer.DrawText(e.Graphics, Convert.ToString(e.FormattedValue), grid.Font, button, SystemColors.ControlText,
+                        TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+                    e.Handled = true;
+                }
+                else if (parts != e.PaintParts)
                 {
                     e.Paint(e.ClipBounds, parts);
                     e.Handled = true;
