@@ -289,5 +289,23 @@ namespace RulesCreator.Tests
             Assert.Equal(Usage.OPTIONAL, StHeader(reader.Schema).Segments[1].Usage);
             Assert.Equal(frmRuleCreator.ediRuleCreator.Elements.Count, reader.Elements.Count);
         }
+
+        [Fact]
+        public void EditingAnElementsNumberRekeysIt()
+        {
+            Element element = frmRuleCreator.ediRuleCreator.Elements[98];
+            UltraGrid grid = Ui.Get<UltraGrid>(form, "dgElements");
+            Ui.Click(form, "btnShowAllElements");
+            grid.Rows.First(r => r.Cells[0].Value.ToString() == "98").Cells[0].Activate();
+            Ui.OnDialog<frmAddNewElement>(d =>
+            {
+                Ui.Get<UltraNumericEditor>(d, "neElementID").Value = 9098;
+                Ui.Click(d, "btnSave");
+            });
+            Ui.Click(form, "mnElementView");
+
+            Assert.False(frmRuleCreator.ediRuleCreator.Elements.ContainsKey(98));
+            Assert.Same(element, frmRuleCreator.ediRuleCreator.Elements[9098]);
+        }
     }
 }
