@@ -307,5 +307,28 @@ namespace RulesCreator.Tests
             Assert.False(frmRuleCreator.ediRuleCreator.Elements.ContainsKey(98));
             Assert.Same(element, frmRuleCreator.ediRuleCreator.Elements[9098]);
         }
+
+        [Fact]
+        public void AddSegmentDialogShowsAMaskAgainstTheDefaultUsage()
+        {
+            // REF gets a mask: REF01 required as by default, REF02 optional.
+            File.WriteAllText(file, File.ReadAllText(file).Replace("REF=[128,M][127,M]", "REF=[128,M][127,M],@."));
+            frmRuleCreator reopened = new frmRuleCreator(file);
+            reopened.Show();
+            object[] mask = null;
+            Ui.OnDialog<frmAddRealSegment>(d =>
+            {
+                UltraComboEditor templates = Ui.Get<UltraComboEditor>(d, "cbxSegments");
+                templates.SelectedIndex = templates.Items.FindIndex(i => i.DisplayText == "REF");
+                mask = Ui.Get<System.Data.DataTable>(d, "dtElements").Rows.Cast<System.Data.DataRow>().Select(r => r["Mask1"]).ToArray();
+                Ui.Click(d, "btnClose");
+            });
+            Find(Ui.Get<UltraTree>(reopened, "tvSEF").Nodes, StHeader(frmRuleCreator.ediRuleCreator.MainLoop)).Selected = true;
+            Ui.Click(reopened, "tinewSegment");
+            reopened.Hide();
+            reopened.Dispose();
+
+            Assert.Equal(new object[] { ((int)Usage.USE_DEFAULT).ToString(), ((int)Usage.OPTIONAL).ToString() }, mask);
+        }
     }
 }
