@@ -240,6 +240,11 @@ namespace EDIValidatorTester
                     loop.MaximumOccurrences = Convert.ToInt32(neMax.Value.ToString());
                     loop.RepetitionIndefinite = chkRepeatIndefinite.Checked;
                     this.AddLoop(loop);
+                    // The loop joins the parent links and the loops "Copy Existing Loop" offers,
+                    // as loops read from the file do.
+                    loop.Parent = this.ParentLoop;
+                    if (!frmRuleCreator.LoopCollection.Contains(loop))
+                        frmRuleCreator.LoopCollection.Add(loop);
                     Infragistics.Win.UltraWinTree.UltraTreeNode node = new Infragistics.Win.UltraWinTree.UltraTreeNode();
                     // PrintStructure writes a label without the description, so Text is set again
                     // after it.
@@ -382,12 +387,12 @@ namespace EDIValidatorTester
                     ele.Tag = ds;
                     seg.Nodes.Add(ele);
                     ele.Text = string.Format(strStr, new object[] { "[" + s.Name + i.ToString("D2") + "]", ds.ElementNumber.ToString(), "Min:" + ds.MinimumLength.ToString(), "Max: " + ds.MaximumLength.ToString(), "Usage=" + ds.Usage.ToString() });
-                    if (ds.Usage == SolnoVel.Usage.NotUsed)
+                    if (ds.Usage == SolnoVel.Usage.NOTUSED)
                     {
                         ele.Override.NodeAppearance.Image = Properties.Resources.Element_NotUsed;
                         ele.Override.NodeAppearance.ForeColor = System.Drawing.Color.Gray;
                     }
-                    else if (ds.Usage == SolnoVel.Usage.Select)
+                    else if (ds.Usage == SolnoVel.Usage.OPTIONAL)
                         ele.Override.NodeAppearance.Image = Properties.Resources.Element_Selection;
 
                     // Set after the usage images so the composite icon replaces the NotUsed or
@@ -405,12 +410,12 @@ namespace EDIValidatorTester
                         {
                             Infragistics.Win.UltraWinTree.UltraTreeNode ele1 = new Infragistics.Win.UltraWinTree.UltraTreeNode();
                             ele1.Override.NodeAppearance.Image = Properties.Resources.Element;
-                            if (de.Usage == SolnoVel.Usage.NotUsed)
+                            if (de.Usage == SolnoVel.Usage.NOTUSED)
                             {
                                 ele1.Override.NodeAppearance.Image = Properties.Resources.Element_NotUsed;
                                 ele1.Override.NodeAppearance.ForeColor = System.Drawing.Color.Gray;
                             }
-                            else if (de.Usage == SolnoVel.Usage.Select)
+                            else if (de.Usage == SolnoVel.Usage.OPTIONAL)
                                 ele1.Override.NodeAppearance.Image = Properties.Resources.Element_Selection;
 
                             ele.Nodes.Add(ele1);

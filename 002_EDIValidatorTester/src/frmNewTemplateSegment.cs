@@ -64,7 +64,7 @@ namespace EDIValidatorTester
         /// <summary>
         /// collection of self rules
         /// </summary>
-        Collection<SelfRule> selfRules = new Collection<SelfRule>();
+        List<SelfRule> selfRules = new List<SelfRule>();
         #endregion
 
         #region Grid Editors
@@ -672,11 +672,11 @@ namespace EDIValidatorTester
                             Mask mask = new Mask();
                             for (int r = 0; r < dt.Rows.Count; r++)
                             {
-                                // A mask cell that still holds Usage.Optional_Repeats is saved
+                                // A mask cell that still holds Usage.USE_DEFAULT is saved
                                 // with the element's own Usage column value. Every other value
                                 // overrides the element usage for this mask.
                                 Usage usage = (Usage)Convert.ToInt32(dt.Rows[r][c].ToString());
-                                if (usage == Usage.Optional_Repeats)
+                                if (usage == Usage.USE_DEFAULT)
                                 {
                                     usage = (Usage)Convert.ToInt32(dt.Rows[r][(int)GridColumns.Usage].ToString());
                                 }
@@ -704,16 +704,18 @@ namespace EDIValidatorTester
                                 {
                                     switch (usage)
                                     {
-                                        case Usage.Optional:
+                                        case Usage.OPTIONAL:
                                             mask.MaskData.Add("#");
                                             break;
-                                        case Usage.Mandatory:
+                                        case Usage.REQUIRED:
                                             mask.MaskData.Add("@");
                                             break;
-                                        case Usage.Excluded:
+                                        case Usage.NOTUSED:
                                             mask.MaskData.Add(".");
                                             break;
                                         default:
+                                            // Keeps MaskData in step with Usages, as edit mode does.
+                                            mask.MaskData.Add(string.Empty);
                                             break;
                                     }
                                 }
@@ -742,6 +744,14 @@ namespace EDIValidatorTester
                 }
                 else if(editMode)
                 {                   
+                    // A renamed segment is kept under its new name only (Add throws if the name
+                    // is taken, before anything changes).
+                    if (txtSegmentName.Text != segment.Name)
+                    {
+                        frmRuleCreator.ediRuleCreator.Segments.Add(txtSegmentName.Text, segment);
+                        frmRuleCreator.ediRuleCreator.Segments.Remove(segment.Name);
+                        segment.Name = txtSegmentName.Text;
+                    }
                     // Element schema and masks are rebuilt from the grid, replacing the edited
                     // segment's previous lists.
                     segment.LoopValidationIndex = Convert.ToInt32(neLoopValidationIndex.Value);
@@ -776,7 +786,7 @@ namespace EDIValidatorTester
                             for (int r = 0; r < dt.Rows.Count; r++)
                             {
                                 Usage usage = (Usage)Convert.ToInt32(dt.Rows[r][c].ToString());
-                                if (usage == Usage.Optional_Repeats)
+                                if (usage == Usage.USE_DEFAULT)
                                 {
                                     usage = (Usage)Convert.ToInt32(dt.Rows[r][(int)GridColumns.Usage].ToString());
                                 }

@@ -66,10 +66,8 @@ namespace EDIValidatorTester
                 // branch.
                 if (lp.IsSegmentLoop && lp.Segments.Count > 0)
                 {
-                    // CreateSegmentNode has already added segNode to parentNode.Nodes. This second
-                    // Add is applied to the same node.
+                    // CreateSegmentNode adds segNode to parentNode.Nodes.
                     UltraTreeNode segNode = CreateSegmentNode(parentNode, lp.Segments[0]);
-                    parentNode.Nodes.Add(segNode);
                 }
                 else
                 {
@@ -138,12 +136,12 @@ namespace EDIValidatorTester
                                                     "Usage=" + element.Usage.ToString()});
                 // NotUsed elements are greyed out and Selection elements get their own icon. Any
                 // other usage keeps the default element icon.
-                if (element.Usage == Usage.NotUsed)
+                if (element.Usage == Usage.NOTUSED)
                 {
                     eleNode.Override.NodeAppearance.Image = Resources.Element_NotUsed;
                     eleNode.Override.NodeAppearance.ForeColor = System.Drawing.Color.Gray;
                 }
-                else if (element.Usage == Usage.Selection)
+                else if (element.Usage == Usage.OPTIONAL)
                 {
                     eleNode.Override.NodeAppearance.Image = Resources.Element_Selection;
                 }
@@ -165,12 +163,12 @@ namespace EDIValidatorTester
                     {
                         UltraTreeNode subComp = new UltraTreeNode();
                         subComp.Override.NodeAppearance.Image = Resources.Element;
-                        if (comp.Usage == Usage.NotUsed)
+                        if (comp.Usage == Usage.NOTUSED)
                         {
                             subComp.Override.NodeAppearance.Image = Resources.Element_NotUsed;
                             subComp.Override.NodeAppearance.ForeColor = System.Drawing.Color.Gray;
                         }
-                        else if (comp.Usage == Usage.Selection)
+                        else if (comp.Usage == Usage.OPTIONAL)
                         {
                             subComp.Override.NodeAppearance.Image = Resources.Element_Selection;
                         }
@@ -872,12 +870,12 @@ namespace EDIValidatorTester
 
         private void tiMarkOptional_Click(object sender, EventArgs e)
         {
-            MarkSelectedSegmentUsage(Usage.Selection);
+            MarkSelectedSegmentUsage(Usage.OPTIONAL);
         }
 
         private void tiMarkRequired_Click(object sender, EventArgs e)
         {
-            MarkSelectedSegmentUsage(Usage.Required);
+            MarkSelectedSegmentUsage(Usage.REQUIRED);
         }
 
         /// <summary>

@@ -1,0 +1,65 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace EDIValidatorTester
+{
+    /// <summary>
+    /// Dialog that adds a property to the rules file's FILE DATA, or edits one after
+    /// DisplayFileData. The caller hands in the dictionary through FileData.
+    /// </summary>
+    public class frmNewFileData : frmNameValue
+    {
+        private Dictionary<string, string> fileData;
+        private string oldKey;
+        private bool editMode = false;
+
+        public frmNewFileData()
+        {
+            this.Name = "frmNewFileData";
+            this.Text = "New File Data";
+            this.label1.Text = "Property:";
+            this.label2.Text = "Data:";
+        }
+
+        public Dictionary<string, string> FileData
+        {
+            set { this.fileData = value; }
+        }
+
+        /// <summary>
+        /// Switches to edit mode and shows the property; Save then replaces it.
+        /// </summary>
+        public void DisplayFileData(string key, string value)
+        {
+            this.editMode = true;
+            this.oldKey = key;
+            this.Text = "File Data [ " + key + " ]";
+            this.txtName.Text = key;
+            this.txtValue.Text = value;
+            this.btnSave.Text = "Update";
+        }
+
+        protected override void btnSave_Click(object sender, EventArgs e)
+        {
+            // The property is written as the key of a "key=value" line, so it cannot hold '='.
+            string key = txtName.Text.Trim();
+            if (key == string.Empty || key.Contains("="))
+            {
+                Utility.ShowRequiredField("Please enter a property name (without '=')");
+                return;
+            }
+            if ((!editMode || key != oldKey) && fileData.ContainsKey(key))
+            {
+                Utility.ShowExclamation("File data " + key + " already exists", "Duplicate File Data");
+                return;
+            }
+            if (editMode)
+            {
+                fileData.Remove(oldKey);
+            }
+            fileData[key] = txtValue.Text;
+            this.Close();
+        }
+    }
+}

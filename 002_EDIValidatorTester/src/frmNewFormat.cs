@@ -1,0 +1,89 @@
+using System;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+
+namespace EDIValidatorTester
+{
+    /// <summary>
+    /// Dialog that adds a named format (a regular expression) to ediRuleCreator.ElementFormats,
+    /// or edits one after DisplayElementFormat.
+    /// </summary>
+    public class frmNewFormat : frmNameValue
+    {
+        private string oldName;
+        private bool editMode = false;
+
+        public frmNewFormat()
+        {
+            this.Name = "frmNewFormat";
+            this.Text = "New Format";
+            this.label1.Text = "Format Name:";
+            this.label2.Text = "Pattern:";
+        }
+
+        /// <summary>
+        /// Presets the name of a new format (used when a grid cell names a format that does not
+        /// exist yet).
+        /// </summary>
+        public string FormatName
+        {
+            set { this.txtName.Text = value; }
+        }
+
+        /// <summary>
+        /// Switches to edit mode and shows the format; Save then replaces it.
+        /// </summary>
+        public void DisplayElementFormat(string name, string pattern)
+        {
+            this.editMode = true;
+            this.oldName = name;
+            this.Text = "Format [ " + name + " ]";
+            this.txtName.Text = name;
+            this.txtValue.Text = pattern;
+            this.btnSave.Text = "Update";
+        }
+
+        private bool IsDataValid()
+        {
+            // The name is written as the key of a "name=pattern" line, so it cannot hold '='.
+            if (txtName.Text.Trim() == string.Empty || txtName.Text.Contains("="))
+            {
+                Utility.ShowRequiredField("Please enter a format name (without '=')");
+                return false;
+            }
+            if (txtValue.Text == string.Empty)
+            {
+                Utility.ShowRequiredField("Please enter the format pattern");
+                return false;
+            }
+            try
+            {
+                new Regex(txtValue.Text);
+            }
+            catch (ArgumentException ex)
+            {
+                Utility.ShowExclamation("The pattern is not a valid regular expression\n" + ex.Message, "Invalid Pattern");
+                return false;
+            }
+            return true;
+        }
+
+        protected override void btnSave_Click(object sender, EventArgs e)
+        {
+            if (!IsDataValid())
+                return;
+            string name = txtName.Text.Trim();
+            if ((!editMode || name != oldName) && frmRuleCreator.ediRuleCreator.ElementFormats.ContainsKey(name))
+            {
+                Utility.ShowExclamation("Format " + name + " already exists", "Duplicate Format");
+                return;
+            }
+            if (editMode)
+            {
+                frmRuleCreator.ediRuleCreator.ElementFormats.Remove(oldName);
+            }
+            frmRuleCreator.ediRuleCreator.ElementFormats[name] = txtValue.Text;
+            this.Close();
+        }
+    }
+}
