@@ -4047,10 +4047,6 @@ namespace SolnoVel.Docs.x4010
         /// </summary>
         public Typed4010Document(EDILightWeightDocument document)
         {
-            // Delimiters is set before Load because GetDocumentSegment copies it into every record
-            // it creates. If Load builds its records through that method and this line comes after
-            // Load, those records get whatever Delimiters held before the assignment.
-            Delimiters = document.Delimiters;
             Load(document);
         }
 
