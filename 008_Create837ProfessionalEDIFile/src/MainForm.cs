@@ -21,11 +21,11 @@ namespace Create837ProfessionalEDIFile
         [STAThread]
         static void Main()
         {
-            // Visual styles must be enabled before any form is created for them to apply to the
-            // controls.
             // .NET shows the message of an exception a handler leaves (e.g. the licence-expired
             // message); Mono would end the program instead.
             Application.ThreadException += (sender, e) => MessageBox.Show(e.Exception.Message);
+            // Visual styles must be enabled before any form is created for them to apply to the
+            // controls.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new Form1());
