@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using NorviZo.UserControls;
 using SolnoVel.PrinterForms;
@@ -20,7 +19,7 @@ namespace NorviZo.Tests
         public void ConvertFillsTheFormFromThe837PAndRendersIt()
         {
             var screen = NorviZoTests.Click<CMS1500_From_5010_837P>("btnLoad");
-            CMS1500Form cms1500 = FormOf(screen, "cms1500");
+            CMS1500Form cms1500 = Load4010ScreenTests.Field<CMS1500Form>(screen, "cms1500");
             CMSFormData cms = cms1500.Data.Single();
 
             // Payer, insured (2010BA) and the dependent patient (2000C).
@@ -63,18 +62,13 @@ namespace NorviZo.Tests
         public void PrinterScreenRendersItsTwoForms()
         {
             var screen = new CMS_1500_Printer();
-            CMS1500Form cmsForm = FormOf(screen, "cmsForm");
+            CMS1500Form cmsForm = Load4010ScreenTests.Field<CMS1500Form>(screen, "cmsForm");
             PrintPreviewControl preview = NorviZoTests.Find<PrintPreviewControl>(screen);
             Assert.Same(cmsForm.PrintDocument, preview.Document);
 
             Bitmap[] pages = Render(preview.Document);
             Assert.Equal(2, pages.Length);
             Assert.All(pages, page => Assert.True(Ink(page) > 3000));
-        }
-
-        private static CMS1500Form FormOf(Control screen, string field)
-        {
-            return (CMS1500Form)screen.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
         }
 
         /// <summary>
