@@ -15,14 +15,9 @@ namespace SolnoVel.Tests
         private static readonly string Broken837 = Sample837.Replace("N3*123 MAIN ST~", "").Replace("NM1*40*", "NM1*XX*")
             .Replace("N4*CITY*NY*", "N4*CITY*NYC*").Replace("SE*22*", "SE*99*");
 
-        private static EDIValidator Validate(string data, string rulesFile = null, long maxErrors = -1)
+        private static EDIValidator Validate(string data)
         {
-            var validator = new EDIValidator
-            {
-                EDIRulesFile = rulesFile ?? RulesTests.RulesFile,
-                EDIDataString = data,
-                MaxErrorsBeforeThrowingException = maxErrors
-            };
+            var validator = new EDIValidator { EDIRulesFile = RulesTests.RulesFile, EDIDataString = data };
             validator.Validate();
             return validator;
         }
