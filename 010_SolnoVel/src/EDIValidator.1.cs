@@ -135,27 +135,23 @@ namespace SolnoVel
             if (ediRuleReader == null)
             {
                 ediRuleReader = new EDIRulesReader();
-                ediRulesFileProcessed = false;
             }
 
-            if (!ediRulesFileProcessed || !ediRuleReader.Parsed)
+            if (!ediRuleReader.Parsed)
             {
-                if (!ediRuleReader.Parsed)
+                if (!string.IsNullOrEmpty(ediRulesFileData))
                 {
-                    if (!string.IsNullOrEmpty(ediRulesFileData))
-                    {
-                        ediRuleReader.EDIRulesFileData = ediRulesFileData;
-                    }
-                    else if (!string.IsNullOrEmpty(ediRuleFile))
-                    {
-                        ediRuleReader.EDIRulesFilePath = ediRuleFile;
-                    }
-
-                    ediRuleReader.Parse();
+                    ediRuleReader.EDIRulesFileData = ediRulesFileData;
+                }
+                else if (!string.IsNullOrEmpty(ediRuleFile))
+                {
+                    ediRuleReader.EDIRulesFilePath = ediRuleFile;
                 }
 
-                ediRulesFileProcessed = true;
+                ediRuleReader.Parse();
             }
+
+            ediRulesFileProcessed = true;
 
             schema = ediRuleReader.Schema;
             segments = ediRuleReader.Segments;
