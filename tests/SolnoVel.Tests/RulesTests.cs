@@ -7,7 +7,7 @@ using Xunit;
 
 namespace SolnoVel.Tests
 {
-    public class RulesTests
+    public class RulesTests : TempFolderTest
     {
         internal static readonly string RulesFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "837P.Rules");
 
@@ -70,21 +70,14 @@ namespace SolnoVel.Tests
         {
             var creator = new EDIRulesCreator();
             creator.LoadFile(RulesFile);
-            string saved = Path.Combine(Path.GetTempPath(), "roundtrip-" + Guid.NewGuid() + ".Rules");
-            try
-            {
-                creator.SaveFilename = saved;
-                creator.CreateFile();
+            string saved = Path.Combine(dir, "roundtrip.Rules");
+            creator.SaveFilename = saved;
+            creator.CreateFile();
 
-                var again = new EDIRulesCreator();
-                again.LoadFile(saved);
-                Assert.Equal(Dump(creator), Dump(again));
-                Assert.Equal("Submitter", again.Elements[98].Codes["41"]);
-            }
-            finally
-            {
-                File.Delete(saved);
-            }
+            var again = new EDIRulesCreator();
+            again.LoadFile(saved);
+            Assert.Equal(Dump(creator), Dump(again));
+            Assert.Equal("Submitter", again.Elements[98].Codes["41"]);
         }
 
         private static string Dump(EDIRulesCreator creator)

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace SolnoVel.Tests
 {
-    public class WriteTests
+    public class WriteTests : TempFolderTest
     {
         /// <summary>
         /// An interchange with one transaction, its counts left at 0 for the writer to fill in.
@@ -38,16 +38,9 @@ namespace SolnoVel.Tests
             string data = Build().GenerateEDIData();
             Assert.EndsWith("~ST*837*0001~HI*BK:0340~SE*3*0001~GE*1*1~IEA*1*000000905~", data.Replace("\r", "").Replace("\n", ""));
 
-            string file = Path.GetTempFileName();
-            try
-            {
-                Build().GenerateEDIFile(file);
-                Assert.Equal(data, File.ReadAllText(file));
-            }
-            finally
-            {
-                File.Delete(file);
-            }
+            string file = Path.Combine(dir, "built.edi");
+            Build().GenerateEDIFile(file);
+            Assert.Equal(data, File.ReadAllText(file));
         }
 
         [Fact]
