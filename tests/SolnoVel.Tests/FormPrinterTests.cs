@@ -50,8 +50,8 @@ namespace SolnoVel.Tests
         public void PrintSendsOnePageToThePrinter()
         {
             FormPrinter printer = Form();
-            // The machine has no printer: the document prints to a preview controller instead,
-            // which keeps each page as an image.
+            // The document prints to a preview controller instead of the printer, so each page is
+            // kept as an image.
             var document = (PrintDocument)typeof(FormPrinter).GetField("document", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(printer);
             var standIn = new PreviewPrintController();
             document.PrintController = standIn;
