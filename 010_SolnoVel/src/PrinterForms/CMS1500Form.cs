@@ -399,19 +399,11 @@ namespace SolnoVel.PrinterForms
             Box(XB, y, 1.2f, ROW, "28. TOTAL CHARGE");
             Box(XB + 1.2f, y, .9f, ROW, "29. AMOUNT PAID");
             Box(XB + 2.1f, y, X3 - XB - 2.1f, ROW, "30. Rsvd for NUCC Use");
-            if (lastPage)
-            {
-                Amount(d.Box28 != 0 ? d.Box28 : (decimal?)null, XB + .05f, y + LINE, 1.1f);
-                Amount(d.Box29 != 0 ? d.Box29 : (decimal?)null, XB + 1.25f, y + LINE, .8f);
-                Amount(d.Box30, XB + 2.15f, y + LINE, X3 - XB - 2.2f);
-            }
-            else
-            {
-                Amount(null, XB + .05f, y + LINE, 1.1f);
-                Amount(null, XB + 1.25f, y + LINE, .8f);
-                Amount(null, XB + 2.15f, y + LINE, X3 - XB - 2.2f);
+            Amount(lastPage && d.Box28 != 0 ? d.Box28 : (decimal?)null, XB + .05f, y + LINE, 1.1f);
+            Amount(lastPage && d.Box29 != 0 ? d.Box29 : (decimal?)null, XB + 1.25f, y + LINE, .8f);
+            Amount(lastPage ? d.Box30 : null, XB + 2.15f, y + LINE, X3 - XB - 2.2f);
+            if (!lastPage)
                 Value("CONTINUED", XB + .05f, y + LINE, 1.1f);
-            }
 
             // 31 - 33
             y += ROW;
