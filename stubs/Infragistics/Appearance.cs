@@ -8,9 +8,9 @@ namespace Infragistics.Win
 {
     public enum DefaultableBoolean { Default, True, False }
 
-    public enum DropDownStyle { Default, DropDown, DropDownList }
+    public enum DropDownStyle { DropDown, DropDownList }
 
-    public enum ButtonDisplayStyle { Always, OnMouseEnter, OnRowActivate, OnCellActivate, Never }
+    public enum ButtonDisplayStyle { Always }
 
     /// <summary>Colours and image of an item; Changed tells the owner to repaint.</summary>
     public class Appearance

@@ -10,20 +10,12 @@ namespace Infragistics.Win
     [Flags]
     public enum DrawPhase
     {
-        None = 0,
-        BeforeDrawElement = 1,
-        BeforeDrawBackColor = 2,
-        BeforeDrawForeground = 4,
-        BeforeDrawFocus = 8,
-        AfterDrawFocus = 16,
-        AfterDrawElement = 32
+        BeforeDrawFocus = 1
     }
 
-    /// <summary>What a draw filter is handed: the element and the graphics it is drawn on.</summary>
+    /// <summary>What a draw filter is handed (the callers read nothing of it).</summary>
     public struct UIElementDrawParams
     {
-        public UIElement Element;
-        public Graphics Graphics;
     }
 
     public interface IUIElementDrawFilter

@@ -33,11 +33,6 @@ namespace Infragistics.Win.UltraWinEditors
             set { base.SelectedItem = value; }
         }
 
-        public object Value
-        {
-            get { return SelectedItem == null ? null : SelectedItem.DataValue; }
-        }
-
         public new DropDownStyle DropDownStyle
         {
             get { return base.DropDownStyle == ComboBoxStyle.DropDownList ? DropDownStyle.DropDownList : DropDownStyle.DropDown; }

@@ -6,15 +6,12 @@ namespace Infragistics.Win.UltraWinGrid
 {
     public class InitializeRowEventArgs : EventArgs
     {
-        internal InitializeRowEventArgs(UltraGridRow row, bool reInitialize)
+        internal InitializeRowEventArgs(UltraGridRow row)
         {
             Row = row;
-            ReInitialize = reInitialize;
         }
 
         public UltraGridRow Row { get; private set; }
-
-        public bool ReInitialize { get; private set; }
     }
 
     public class RowEventArgs : EventArgs
@@ -69,13 +66,10 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class BeforeRowsDeletedEventArgs : CancelEventArgs
     {
-        internal BeforeRowsDeletedEventArgs(UltraGridRow[] rows)
+        internal BeforeRowsDeletedEventArgs()
         {
-            Rows = rows;
             DisplayPromptMsg = true;
         }
-
-        public UltraGridRow[] Rows { get; private set; }
 
         public bool DisplayPromptMsg { get; set; }
     }
@@ -84,11 +78,8 @@ namespace Infragistics.Win.UltraWinGrid
     {
         internal ErrorEventArgs(Exception exception)
         {
-            Exception = exception;
             ErrorText = exception == null ? string.Empty : exception.Message;
         }
-
-        public Exception Exception { get; private set; }
 
         public string ErrorText { get; private set; }
     }

@@ -8,11 +8,11 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinGrid
 {
-    public enum AllowAddNew { Default, No, Yes, TemplateOnBottom, TemplateOnTop, TemplateOnTopWithTabRepeat, FixedAddRowOnTop, FixedAddRowOnBottom }
+    public enum AllowAddNew { Default, No, Yes, FixedAddRowOnTop }
 
-    public enum ColumnStyle { Default, Edit, Button, DropDown, DropDownList }
+    public enum ColumnStyle { Default, Button }
 
-    public enum FilterComparisionOperator { Equals, NotEquals, LessThan, LessThanOrEqualTo, GreaterThan, GreaterThanOrEqualTo, Like, NotLike, StartsWith, Contains }
+    public enum FilterComparisionOperator { Like }
 
     public class UltraGridOverride
     {
@@ -203,20 +203,8 @@ namespace Infragistics.Win.UltraWinGrid
         }
     }
 
-    public class FilterCondition
-    {
-        internal FilterCondition(FilterComparisionOperator comparisionOperator, object compareValue)
-        {
-            ComparisionOperator = comparisionOperator;
-            CompareValue = compareValue;
-        }
-
-        public FilterComparisionOperator ComparisionOperator { get; private set; }
-
-        public object CompareValue { get; private set; }
-    }
-
-    public class FilterConditionsCollection : List<FilterCondition>
+    /// <summary>The values the column's text must be LIKE (the only operator the callers use).</summary>
+    public class FilterConditionsCollection : List<object>
     {
         private readonly ColumnFilter owner;
 
@@ -225,17 +213,9 @@ namespace Infragistics.Win.UltraWinGrid
             this.owner = owner;
         }
 
-        public FilterCondition Add(FilterComparisionOperator comparisionOperator, object compareValue)
+        public void Add(FilterComparisionOperator comparisionOperator, object compareValue)
         {
-            FilterCondition condition = new FilterCondition(comparisionOperator, compareValue);
-            base.Add(condition);
-            owner.Band.ApplyFilters();
-            return condition;
-        }
-
-        public new void Clear()
-        {
-            base.Clear();
+            base.Add(compareValue);
             owner.Band.ApplyFilters();
         }
     }

@@ -16,12 +16,9 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridBand(string key, int parentIndex)
         {
-            Key = key;
             Override = new UltraGridOverride();
             columnFilters = new ColumnFiltersCollection(this);
         }
-
-        public string Key { get; private set; }
 
         public int Index { get; internal set; }
 
@@ -185,17 +182,14 @@ namespace Infragistics.Win.UltraWinGrid
             StringBuilder filter = new StringBuilder();
             foreach (ColumnFilter columnFilter in columnFilters.All)
             {
-                foreach (FilterCondition condition in columnFilter.FilterConditions)
+                foreach (object compareValue in columnFilter.FilterConditions)
                 {
                     if (filter.Length > 0)
                     {
                         filter.Append(" AND ");
                     }
-                    string value = Convert.ToString(condition.CompareValue).Replace("'", "''");
-                    string op = condition.ComparisionOperator == FilterComparisionOperator.Like ? "LIKE"
-                        : condition.ComparisionOperator == FilterComparisionOperator.NotLike ? "NOT LIKE"
-                        : condition.ComparisionOperator == FilterComparisionOperator.NotEquals ? "<>" : "=";
-                    filter.Append("Convert([" + columnFilter.Column.Key.Replace("]", "\\]") + "], 'System.String') " + op + " '" + value + "'");
+                    string value = Convert.ToString(compareValue).Replace("'", "''");
+                    filter.Append("Convert([" + columnFilter.Column.Key.Replace("]", "\\]") + "], 'System.String') LIKE '" + value + "'");
                 }
             }
             Source.Filter = filter.Length == 0 ? null : filter.ToString();
@@ -281,15 +275,10 @@ namespace Infragistics.Win.UltraWinGrid
             get { return GridRow.Index; }
         }
 
-        public object ListObject
-        {
-            get { return GridRow.DataBoundItem; }
-        }
-
         /// <summary>Deletes the row after BeforeRowsDeleted (which may cancel it or turn off the prompt).</summary>
         public bool Delete()
         {
-            BeforeRowsDeletedEventArgs e = new BeforeRowsDeletedEventArgs(new UltraGridRow[] { this });
+            BeforeRowsDeletedEventArgs e = new BeforeRowsDeletedEventArgs();
             Band.Owner.RaiseBeforeRowsDeleted(e);
             if (e.Cancel)
             {
@@ -406,11 +395,6 @@ namespace Infragistics.Win.UltraWinGrid
                 }
                 return new UltraGridCell(row, row.Band.Columns[index]);
             }
-        }
-
-        public UltraGridCell this[string key]
-        {
-            get { return new UltraGridCell(row, row.Band.Columns[key]); }
         }
     }
 

@@ -15,20 +15,11 @@ namespace Infragistics.Win.UltraWinGrid
 
         public string DisplayMember { get; set; }
 
-        private DataTable Table
-        {
-            get
-            {
-                DataSet set = DataSource as DataSet;
-                return set != null && set.Tables.Count > 0 ? set.Tables[0] : DataSource as DataTable;
-            }
-        }
-
         /// <summary>The list's (value, text) pairs, read afresh from the table.</summary>
         internal List<KeyValuePair<object, string>> GetItems()
         {
             List<KeyValuePair<object, string>> items = new List<KeyValuePair<object, string>>();
-            DataTable table = Table;
+            DataTable table = DataSource as DataTable;
             if (table != null)
             {
                 string valueMember = string.IsNullOrEmpty(ValueMember) ? table.Columns[0].ColumnName : ValueMember;

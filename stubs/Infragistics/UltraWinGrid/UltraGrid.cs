@@ -263,7 +263,7 @@ namespace Infragistics.Win.UltraWinGrid
                 {
                     if (!grid.Rows[i].IsNewRow && grid.Rows[i].DataBoundItem != null)
                     {
-                        InitializeOneRow(band.Wrap(grid.Rows[i]), false);
+                        InitializeOneRow(band.Wrap(grid.Rows[i]));
                     }
                 }
             };
@@ -304,7 +304,7 @@ namespace Infragistics.Win.UltraWinGrid
                 UltraGridBand band = BandOf(grid);
                 if (band != null && e.Row.Index >= 0)
                 {
-                    BeforeRowsDeletedEventArgs args = new BeforeRowsDeletedEventArgs(new UltraGridRow[] { band.Wrap(e.Row) });
+                    BeforeRowsDeletedEventArgs args = new BeforeRowsDeletedEventArgs();
                     RaiseBeforeRowsDeleted(args);
                     e.Cancel = args.Cancel || (args.DisplayPromptMsg && MessageBox.Show("You have selected 1 row for deletion.\nChoose Yes to delete the row or No to exit.",
                         "Delete Rows", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes);
@@ -343,7 +343,7 @@ namespace Infragistics.Win.UltraWinGrid
                 if (cell != null)
                 {
                     RaiseAfterCellUpdate(cell);
-                    InitializeOneRow(cell.Row, true);
+                    InitializeOneRow(cell.Row);
                 }
             };
             grid.CellFormatting += delegate(object sender, DataGridViewCellFormattingEventArgs e)
@@ -370,7 +370,6 @@ namespace Infragistics.Win.UltraWinGrid
                 UltraGridCell cell = CellAt(grid, e.RowIndex, e.ColumnIndex);
                 DataGridViewPaintParts parts = e.PaintParts;
                 UIElementDrawParams drawParams = new UIElementDrawParams();
-                drawParams.Graphics = e.Graphics;
                 if (DrawFilter != null && (DrawFilter.GetPhasesToFilter(ref drawParams) & DrawPhase.BeforeDrawFocus) != 0
                     && DrawFilter.DrawElement(DrawPhase.BeforeDrawFocus, ref drawParams))
                 {
@@ -465,13 +464,13 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 if (!r.IsNewRow)
                 {
-                    InitializeOneRow(band.Wrap(band.Grid.Rows[r.Index]), false);
+                    InitializeOneRow(band.Wrap(band.Grid.Rows[r.Index]));
                 }
             }
         }
 
         /// <summary>Applies the column editors, then raises InitializeRow (not again from inside a handler).</summary>
-        private void InitializeOneRow(UltraGridRow row, bool reInitialize)
+        private void InitializeOneRow(UltraGridRow row)
         {
             if (row == null || raising > 0)
             {
@@ -489,7 +488,7 @@ namespace Infragistics.Win.UltraWinGrid
                 }
                 if (InitializeRow != null)
                 {
-                    InitializeRow(this, new InitializeRowEventArgs(row, reInitialize));
+                    InitializeRow(this, new InitializeRowEventArgs(row));
                 }
             }
             finally
@@ -512,7 +511,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 raising--;
             }
-            InitializeOneRow(row, true);
+            InitializeOneRow(row);
         }
 
         internal void RaiseAfterCellUpdate(UltraGridCell cell)

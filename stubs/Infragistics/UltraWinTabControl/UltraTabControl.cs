@@ -9,7 +9,6 @@ namespace Infragistics.Win.UltraWinTabControl
 {
     public class UltraTabPageControl : TabPage
     {
-        public UltraTab Tab { get; internal set; }
     }
 
     /// <summary>Controls shown on every tab of the real control; not used by the callers.</summary>
@@ -59,7 +58,6 @@ namespace Infragistics.Win.UltraWinTabControl
             base.Add(tab);
             if (tab.TabPage != null)
             {
-                tab.TabPage.Tab = tab;
                 tab.TabPage.Text = tab.Text;
                 if (!owner.TabPages.Contains(tab.TabPage))
                 {

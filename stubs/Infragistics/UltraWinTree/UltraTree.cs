@@ -9,7 +9,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinTree
 {
-    public enum NodePosition { First, Last, Next, Previous }
+    public enum NodePosition { Next, Previous }
 
     /// <summary>The appearance a node is drawn with (normal, and while active).</summary>
     public class Override
@@ -96,15 +96,7 @@ namespace Infragistics.Win.UltraWinTree
 
         public UltraTreeNode GetSibling(NodePosition position)
         {
-            TreeNode sibling = null;
-            TreeNodeCollection list = Node.Parent != null ? Node.Parent.Nodes : (Node.TreeView != null ? Node.TreeView.Nodes : null);
-            switch (position)
-            {
-                case NodePosition.Previous: sibling = Node.PrevNode; break;
-                case NodePosition.Next: sibling = Node.NextNode; break;
-                case NodePosition.First: sibling = list != null && list.Count > 0 ? list[0] : null; break;
-                case NodePosition.Last: sibling = list != null && list.Count > 0 ? list[list.Count - 1] : null; break;
-            }
+            TreeNode sibling = position == NodePosition.Previous ? Node.PrevNode : Node.NextNode;
             return sibling == null ? null : sibling.Tag as UltraTreeNode;
         }
 
