@@ -275,17 +275,10 @@ namespace Infragistics.Win.UltraWinGrid
             get { return GridRow.Index; }
         }
 
-        /// <summary>Deletes the row after BeforeRowsDeleted (which may cancel it or turn off the prompt).</summary>
+        /// <summary>Deletes the row once the grid confirms it (BeforeRowsDeleted, then the prompt).</summary>
         public bool Delete()
         {
-            BeforeRowsDeletedEventArgs e = new BeforeRowsDeletedEventArgs();
-            Band.Owner.RaiseBeforeRowsDeleted(e);
-            if (e.Cancel)
-            {
-                return false;
-            }
-            if (e.DisplayPromptMsg && MessageBox.Show("You have selected 1 row for deletion.\nChoose Yes to delete the row or No to exit.",
-                "Delete Rows", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+            if (!Band.Owner.ConfirmDelete())
             {
                 return false;
             }

@@ -301,13 +301,9 @@ namespace Infragistics.Win.UltraWinGrid
             };
             grid.UserDeletingRow += delegate(object sender, DataGridViewRowCancelEventArgs e)
             {
-                UltraGridBand band = BandOf(grid);
-                if (band != null && e.Row.Index >= 0)
+                if (BandOf(grid) != null && e.Row.Index >= 0)
                 {
-                    BeforeRowsDeletedEventArgs args = new BeforeRowsDeletedEventArgs();
-                    RaiseBeforeRowsDeleted(args);
-                    e.Cancel = args.Cancel || (args.DisplayPromptMsg && MessageBox.Show("You have selected 1 row for deletion.\nChoose Yes to delete the row or No to exit.",
-                        "Delete Rows", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes);
+                    e.Cancel = !ConfirmDelete();
                 }
             };
             grid.CellBeginEdit += delegate(object sender, DataGridViewCellCancelEventArgs e)
@@ -531,12 +527,16 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        internal void RaiseBeforeRowsDeleted(BeforeRowsDeletedEventArgs e)
+        /// <summary>Raises BeforeRowsDeleted (which may cancel or turn off the prompt), then asks; true to delete.</summary>
+        internal bool ConfirmDelete()
         {
+            BeforeRowsDeletedEventArgs e = new BeforeRowsDeletedEventArgs();
             if (BeforeRowsDeleted != null)
             {
                 BeforeRowsDeleted(this, e);
             }
+            return !e.Cancel && (!e.DisplayPromptMsg || MessageBox.Show("You have selected 1 row for deletion.\nChoose Yes to delete the row or No to exit.",
+                "Delete Rows", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes);
         }
 
         protected override void OnContextMenuStripChanged(EventArgs e)
