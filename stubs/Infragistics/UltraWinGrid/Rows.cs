@@ -50,7 +50,8 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal DataTable Table { get; set; }
 
-        /// <summary>Makes the band's columns from its table once the DataGridView has made its own.</summary>
+        /// <summary>Makes the band's columns from its table, each shown by a DataGridView column of
+        /// its name (made when missing); bound drops the columns of an earlier binding.</summary>
         internal void BuildColumns(bool bound)
         {
             if (bound)
@@ -78,11 +79,12 @@ namespace Infragistics.Win.UltraWinGrid
                             gridColumn = c;
                         }
                     }
-                    if (gridColumn == null && !bound)
+                    if (gridColumn == null)
                     {
                         gridColumn = new DataGridViewTextBoxColumn();
                         gridColumn.Name = dataColumn.ColumnName;
                         gridColumn.DataPropertyName = dataColumn.ColumnName;
+                        gridColumn.HeaderText = dataColumn.ColumnName;
                         gridColumn.Width = 140;
                         Grid.Columns.Add(gridColumn);
                     }

@@ -186,21 +186,12 @@ namespace Infragistics.Win.UltraWinGrid
             layout.Bands.Add(band);
 
             DataGridView grid = grids[index];
-            // The columns are made here, one per table column, so the DataGridView keeps them
-            // (and what the callers set on them) when it binds.
+            // The columns are made before binding, one per table column, so the DataGridView
+            // keeps them (and what the callers set on them) when it binds.
             grid.AutoGenerateColumns = false;
             grid.Columns.Clear();
-            foreach (DataColumn dataColumn in table.Columns)
-            {
-                DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
-                column.Name = dataColumn.ColumnName;
-                column.DataPropertyName = dataColumn.ColumnName;
-                column.HeaderText = dataColumn.ColumnName;
-                column.Width = 140;
-                grid.Columns.Add(column);
-            }
-            grid.DataSource = source;
             band.BuildColumns(true);
+            grid.DataSource = source;
 
             UltraGridOverride o = layout.Override;
             AllowAddNew addNew = band.Override.AllowAddNew != AllowAddNew.Default ? band.Override.AllowAddNew : o.AllowAddNew;
