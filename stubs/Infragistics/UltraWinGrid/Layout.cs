@@ -63,7 +63,6 @@ namespace Infragistics.Win.UltraWinGrid
     public class ColumnHeader
     {
         private readonly UltraGridColumn column;
-        private string caption;
 
         internal ColumnHeader(UltraGridColumn column)
         {
@@ -72,15 +71,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public string Caption
         {
-            get { return caption ?? column.Key; }
-            set
-            {
-                caption = value;
-                if (column.GridColumn != null)
-                {
-                    column.GridColumn.HeaderText = value;
-                }
-            }
+            get { return column.Key; }
         }
     }
 
@@ -97,7 +88,7 @@ namespace Infragistics.Win.UltraWinGrid
             DataColumn = dataColumn;
             GridColumn = gridColumn;
             Header = new ColumnHeader(this);
-            if (gridColumn != null && dataColumn.ColumnMapping == MappingType.Hidden)
+            if (dataColumn.ColumnMapping == MappingType.Hidden)
             {
                 gridColumn.Visible = false;
             }
@@ -127,10 +118,7 @@ namespace Infragistics.Win.UltraWinGrid
             set
             {
                 hidden = value;
-                if (GridColumn != null)
-                {
-                    GridColumn.Visible = !value;
-                }
+                GridColumn.Visible = !value;
             }
         }
 
@@ -141,7 +129,7 @@ namespace Infragistics.Win.UltraWinGrid
             set
             {
                 style = value;
-                if (GridColumn != null && GridColumn.DataGridView != null)
+                if (GridColumn.DataGridView != null)
                 {
                     GridColumn.DataGridView.InvalidateColumn(GridColumn.Index);
                 }

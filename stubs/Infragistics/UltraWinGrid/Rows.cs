@@ -317,7 +317,7 @@ namespace Infragistics.Win.UltraWinGrid
                 ownEditors.Add(index);
             }
             UltraGridColumn column = Band.Columns[index];
-            if (column.GridColumn == null || column.Style == ColumnStyle.Button)
+            if (column.Style == ColumnStyle.Button)
             {
                 return;
             }
@@ -407,37 +407,24 @@ namespace Infragistics.Win.UltraWinGrid
 
         private DataGridViewCell GridCell
         {
-            get { return Column.GridColumn == null ? null : Row.GridRow.Cells[Column.GridColumn.Index]; }
+            get { return Row.GridRow.Cells[Column.GridColumn.Index]; }
         }
 
         /// <summary>The cell's data (DBNull when empty); setting it writes through to the bound row.</summary>
         public object Value
         {
-            get
-            {
-                DataGridViewCell cell = GridCell;
-                if (cell != null)
-                {
-                    return cell.Value ?? DBNull.Value;
-                }
-                DataRowView item = Row.GridRow.DataBoundItem as DataRowView;
-                return item == null ? DBNull.Value : item.Row[Column.Index];
-            }
+            get { return GridCell.Value ?? DBNull.Value; }
             set
             {
-                DataGridViewCell cell = GridCell;
                 DataRowView item = Row.GridRow.DataBoundItem as DataRowView;
                 if (item != null)
                 {
                     item.Row[Column.Index] = value ?? DBNull.Value;
-                    if (cell != null)
-                    {
-                        Row.Band.Grid.InvalidateCell(cell);
-                    }
+                    Row.Band.Grid.InvalidateCell(GridCell);
                 }
-                else if (cell != null)
+                else
                 {
-                    cell.Value = value;
+                    GridCell.Value = value;
                 }
                 Row.Band.Owner.RaiseAfterCellUpdate(this);
             }
@@ -445,12 +432,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public string Text
         {
-            get
-            {
-                DataGridViewCell cell = GridCell;
-                object formatted = cell == null ? Value : cell.FormattedValue;
-                return Convert.ToString(formatted);
-            }
+            get { return Convert.ToString(GridCell.FormattedValue); }
         }
 
         public EmbeddableEditorBase Editor
@@ -470,7 +452,7 @@ namespace Infragistics.Win.UltraWinGrid
         public void Activate()
         {
             DataGridViewCell cell = GridCell;
-            if (cell != null && cell.Visible)
+            if (cell.Visible)
             {
                 try
                 {
