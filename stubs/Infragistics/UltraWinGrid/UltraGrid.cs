@@ -96,15 +96,16 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>The current row of the band last worked in (null on the empty add row).</summary>
         public UltraGridRow ActiveRow
         {
-            get
+            get { return CurrentRowOf(ActiveBand ?? (layout.Bands.Count > 0 ? layout.Bands[0] : null)); }
+        }
+
+        private static UltraGridRow CurrentRowOf(UltraGridBand band)
+        {
+            if (band == null || band.Grid.CurrentRow == null || band.Grid.CurrentRow.IsNewRow)
             {
-                UltraGridBand band = ActiveBand ?? (layout.Bands.Count > 0 ? layout.Bands[0] : null);
-                if (band == null || band.Grid.CurrentRow == null || band.Grid.CurrentRow.IsNewRow)
-                {
-                    return null;
-                }
-                return band.Wrap(band.Grid.Rows[band.Grid.CurrentRow.Index]);
+                return null;
             }
+            return band.Wrap(band.Grid.Rows[band.Grid.CurrentRow.Index]);
         }
 
         /// <summary>A DataTable, or a DataSet whose first table is shown (with its first child relation as band 1).</summary>
@@ -440,9 +441,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>The row of band 0 whose children band 1 shows.</summary>
         internal UltraGridRow ParentRowOfChildBand()
         {
-            UltraGridBand band = layout.Bands[0];
-            DataGridViewRow current = band.Grid.CurrentRow;
-            return current == null || current.IsNewRow ? null : band.Wrap(band.Grid.Rows[current.Index]);
+            return CurrentRowOf(layout.Bands[0]);
         }
 
         private void InitializeAllRows(UltraGridBand band)
