@@ -30,7 +30,6 @@ namespace Infragistics.Win.UltraWinEditors
         public new ValueListItem SelectedItem
         {
             get { return base.SelectedItem as ValueListItem; }
-            set { base.SelectedItem = value; }
         }
 
         public new DropDownStyle DropDownStyle

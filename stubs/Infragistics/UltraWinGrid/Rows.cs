@@ -22,7 +22,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public int Index { get; internal set; }
 
-        public UltraGridOverride Override { get; internal set; }
+        public UltraGridOverride Override { get; private set; }
 
         /// <summary>The table's columns; a column added to the table later joins them (and the DataGridView).</summary>
         public ColumnsCollection Columns
