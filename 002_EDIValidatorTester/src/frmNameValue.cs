@@ -1,19 +1,53 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace EDIValidatorTester
 {
     /// <summary>
     /// The layout frmNewFormat and frmNewFileData share: a name, its value, Save and Close. Each
-    /// dialog sets the captions and saves the pair where it belongs.
+    /// dialog sets the captions, checks the pair and saves it in its own dictionary.
     /// </summary>
     public class frmNameValue : Form
     {
         private System.ComponentModel.IContainer components = null;
+        private string oldName;
 
         public frmNameValue()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// Switches to edit mode and shows the pair; Save then replaces it.
+        /// </summary>
+        protected void Display(string title, string name, string value)
+        {
+            this.oldName = name;
+            this.Text = title;
+            this.txtName.Text = name;
+            this.txtValue.Text = value;
+            this.btnSave.Text = "Update";
+        }
+
+        /// <summary>
+        /// Puts the pair in entries (an edited pair under its new name only) and closes, unless
+        /// another entry has the name ("kind name already exists").
+        /// </summary>
+        protected void Save(Dictionary<string, string> entries, string kind, string duplicateCaption)
+        {
+            string name = txtName.Text.Trim();
+            if (name != oldName && entries.ContainsKey(name))
+            {
+                Utility.ShowExclamation(kind + " " + name + " already exists", duplicateCaption);
+                return;
+            }
+            if (oldName != null)
+            {
+                entries.Remove(oldName);
+            }
+            entries[name] = txtValue.Text;
+            this.Close();
         }
 
         protected virtual void btnSave_Click(object sender, EventArgs e)

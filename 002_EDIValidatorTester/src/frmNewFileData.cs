@@ -11,8 +11,6 @@ namespace EDIValidatorTester
     public class frmNewFileData : frmNameValue
     {
         private Dictionary<string, string> fileData;
-        private string oldKey;
-        private bool editMode = false;
 
         public frmNewFileData()
         {
@@ -32,12 +30,7 @@ namespace EDIValidatorTester
         /// </summary>
         public void DisplayFileData(string key, string value)
         {
-            this.editMode = true;
-            this.oldKey = key;
-            this.Text = "File Data [ " + key + " ]";
-            this.txtName.Text = key;
-            this.txtValue.Text = value;
-            this.btnSave.Text = "Update";
+            Display("File Data [ " + key + " ]", key, value);
         }
 
         protected override void btnSave_Click(object sender, EventArgs e)
@@ -49,17 +42,7 @@ namespace EDIValidatorTester
                 Utility.ShowRequiredField("Please enter a property name (without '=')");
                 return;
             }
-            if ((!editMode || key != oldKey) && fileData.ContainsKey(key))
-            {
-                Utility.ShowExclamation("File data " + key + " already exists", "Duplicate File Data");
-                return;
-            }
-            if (editMode)
-            {
-                fileData.Remove(oldKey);
-            }
-            fileData[key] = txtValue.Text;
-            this.Close();
+            Save(fileData, "File data", "Duplicate File Data");
         }
     }
 }

@@ -10,9 +10,6 @@ namespace EDIValidatorTester
     /// </summary>
     public class frmNewFormat : frmNameValue
     {
-        private string oldName;
-        private bool editMode = false;
-
         public frmNewFormat()
         {
             this.Name = "frmNewFormat";
@@ -35,12 +32,7 @@ namespace EDIValidatorTester
         /// </summary>
         public void DisplayElementFormat(string name, string pattern)
         {
-            this.editMode = true;
-            this.oldName = name;
-            this.Text = "Format [ " + name + " ]";
-            this.txtName.Text = name;
-            this.txtValue.Text = pattern;
-            this.btnSave.Text = "Update";
+            Display("Format [ " + name + " ]", name, pattern);
         }
 
         private bool IsDataValid()
@@ -72,18 +64,7 @@ namespace EDIValidatorTester
         {
             if (!IsDataValid())
                 return;
-            string name = txtName.Text.Trim();
-            if ((!editMode || name != oldName) && frmRuleCreator.ediRuleCreator.ElementFormats.ContainsKey(name))
-            {
-                Utility.ShowExclamation("Format " + name + " already exists", "Duplicate Format");
-                return;
-            }
-            if (editMode)
-            {
-                frmRuleCreator.ediRuleCreator.ElementFormats.Remove(oldName);
-            }
-            frmRuleCreator.ediRuleCreator.ElementFormats[name] = txtValue.Text;
-            this.Close();
+            Save(frmRuleCreator.ediRuleCreator.ElementFormats, "Format", "Duplicate Format");
         }
     }
 }
