@@ -16,24 +16,12 @@ namespace Infragistics.Win.UltraWinTabControl
     {
     }
 
+    /// <summary>A tab: the page it shows and its caption, which the page takes when the tab is added.</summary>
     public class UltraTab
     {
-        private string text;
-
         public UltraTabPageControl TabPage { get; set; }
 
-        public string Text
-        {
-            get { return text; }
-            set
-            {
-                text = value;
-                if (TabPage != null)
-                {
-                    TabPage.Text = value;
-                }
-            }
-        }
+        public string Text { get; set; }
     }
 
     public class UltraTabsCollection : List<UltraTab>
