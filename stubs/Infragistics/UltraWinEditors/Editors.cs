@@ -30,12 +30,6 @@ namespace Infragistics.Win.UltraWinEditors
         public new ValueListItem SelectedItem
         {
             get { return base.SelectedItem as ValueListItem; }
-            set { base.SelectedItem = value; }
-        }
-
-        public object Value
-        {
-            get { return SelectedItem == null ? null : SelectedItem.DataValue; }
         }
 
         public new DropDownStyle DropDownStyle

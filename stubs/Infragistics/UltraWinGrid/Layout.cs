@@ -8,11 +8,11 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinGrid
 {
-    public enum AllowAddNew { Default, No, Yes, TemplateOnBottom, TemplateOnTop, TemplateOnTopWithTabRepeat, FixedAddRowOnTop, FixedAddRowOnBottom }
+    public enum AllowAddNew { Default, No, Yes, FixedAddRowOnTop }
 
-    public enum ColumnStyle { Default, Edit, Button, DropDown, DropDownList }
+    public enum ColumnStyle { Default, Button }
 
-    public enum FilterComparisionOperator { Equals, NotEquals, LessThan, LessThanOrEqualTo, GreaterThan, GreaterThanOrEqualTo, Like, NotLike, StartsWith, Contains }
+    public enum FilterComparisionOperator { Like }
 
     public class UltraGridOverride
     {
@@ -63,7 +63,6 @@ namespace Infragistics.Win.UltraWinGrid
     public class ColumnHeader
     {
         private readonly UltraGridColumn column;
-        private string caption;
 
         internal ColumnHeader(UltraGridColumn column)
         {
@@ -72,15 +71,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public string Caption
         {
-            get { return caption ?? column.Key; }
-            set
-            {
-                caption = value;
-                if (column.GridColumn != null)
-                {
-                    column.GridColumn.HeaderText = value;
-                }
-            }
+            get { return column.Key; }
         }
     }
 
@@ -97,7 +88,7 @@ namespace Infragistics.Win.UltraWinGrid
             DataColumn = dataColumn;
             GridColumn = gridColumn;
             Header = new ColumnHeader(this);
-            if (gridColumn != null && dataColumn.ColumnMapping == MappingType.Hidden)
+            if (dataColumn.ColumnMapping == MappingType.Hidden)
             {
                 gridColumn.Visible = false;
             }
@@ -127,10 +118,7 @@ namespace Infragistics.Win.UltraWinGrid
             set
             {
                 hidden = value;
-                if (GridColumn != null)
-                {
-                    GridColumn.Visible = !value;
-                }
+                GridColumn.Visible = !value;
             }
         }
 
@@ -141,7 +129,7 @@ namespace Infragistics.Win.UltraWinGrid
             set
             {
                 style = value;
-                if (GridColumn != null && GridColumn.DataGridView != null)
+                if (GridColumn.DataGridView != null)
                 {
                     GridColumn.DataGridView.InvalidateColumn(GridColumn.Index);
                 }
@@ -203,20 +191,8 @@ namespace Infragistics.Win.UltraWinGrid
         }
     }
 
-    public class FilterCondition
-    {
-        internal FilterCondition(FilterComparisionOperator comparisionOperator, object compareValue)
-        {
-            ComparisionOperator = comparisionOperator;
-            CompareValue = compareValue;
-        }
-
-        public FilterComparisionOperator ComparisionOperator { get; private set; }
-
-        public object CompareValue { get; private set; }
-    }
-
-    public class FilterConditionsCollection : List<FilterCondition>
+    /// <summary>The values the column's text must be LIKE (the only operator the callers use).</summary>
+    public class FilterConditionsCollection : List<object>
     {
         private readonly ColumnFilter owner;
 
@@ -225,17 +201,9 @@ namespace Infragistics.Win.UltraWinGrid
             this.owner = owner;
         }
 
-        public FilterCondition Add(FilterComparisionOperator comparisionOperator, object compareValue)
+        public void Add(FilterComparisionOperator comparisionOperator, object compareValue)
         {
-            FilterCondition condition = new FilterCondition(comparisionOperator, compareValue);
-            base.Add(condition);
-            owner.Band.ApplyFilters();
-            return condition;
-        }
-
-        public new void Clear()
-        {
-            base.Clear();
+            base.Add(compareValue);
             owner.Band.ApplyFilters();
         }
     }

@@ -16,16 +16,13 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridBand(string key, int parentIndex)
         {
-            Key = key;
             Override = new UltraGridOverride();
             columnFilters = new ColumnFiltersCollection(this);
         }
 
-        public string Key { get; private set; }
-
         public int Index { get; internal set; }
 
-        public UltraGridOverride Override { get; internal set; }
+        public UltraGridOverride Override { get; private set; }
 
         /// <summary>The table's columns; a column added to the table later joins them (and the DataGridView).</summary>
         public ColumnsCollection Columns
@@ -53,7 +50,8 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal DataTable Table { get; set; }
 
-        /// <summary>Makes the band's columns from its table once the DataGridView has made its own.</summary>
+        /// <summary>Makes the band's columns from its table, each shown by a DataGridView column of
+        /// its name (made when missing); bound drops the columns of an earlier binding.</summary>
         internal void BuildColumns(bool bound)
         {
             if (bound)
@@ -81,11 +79,12 @@ namespace Infragistics.Win.UltraWinGrid
                             gridColumn = c;
                         }
                     }
-                    if (gridColumn == null && !bound)
+                    if (gridColumn == null)
                     {
                         gridColumn = new DataGridViewTextBoxColumn();
                         gridColumn.Name = dataColumn.ColumnName;
                         gridColumn.DataPropertyName = dataColumn.ColumnName;
+                        gridColumn.HeaderText = dataColumn.ColumnName;
                         gridColumn.Width = 140;
                         Grid.Columns.Add(gridColumn);
                     }
@@ -185,17 +184,14 @@ namespace Infragistics.Win.UltraWinGrid
             StringBuilder filter = new StringBuilder();
             foreach (ColumnFilter columnFilter in columnFilters.All)
             {
-                foreach (FilterCondition condition in columnFilter.FilterConditions)
+                foreach (object compareValue in columnFilter.FilterConditions)
                 {
                     if (filter.Length > 0)
                     {
                         filter.Append(" AND ");
                     }
-                    string value = Convert.ToString(condition.CompareValue).Replace("'", "''");
-                    string op = condition.ComparisionOperator == FilterComparisionOperator.Like ? "LIKE"
-                        : condition.ComparisionOperator == FilterComparisionOperator.NotLike ? "NOT LIKE"
-                        : condition.ComparisionOperator == FilterComparisionOperator.NotEquals ? "<>" : "=";
-                    filter.Append("Convert([" + columnFilter.Column.Key.Replace("]", "\\]") + "], 'System.String') " + op + " '" + value + "'");
+                    string value = Convert.ToString(compareValue).Replace("'", "''");
+                    filter.Append("Convert([" + columnFilter.Column.Key.Replace("]", "\\]") + "], 'System.String') LIKE '" + value + "'");
                 }
             }
             Source.Filter = filter.Length == 0 ? null : filter.ToString();
@@ -281,22 +277,10 @@ namespace Infragistics.Win.UltraWinGrid
             get { return GridRow.Index; }
         }
 
-        public object ListObject
-        {
-            get { return GridRow.DataBoundItem; }
-        }
-
-        /// <summary>Deletes the row after BeforeRowsDeleted (which may cancel it or turn off the prompt).</summary>
+        /// <summary>Deletes the row once the grid confirms it (BeforeRowsDeleted, then the prompt).</summary>
         public bool Delete()
         {
-            BeforeRowsDeletedEventArgs e = new BeforeRowsDeletedEventArgs(new UltraGridRow[] { this });
-            Band.Owner.RaiseBeforeRowsDeleted(e);
-            if (e.Cancel)
-            {
-                return false;
-            }
-            if (e.DisplayPromptMsg && MessageBox.Show("You have selected 1 row for deletion.\nChoose Yes to delete the row or No to exit.",
-                "Delete Rows", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+            if (!Band.Owner.ConfirmDelete())
             {
                 return false;
             }
@@ -333,7 +317,7 @@ namespace Infragistics.Win.UltraWinGrid
                 ownEditors.Add(index);
             }
             UltraGridColumn column = Band.Columns[index];
-            if (column.GridColumn == null || column.Style == ColumnStyle.Button)
+            if (column.Style == ColumnStyle.Button)
             {
                 return;
             }
@@ -407,11 +391,6 @@ namespace Infragistics.Win.UltraWinGrid
                 return new UltraGridCell(row, row.Band.Columns[index]);
             }
         }
-
-        public UltraGridCell this[string key]
-        {
-            get { return new UltraGridCell(row, row.Band.Columns[key]); }
-        }
     }
 
     public class UltraGridCell
@@ -428,37 +407,24 @@ namespace Infragistics.Win.UltraWinGrid
 
         private DataGridViewCell GridCell
         {
-            get { return Column.GridColumn == null ? null : Row.GridRow.Cells[Column.GridColumn.Index]; }
+            get { return Row.GridRow.Cells[Column.GridColumn.Index]; }
         }
 
         /// <summary>The cell's data (DBNull when empty); setting it writes through to the bound row.</summary>
         public object Value
         {
-            get
-            {
-                DataGridViewCell cell = GridCell;
-                if (cell != null)
-                {
-                    return cell.Value ?? DBNull.Value;
-                }
-                DataRowView item = Row.GridRow.DataBoundItem as DataRowView;
-                return item == null ? DBNull.Value : item.Row[Column.Index];
-            }
+            get { return GridCell.Value ?? DBNull.Value; }
             set
             {
-                DataGridViewCell cell = GridCell;
                 DataRowView item = Row.GridRow.DataBoundItem as DataRowView;
                 if (item != null)
                 {
                     item.Row[Column.Index] = value ?? DBNull.Value;
-                    if (cell != null)
-                    {
-                        Row.Band.Grid.InvalidateCell(cell);
-                    }
+                    Row.Band.Grid.InvalidateCell(GridCell);
                 }
-                else if (cell != null)
+                else
                 {
-                    cell.Value = value;
+                    GridCell.Value = value;
                 }
                 Row.Band.Owner.RaiseAfterCellUpdate(this);
             }
@@ -466,12 +432,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public string Text
         {
-            get
-            {
-                DataGridViewCell cell = GridCell;
-                object formatted = cell == null ? Value : cell.FormattedValue;
-                return Convert.ToString(formatted);
-            }
+            get { return Convert.ToString(GridCell.FormattedValue); }
         }
 
         public EmbeddableEditorBase Editor
@@ -491,7 +452,7 @@ namespace Infragistics.Win.UltraWinGrid
         public void Activate()
         {
             DataGridViewCell cell = GridCell;
-            if (cell != null && cell.Visible)
+            if (cell.Visible)
             {
                 try
                 {

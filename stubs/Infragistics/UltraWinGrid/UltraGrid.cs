@@ -96,15 +96,16 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>The current row of the band last worked in (null on the empty add row).</summary>
         public UltraGridRow ActiveRow
         {
-            get
+            get { return CurrentRowOf(ActiveBand ?? (layout.Bands.Count > 0 ? layout.Bands[0] : null)); }
+        }
+
+        private static UltraGridRow CurrentRowOf(UltraGridBand band)
+        {
+            if (band == null || band.Grid.CurrentRow == null || band.Grid.CurrentRow.IsNewRow)
             {
-                UltraGridBand band = ActiveBand ?? (layout.Bands.Count > 0 ? layout.Bands[0] : null);
-                if (band == null || band.Grid.CurrentRow == null || band.Grid.CurrentRow.IsNewRow)
-                {
-                    return null;
-                }
-                return band.Wrap(band.Grid.Rows[band.Grid.CurrentRow.Index]);
+                return null;
             }
+            return band.Wrap(band.Grid.Rows[band.Grid.CurrentRow.Index]);
         }
 
         /// <summary>A DataTable, or a DataSet whose first table is shown (with its first child relation as band 1).</summary>
@@ -186,21 +187,12 @@ namespace Infragistics.Win.UltraWinGrid
             layout.Bands.Add(band);
 
             DataGridView grid = grids[index];
-            // The columns are made here, one per table column, so the DataGridView keeps them
-            // (and what the callers set on them) when it binds.
+            // The columns are made before binding, one per table column, so the DataGridView
+            // keeps them (and what the callers set on them) when it binds.
             grid.AutoGenerateColumns = false;
             grid.Columns.Clear();
-            foreach (DataColumn dataColumn in table.Columns)
-            {
-                DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
-                column.Name = dataColumn.ColumnName;
-                column.DataPropertyName = dataColumn.ColumnName;
-                column.HeaderText = dataColumn.ColumnName;
-                column.Width = 140;
-                grid.Columns.Add(column);
-            }
-            grid.DataSource = source;
             band.BuildColumns(true);
+            grid.DataSource = source;
 
             UltraGridOverride o = layout.Override;
             AllowAddNew addNew = band.Override.AllowAddNew != AllowAddNew.Default ? band.Override.AllowAddNew : o.AllowAddNew;
@@ -263,7 +255,7 @@ namespace Infragistics.Win.UltraWinGrid
                 {
                     if (!grid.Rows[i].IsNewRow && grid.Rows[i].DataBoundItem != null)
                     {
-                        InitializeOneRow(band.Wrap(grid.Rows[i]), false);
+                        InitializeOneRow(band.Wrap(grid.Rows[i]));
                     }
                 }
             };
@@ -301,13 +293,9 @@ namespace Infragistics.Win.UltraWinGrid
             };
             grid.UserDeletingRow += delegate(object sender, DataGridViewRowCancelEventArgs e)
             {
-                UltraGridBand band = BandOf(grid);
-                if (band != null && e.Row.Index >= 0)
+                if (BandOf(grid) != null && e.Row.Index >= 0)
                 {
-                    BeforeRowsDeletedEventArgs args = new BeforeRowsDeletedEventArgs(new UltraGridRow[] { band.Wrap(e.Row) });
-                    RaiseBeforeRowsDeleted(args);
-                    e.Cancel = args.Cancel || (args.DisplayPromptMsg && MessageBox.Show("You have selected 1 row for deletion.\nChoose Yes to delete the row or No to exit.",
-                        "Delete Rows", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes);
+                    e.Cancel = !ConfirmDelete();
                 }
             };
             grid.CellBeginEdit += delegate(object sender, DataGridViewCellCancelEventArgs e)
@@ -343,7 +331,7 @@ namespace Infragistics.Win.UltraWinGrid
                 if (cell != null)
                 {
                     RaiseAfterCellUpdate(cell);
-                    InitializeOneRow(cell.Row, true);
+                    InitializeOneRow(cell.Row);
                 }
             };
             grid.CellFormatting += delegate(object sender, DataGridViewCellFormattingEventArgs e)
@@ -370,7 +358,6 @@ namespace Infragistics.Win.UltraWinGrid
                 UltraGridCell cell = CellAt(grid, e.RowIndex, e.ColumnIndex);
                 DataGridViewPaintParts parts = e.PaintParts;
                 UIElementDrawParams drawParams = new UIElementDrawParams();
-                drawParams.Graphics = e.Graphics;
                 if (DrawFilter != null && (DrawFilter.GetPhasesToFilter(ref drawParams) & DrawPhase.BeforeDrawFocus) != 0
                     && DrawFilter.DrawElement(DrawPhase.BeforeDrawFocus, ref drawParams))
                 {
@@ -454,9 +441,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>The row of band 0 whose children band 1 shows.</summary>
         internal UltraGridRow ParentRowOfChildBand()
         {
-            UltraGridBand band = layout.Bands[0];
-            DataGridViewRow current = band.Grid.CurrentRow;
-            return current == null || current.IsNewRow ? null : band.Wrap(band.Grid.Rows[current.Index]);
+            return CurrentRowOf(layout.Bands[0]);
         }
 
         private void InitializeAllRows(UltraGridBand band)
@@ -465,13 +450,13 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 if (!r.IsNewRow)
                 {
-                    InitializeOneRow(band.Wrap(band.Grid.Rows[r.Index]), false);
+                    InitializeOneRow(band.Wrap(band.Grid.Rows[r.Index]));
                 }
             }
         }
 
         /// <summary>Applies the column editors, then raises InitializeRow (not again from inside a handler).</summary>
-        private void InitializeOneRow(UltraGridRow row, bool reInitialize)
+        private void InitializeOneRow(UltraGridRow row)
         {
             if (row == null || raising > 0)
             {
@@ -489,7 +474,7 @@ namespace Infragistics.Win.UltraWinGrid
                 }
                 if (InitializeRow != null)
                 {
-                    InitializeRow(this, new InitializeRowEventArgs(row, reInitialize));
+                    InitializeRow(this, new InitializeRowEventArgs(row));
                 }
             }
             finally
@@ -512,7 +497,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 raising--;
             }
-            InitializeOneRow(row, true);
+            InitializeOneRow(row);
         }
 
         internal void RaiseAfterCellUpdate(UltraGridCell cell)
@@ -532,12 +517,16 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        internal void RaiseBeforeRowsDeleted(BeforeRowsDeletedEventArgs e)
+        /// <summary>Raises BeforeRowsDeleted (which may cancel or turn off the prompt), then asks; true to delete.</summary>
+        internal bool ConfirmDelete()
         {
+            BeforeRowsDeletedEventArgs e = new BeforeRowsDeletedEventArgs();
             if (BeforeRowsDeleted != null)
             {
                 BeforeRowsDeleted(this, e);
             }
+            return !e.Cancel && (!e.DisplayPromptMsg || MessageBox.Show("You have selected 1 row for deletion.\nChoose Yes to delete the row or No to exit.",
+                "Delete Rows", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes);
         }
 
         protected override void OnContextMenuStripChanged(EventArgs e)

@@ -9,7 +9,6 @@ namespace Infragistics.Win.UltraWinTabControl
 {
     public class UltraTabPageControl : TabPage
     {
-        public UltraTab Tab { get; internal set; }
     }
 
     /// <summary>Controls shown on every tab of the real control; not used by the callers.</summary>
@@ -17,24 +16,12 @@ namespace Infragistics.Win.UltraWinTabControl
     {
     }
 
+    /// <summary>A tab: the page it shows and its caption, which the page takes when the tab is added.</summary>
     public class UltraTab
     {
-        private string text;
-
         public UltraTabPageControl TabPage { get; set; }
 
-        public string Text
-        {
-            get { return text; }
-            set
-            {
-                text = value;
-                if (TabPage != null)
-                {
-                    TabPage.Text = value;
-                }
-            }
-        }
+        public string Text { get; set; }
     }
 
     public class UltraTabsCollection : List<UltraTab>
@@ -59,7 +46,6 @@ namespace Infragistics.Win.UltraWinTabControl
             base.Add(tab);
             if (tab.TabPage != null)
             {
-                tab.TabPage.Tab = tab;
                 tab.TabPage.Text = tab.Text;
                 if (!owner.TabPages.Contains(tab.TabPage))
                 {
