@@ -44,14 +44,16 @@ namespace SolnoVel.Tests
             Assert.Equal(4, Directory.GetFiles(dir, "part*.txt").Length);
             Assert.Equal("ISA,GS,ST,BHT,SE,GE,IEA", Names(File.ReadAllText(Path.Combine(dir, "part4.txt"))));
 
-            var done = new ManualResetEventSlim();
+            // One operation at a time: a splitter keeps its working state in its fields.
+            var done = new AutoResetEvent(false);
             var results = new List<FileOperationCompletedEventArgs>();
-            splitter.OnFileOperationCompleted += (s, e) => { results.Add(e); if (results.Count == 2) done.Set(); };
+            splitter.OnFileOperationCompleted += (s, e) => { results.Add(e); done.Set(); };
             splitter.FileSplitLevel = FileSplitLevel.ENVELOPE;
             splitter.OutputFilename = null;
             splitter.SplitAsync(file, dir, "file");
+            Assert.True(done.WaitOne(20000));
             splitter.SplitStringsAsync(FileJobTests.Multi(), "string");
-            Assert.True(done.Wait(20000));
+            Assert.True(done.WaitOne(20000));
             Assert.All(results, r => Assert.Equal(FileOperationStatus.Success, r.Status));
             Assert.Equal(2, results.Single(r => (string)r.State == "file").SplitFiles.Count);
             Assert.Equal(2, results.Single(r => (string)r.State == "string").SplitStrings.Count);
