@@ -18,6 +18,9 @@ namespace NorviZo.UserControls
     public class Save_5010_837D_To_Database : System.Windows.Forms.UserControl
     {
         private SQLiteConnection dbConnection;
+        // LoadEDI calls SaveAllClaims once per transaction set, so the ids run on across the sets
+        // of one load. CreateDatabaseTables starts them again at 1 with the new tables.
+        private int patientID, claimID, serviceLineID;
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.TabPage tabPage1;
         private System.Windows.Forms.TabPage tabPage3;
@@ -58,6 +61,7 @@ namespace NorviZo.UserControls
             SQLiteConnection.CreateFile("MyDatabase.sqlite1");
             this.dbConnection = new SQLiteConnection("Data Source=MyDatabase.sqlite1;Version=3;");
             this.dbConnection.Open(); //Open the connection to the database...
+            patientID = claimID = serviceLineID = 1;
 
             //Create our patient table
             string sql = "CREATE TABLE Patients (Id INT PRIMARY KEY, First TEXT, Last TEXT, Insurance TEXT, RelationShip TEXT, InsuranceType TEXT, DOB TEXT, Gender TEXT)";
@@ -105,7 +109,7 @@ namespace NorviZo.UserControls
                     foreach(DocumentLoop dl in billingProviders)
                     {
                         // Each 2000A loop is passed to SaveAllClaims as a billing provider. Its
-                        // 2000B child gives the subscriber and its 2010AA child gives the office
+                        // 2000B children give the subscribers and its 2010AA child gives the office
                         // name and tax id.
                         List<DocumentLoop> submitters = dl.GetLoops("2000A");
 
@@ -147,85 +151,10 @@ namespace NorviZo.UserControls
 
         private void SaveAllClaims(List<DocumentLoop> billingProviders)
         {
-            // These counters restart at 1 on every call, and LoadEDI calls this once per
-            // transaction set. With two ST loops, the second set inserts Patients Id 1 again,
-            // which the primary key rejects and the whole load stops in the catch.
-            int patientID = 1;
-            int claimID = 1;
-            int serviceLineID = 1;
-
-            // One patient row is written per 2000A loop, using only its first 2000B. Claims and
-            // lines for that patient are written before patientID moves on.
+            // One patient row is written per 2000B loop of each 2000A. Claims and lines for that
+            // patient are written before patientID moves on.
             foreach(DocumentLoop dl in billingProviders)
             {
-                DocumentLoop loop2000b = dl.GetLoop("2000B");
-                SBR sbr = loop2000b.GetSegment<SBR>();
-
-                DocumentLoop loop2010ba = loop2000b.GetLoop("2010BA");
-                NM1 strNameInfo = loop2010ba.GetSegment<NM1>();
-
-                DocumentLoop loop2010bb = loop2000b.GetLoop("2010BB");
-                NM1 strPayerName = loop2010bb.GetSegment<NM1>();
-
-                string relationShip = sbr.IndividualRelationshipCode;
-                // A missing code becomes a single space, never null, so the "18" test below is
-                // safe and the stored value is " " rather than "".
-                if(relationShip == null) relationShip = " ";
-
-                string dob = null;
-                string gender = null;
-                List<DocumentLoop> claims = null;
-
-                // Relationship code "18" takes the patient from the subscriber loop itself, with
-                // claims under 2000B. Any other code reads the patient, DOB and gender from 2000C
-                // and replaces relationShip with the PAT code.
-                if(relationShip == "18")
-                {
-                    DMG dmg = loop2010ba.GetSegment<DMG>();
-                    dob = dmg.DateTimePeriod.ToString();
-                    gender = dmg.GenderCode;
-                    claims = loop2000b.GetLoops("2300");
-                }
-                else
-                {
-                    DocumentLoop loop2000c = loop2000b.GetLoop("2000C");
-
-                    // Without a 2000C loop, claims stays null and the claims foreach below throws,
-                    // so a non-"18" subscriber must carry a 2000C loop.
-                    if(loop2000c != null)
-                    {
-                        claims = loop2000c.GetLoops("2300");
-
-                        PAT pat = loop2000c.GetSegment<PAT>();
-
-
-                        DocumentLoop loop2010ca = loop2000c.GetLoop("2010CA");
-                        NM1 strNameInfoDepedent = loop2010ca.GetSegment<NM1>();
-                        strNameInfo = strNameInfoDepedent;
-                        DMG dmgCA = loop2010ca.GetSegment<DMG>();
-                        dob = dmgCA.DateTimePeriod.ToString();
-                        gender = dmgCA.GenderCode;
-
-                        relationShip = pat.IndividualRelationshipCode;
-                    }
-                }
-
-
-                string sql = "INSERT INTO Patients (Id, First, Last, Insurance, InsuranceType, RelationShip, DOB, Gender) VALUES (@id,@first,@last,@insurance,@insuranceType,@relationShip,@dob,@gender)";
-
-                SQLiteCommand command = new SQLiteCommand(sql, dbConnection);
-                command.Parameters.AddWithValue("@id", patientID);
-                command.Parameters.AddWithValue("@first", TextValue(strNameInfo.FirstName));
-                command.Parameters.AddWithValue("@last", TextValue(strNameInfo.NameLastOrOrganizationName));
-                command.Parameters.AddWithValue("@insurance", TextValue(strPayerName.NameLastOrOrganizationName));
-                command.Parameters.AddWithValue("@insuranceType", TextValue(sbr.ClaimFilingIndicatorCode));
-                command.Parameters.AddWithValue("@relationShip", TextValue(relationShip));
-                command.Parameters.AddWithValue("@dob", TextValue(dob));
-                command.Parameters.AddWithValue("@gender", TextValue(gender));
-                command.ExecuteNonQuery();
-
-
-
                 //Get the provider name and provider id
                 DocumentLoop loop2010aa = dl.GetLoop("2010AA");
                 NM1 providerName = loop2010aa.GetSegment<NM1>();
@@ -245,137 +174,205 @@ namespace NorviZo.UserControls
                     if(r.ReferenceIdentificationQualifier == "0B") providerUIN = r.ReferenceIdentification;
                 }
 
-
-                //Loop through all claims and add to our database
-                foreach(DocumentLoop dlClaim in claims)
+                foreach(DocumentLoop loop2000b in dl.GetLoops("2000B"))
                 {
-                    CLM claim = dlClaim.GetSegment<CLM>();
+                    SBR sbr = loop2000b.GetSegment<SBR>();
 
-                    string diagnosisCode = "";
-                    HI hi = dlClaim.GetSegment<HI>();
+                    DocumentLoop loop2010ba = loop2000b.GetLoop("2010BA");
+                    NM1 strNameInfo = loop2010ba.GetSegment<NM1>();
 
-                    if(hi != null)
+                    DocumentLoop loop2010bb = loop2000b.GetLoop("2010BB");
+                    NM1 strPayerName = loop2010bb.GetSegment<NM1>();
+
+                    string relationShip = sbr.IndividualRelationshipCode;
+                    // A missing code becomes a single space, never null, so the "18" test below is
+                    // safe and the stored value is " " rather than "".
+                    if(relationShip == null) relationShip = " ";
+
+                    string dob = null;
+                    string gender = null;
+                    List<DocumentLoop> claims = null;
+
+                    // Relationship code "18" takes the patient from the subscriber loop itself, with
+                    // claims under 2000B. Any other code reads the patient, DOB and gender from 2000C
+                    // and replaces relationShip with the PAT code.
+                    if(relationShip == "18")
                     {
-                        // Only the first code of the first HI segment is kept as Diagnosis1.
-                        diagnosisCode = hi.HealthCareCodeInformation1.IndustryCode1;
+                        DMG dmg = loop2010ba.GetSegment<DMG>();
+                        dob = dmg.DateTimePeriod.ToString();
+                        gender = dmg.GenderCode;
+                        claims = loop2000b.GetLoops("2300");
+                    }
+                    else
+                    {
+                        DocumentLoop loop2000c = loop2000b.GetLoop("2000C");
+
+                        // Without a 2000C loop, claims stays null and the claims foreach below throws,
+                        // so a non-"18" subscriber must carry a 2000C loop.
+                        if(loop2000c != null)
+                        {
+                            claims = loop2000c.GetLoops("2300");
+
+                            PAT pat = loop2000c.GetSegment<PAT>();
+
+
+                            DocumentLoop loop2010ca = loop2000c.GetLoop("2010CA");
+                            NM1 strNameInfoDepedent = loop2010ca.GetSegment<NM1>();
+                            strNameInfo = strNameInfoDepedent;
+                            DMG dmgCA = loop2010ca.GetSegment<DMG>();
+                            dob = dmgCA.DateTimePeriod.ToString();
+                            gender = dmgCA.GenderCode;
+
+                            relationShip = pat.IndividualRelationshipCode;
+                        }
                     }
 
-                    string yourReferenceProvider = "";
-                    string orderingProvider = "";
-                    lstREFs = dlClaim.GetSegments<REF>("REF");
 
-                    foreach(REF refB in lstREFs)
-                    {
-                        var r = refB;
-                        if(r.ReferenceIdentificationQualifier == "D9") yourReferenceProvider = r.ReferenceIdentification;
-                        if(r.ReferenceIdentificationQualifier == "G3") orderingProvider = r.ReferenceIdentification;
-                    }
+                    string sql = "INSERT INTO Patients (Id, First, Last, Insurance, InsuranceType, RelationShip, DOB, Gender) VALUES (@id,@first,@last,@insurance,@insuranceType,@relationShip,@dob,@gender)";
 
-
-                    string toothNumber = "";
-                    //Get the tooth number if it is available
-                    List<DN2> dn2s = dlClaim.GetSegments<DN2>("DN2");
-
-                    // Only the first DN2 tooth number is read. It is not stored, since
-                    // ServiceLines takes its tooth number from TOO.
-                    foreach(DN2 dn2 in dn2s)
-                    {
-                        toothNumber = dn2.ToothNumber;
-                        break;
-                    }
-
-                    string treatmentNote = "";
-                    NTE nte = dlClaim.GetSegment<NTE>();
-
-                    if(nte != null)
-                    {
-                        treatmentNote = nte.Description;
-                    }
-
-                    sql = "INSERT INTO Claims (Id, PatientID, ClaimID, Amount, Diagnosis1, OfcName, OfcTaxID) VALUES (@id,@patientID,@claimID,@amount,@diagnosis,@ofcName,@ofcTaxID)";
-
-                    command = new SQLiteCommand(sql, dbConnection);
-                    command.Parameters.AddWithValue("@id", claimID);
-                    command.Parameters.AddWithValue("@patientID", patientID);
-                    command.Parameters.AddWithValue("@claimID", TextValue(claim.ClaimSubmitterIdentifier));
-                    // MonetaryAmount is passed as is, not through TextValue, so the REAL columns
-                    // Amount and Charge receive the library's value directly.
-                    command.Parameters.AddWithValue("@amount", claim.MonetaryAmount);
-                    command.Parameters.AddWithValue("@diagnosis", TextValue(diagnosisCode));
-                    command.Parameters.AddWithValue("@ofcName", TextValue(ofcName));
-                    command.Parameters.AddWithValue("@ofcTaxID", TextValue(taxNumber));
+                    SQLiteCommand command = new SQLiteCommand(sql, dbConnection);
+                    command.Parameters.AddWithValue("@id", patientID);
+                    command.Parameters.AddWithValue("@first", TextValue(strNameInfo.FirstName));
+                    command.Parameters.AddWithValue("@last", TextValue(strNameInfo.NameLastOrOrganizationName));
+                    command.Parameters.AddWithValue("@insurance", TextValue(strPayerName.NameLastOrOrganizationName));
+                    command.Parameters.AddWithValue("@insuranceType", TextValue(sbr.ClaimFilingIndicatorCode));
+                    command.Parameters.AddWithValue("@relationShip", TextValue(relationShip));
+                    command.Parameters.AddWithValue("@dob", TextValue(dob));
+                    command.Parameters.AddWithValue("@gender", TextValue(gender));
                     command.ExecuteNonQuery();
 
-                    //Get all service lines...
-                    List<DocumentLoop> serviceLines = dlClaim.GetLoops("2400");
 
-                    foreach(DocumentLoop service in serviceLines)
+                    //Loop through all claims and add to our database
+                    foreach(DocumentLoop dlClaim in claims)
                     {
-                        SV3 sv3 = service.GetSegment<SV3>();
+                        CLM claim = dlClaim.GetSegment<CLM>();
 
-                        TOO too = service.GetSegment<TOO>();
+                        string diagnosisCode = "";
+                        HI hi = dlClaim.GetSegment<HI>();
 
-                        string txoothCode = "";
-                        string toothSurface = "";
-
-                        if(too != null)
+                        if(hi != null)
                         {
-                            txoothCode = too.ToothCode;
-
-                            if(too.ToothSurface.ToothSurfaceCode1 != null)
-                            {
-                                toothSurface = too.ToothSurface.ToothSurfaceCode1;
-                            }
+                            // Only the first code of the first HI segment is kept as Diagnosis1.
+                            diagnosisCode = hi.HealthCareCodeInformation1.IndustryCode1;
                         }
 
-                        string oromCavityDesignation = "";
+                        string yourReferenceProvider = "";
+                        string orderingProvider = "";
+                        lstREFs = dlClaim.GetSegments<REF>("REF");
 
-                        // OralCavityDesign is dereferenced without a null check, so every 2400
-                        // loop must have an SV3 segment.
-                        if(sv3.OralCavityDesign.OralCavityDesignCode1 != null)
+                        foreach(REF refB in lstREFs)
                         {
-                            oromCavityDesignation = sv3.OralCavityDesign.OralCavityDesignCode1;
+                            var r = refB;
+                            if(r.ReferenceIdentificationQualifier == "D9") yourReferenceProvider = r.ReferenceIdentification;
+                            if(r.ReferenceIdentificationQualifier == "G3") orderingProvider = r.ReferenceIdentification;
                         }
 
 
-                        string serviceDate = " ";
+                        string toothNumber = "";
+                        //Get the tooth number if it is available
+                        List<DN2> dn2s = dlClaim.GetSegments<DN2>("DN2");
 
-                        List<DTP> dtps = service.GetSegments<DTP>("DTP");
-
-                        // The first DTP with qualifier 472 supplies the service date. With none,
-                        // the date stays a single space.
-                        foreach(DTP dtp in dtps)
+                        // Only the first DN2 tooth number is read. It is not stored, since
+                        // ServiceLines takes its tooth number from TOO.
+                        foreach(DN2 dn2 in dn2s)
                         {
-                            if(dtp.DateTimeQualifier == "472")
-                            {
-                                serviceDate = dtp.DateTimePeriod;
-                                break;
-                            }
+                            toothNumber = dn2.ToothNumber;
+                            break;
                         }
 
-                        // SQLite column names ignore case, so toothno and servicedate match the
-                        // ToothNo and ServiceDate columns.
-                        sql = "INSERT INTO ServiceLines (Id, ClaimID, Procedure, Charge, toothno, servicedate) VALUES (@id,@claimID,@procedure,@charge,@toothNo,@serviceDate)";
+                        string treatmentNote = "";
+                        NTE nte = dlClaim.GetSegment<NTE>();
+
+                        if(nte != null)
+                        {
+                            treatmentNote = nte.Description;
+                        }
+
+                        sql = "INSERT INTO Claims (Id, PatientID, ClaimID, Amount, Diagnosis1, OfcName, OfcTaxID) VALUES (@id,@patientID,@claimID,@amount,@diagnosis,@ofcName,@ofcTaxID)";
 
                         command = new SQLiteCommand(sql, dbConnection);
-                        // Service line ids are pre-incremented from a start of 1, so the first
-                        // line stored gets Id 2 and ids run 2, 3, 4 across all claims and patients
-                        // of one transaction set. They do not reset per claim.
-                        command.Parameters.AddWithValue("@id", ++serviceLineID);
-                        command.Parameters.AddWithValue("@claimID", claimID);
-                        command.Parameters.AddWithValue("@procedure", TextValue(sv3.CompositeMedicalProcedureIdentifier.ProductServiceID1));
-                        command.Parameters.AddWithValue("@charge", sv3.MonetaryAmount);
-                        command.Parameters.AddWithValue("@toothNo", TextValue(txoothCode));
-                        command.Parameters.AddWithValue("@serviceDate", TextValue(serviceDate));
+                        command.Parameters.AddWithValue("@id", claimID);
+                        command.Parameters.AddWithValue("@patientID", patientID);
+                        command.Parameters.AddWithValue("@claimID", TextValue(claim.ClaimSubmitterIdentifier));
+                        // MonetaryAmount is passed as is, not through TextValue, so the REAL columns
+                        // Amount and Charge receive the library's value directly.
+                        command.Parameters.AddWithValue("@amount", claim.MonetaryAmount);
+                        command.Parameters.AddWithValue("@diagnosis", TextValue(diagnosisCode));
+                        command.Parameters.AddWithValue("@ofcName", TextValue(ofcName));
+                        command.Parameters.AddWithValue("@ofcTaxID", TextValue(taxNumber));
                         command.ExecuteNonQuery();
+
+                        //Get all service lines...
+                        List<DocumentLoop> serviceLines = dlClaim.GetLoops("2400");
+
+                        foreach(DocumentLoop service in serviceLines)
+                        {
+                            SV3 sv3 = service.GetSegment<SV3>();
+
+                            TOO too = service.GetSegment<TOO>();
+
+                            string txoothCode = "";
+                            string toothSurface = "";
+
+                            if(too != null)
+                            {
+                                txoothCode = too.ToothCode;
+
+                                if(too.ToothSurface.ToothSurfaceCode1 != null)
+                                {
+                                    toothSurface = too.ToothSurface.ToothSurfaceCode1;
+                                }
+                            }
+
+                            string oromCavityDesignation = "";
+
+                            // OralCavityDesign is dereferenced without a null check, so every 2400
+                            // loop must have an SV3 segment.
+                            if(sv3.OralCavityDesign.OralCavityDesignCode1 != null)
+                            {
+                                oromCavityDesignation = sv3.OralCavityDesign.OralCavityDesignCode1;
+                            }
+
+
+                            string serviceDate = " ";
+
+                            List<DTP> dtps = service.GetSegments<DTP>("DTP");
+
+                            // The first DTP with qualifier 472 supplies the service date. With none,
+                            // the date stays a single space.
+                            foreach(DTP dtp in dtps)
+                            {
+                                if(dtp.DateTimeQualifier == "472")
+                                {
+                                    serviceDate = dtp.DateTimePeriod;
+                                    break;
+                                }
+                            }
+
+                            // SQLite column names ignore case, so toothno and servicedate match the
+                            // ToothNo and ServiceDate columns.
+                            sql = "INSERT INTO ServiceLines (Id, ClaimID, Procedure, Charge, toothno, servicedate) VALUES (@id,@claimID,@procedure,@charge,@toothNo,@serviceDate)";
+
+                            command = new SQLiteCommand(sql, dbConnection);
+                            // Service line ids are pre-incremented from a start of 1, so the first
+                            // line stored gets Id 2 and ids run 2, 3, 4 across all claims and patients
+                            // of one load. They do not reset per claim.
+                            command.Parameters.AddWithValue("@id", ++serviceLineID);
+                            command.Parameters.AddWithValue("@claimID", claimID);
+                            command.Parameters.AddWithValue("@procedure", TextValue(sv3.CompositeMedicalProcedureIdentifier.ProductServiceID1));
+                            command.Parameters.AddWithValue("@charge", sv3.MonetaryAmount);
+                            command.Parameters.AddWithValue("@toothNo", TextValue(txoothCode));
+                            command.Parameters.AddWithValue("@serviceDate", TextValue(serviceDate));
+                            command.ExecuteNonQuery();
+                        }
+
+                        // claimID advances after the lines are written, so each line's ClaimID equals
+                        // its claim's Id. The claims grid handler relies on this link.
+                        claimID++;
                     }
 
-                    // claimID advances after the lines are written, so each line's ClaimID equals
-                    // its claim's Id. The claims grid handler relies on this link.
-                    claimID++;
+                    patientID++;
                 }
-
-                patientID++;
             }
         }
 

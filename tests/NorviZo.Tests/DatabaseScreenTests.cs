@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Data;
 using System.Data.SQLite;
 using System.Linq;
@@ -52,6 +53,31 @@ namespace NorviZo.Tests
                 Assert.Equal(new[] { "D1351:3", "D1351:14", "D2150:30" },
                     Query("SELECT Procedure, ToothNo FROM ServiceLines WHERE ClaimID = @p0 ORDER BY Id", 4).Select(r => r[0] + ":" + r[1]));
                 Assert.Equal(new object[] { 1235.0, "20240316" }, Query("SELECT Charge, ServiceDate FROM ServiceLines WHERE Procedure = @p0", "D6010")[0]);
+            }
+        }
+
+        [Fact]
+        public void SaveTakesEverySubscriberOfEveryTransactionSet()
+        {
+            // Data/837D_2ST.txt: two subscribers under one 2000A in the first set, one in the second.
+            const string sample = "EDIFiles/Sample_5010_837D_For_Database.txt";
+            string shipped = File.ReadAllText(sample);
+            File.Copy("Data/837D_2ST.txt", sample, true);
+            try
+            {
+                using (NorviZoTests.Click<Save_5010_837D_To_Database>("btnLoad"))
+                {
+                    Assert.Equal(new[] { "1 EMILY HARRIS", "2 DANIEL OKAFOR", "3 LINH NGUYEN" },
+                        Query("SELECT Id, First, Last FROM Patients ORDER BY Id").Select(r => string.Join(" ", r)));
+                    Assert.Equal(new[] { "1 1 MRF-1 MUSIC ROW FAMILY DENTISTRY", "2 2 MRF-2 MUSIC ROW FAMILY DENTISTRY", "3 3 GHD-1 GREEN HILLS DENTAL ARTS" },
+                        Query("SELECT Id, PatientID, ClaimID, OfcName FROM Claims ORDER BY Id").Select(r => string.Join(" ", r)));
+                    Assert.Equal(new[] { "2 1 D0120", "3 1 D1110", "4 2 D2391", "5 3 D4341" },
+                        Query("SELECT Id, ClaimID, Procedure FROM ServiceLines ORDER BY Id").Select(r => string.Join(" ", r)));
+                }
+            }
+            finally
+            {
+                File.WriteAllText(sample, shipped);
             }
         }
 
