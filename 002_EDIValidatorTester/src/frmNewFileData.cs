@@ -35,11 +35,9 @@ namespace EDIValidatorTester
 
         protected override void btnSave_Click(object sender, EventArgs e)
         {
-            // The property is written as the key of a "key=value" line, so it cannot hold '='.
-            string key = txtName.Text.Trim();
-            if (key == string.Empty || key.Contains("="))
+            if (txtName.Text.Trim() == string.Empty)
             {
-                Utility.ShowRequiredField("Please enter a property name (without '=')");
+                Utility.ShowRequiredField("Please enter a property name");
                 return;
             }
             Save(fileData, "File data", "Duplicate File Data");

@@ -1,5 +1,4 @@
 using System;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace EDIValidatorTester
@@ -37,24 +36,14 @@ namespace EDIValidatorTester
 
         private bool IsDataValid()
         {
-            // The name is written as the key of a "name=pattern" line, so it cannot hold '='.
-            if (txtName.Text.Trim() == string.Empty || txtName.Text.Contains("="))
+            if (txtName.Text.Trim() == string.Empty)
             {
-                Utility.ShowRequiredField("Please enter a format name (without '=')");
+                Utility.ShowRequiredField("Please enter a format name");
                 return false;
             }
             if (txtValue.Text == string.Empty)
             {
                 Utility.ShowRequiredField("Please enter the format pattern");
-                return false;
-            }
-            try
-            {
-                new Regex(txtValue.Text);
-            }
-            catch (ArgumentException ex)
-            {
-                Utility.ShowExclamation("The pattern is not a valid regular expression\n" + ex.Message, "Invalid Pattern");
                 return false;
             }
             return true;
