@@ -113,8 +113,8 @@ namespace EDIValidatorTester
                 return;
             try
             {
-                // In edit mode the element passed to DisplayElement is changed in place. Only new
-                // elements are checked for a duplicate number.
+                // In edit mode the element passed to DisplayElement is changed in place. A new or
+                // renumbered element is refused when its number is taken.
                 if (editMode)
                 {
                     // A renumbered element is kept under its new number only (Add throws if the
@@ -125,7 +125,7 @@ namespace EDIValidatorTester
                         frmRuleCreator.ediRuleCreator.Elements.Add(number, this.element);
                         frmRuleCreator.ediRuleCreator.Elements.Remove(this.element.ElementNumber);
                     }
-                    this.element.ElementNumber = Convert.ToInt32(this.neElementID.Value);
+                    this.element.ElementNumber = number;
                     this.element.Min = Convert.ToInt32(this.neMin.Value);
                     this.element.Max = Convert.ToInt32(this.neMax.Value);
                     // The cast relies on the combo items being in the same order as
