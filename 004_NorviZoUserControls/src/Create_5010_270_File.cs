@@ -41,7 +41,7 @@ namespace NorviZo.UserControls
         /// Each click builds a new document from scratch, so repeated clicks always produce the
         /// same output.
         /// </summary>
-        private void btnCreateEDIFile_Click(object sender, EventArgs e)
+        private void btnCreateEDIFile_Click(object source, EventArgs e)
         {
             try
             {
@@ -122,12 +122,12 @@ namespace NorviZo.UserControls
 
                 DocumentLoop senderNameLoop = informationSourceLoop.CreateLoop("INFORMATION SOURCE NAME");
 
-                NM1 informationSource = senderNameLoop.CreateSegment<NM1>();
-                informationSource.EntityIdentifierCode = "PR";
-                informationSource.EntityTypeQualifier = "2";
-                informationSource.NameLastOrOrganizationName = "ABC COMPANY";
-                informationSource.IdentificationCodeQualifier = "PI";
-                informationSource.IdentificationCode = "842610001";
+                NM1 sender = senderNameLoop.CreateSegment<NM1>();
+                sender.EntityIdentifierCode = "PR";
+                sender.EntityTypeQualifier = "2";
+                sender.NameLastOrOrganizationName = "ABC COMPANY";
+                sender.IdentificationCodeQualifier = "PI";
+                sender.IdentificationCode = "842610001";
 
                 // Information Receiver Loop
                 DocumentLoop informationReceiverLoop = transactionHeaderLoop.CreateLoop("INFORMATION RECEIVER LEVEL");
