@@ -1,5 +1,5 @@
-// Stand-in for MaterialSkin's MaterialLabel (the library is served by no registry here): a plain Label
-// that starts in the skin's text colour and font; the caller's Font and ForeColor still win.
+// Stand-in for MaterialSkin's MaterialLabel (the library is served by no registry here): a plain Label;
+// the screens set its Font and ForeColor themselves.
 using System.Windows.Forms;
 
 namespace MaterialSkin.Controls
@@ -9,11 +9,5 @@ namespace MaterialSkin.Controls
         public int Depth { get; set; }
         public MaterialSkinManager SkinManager => MaterialSkinManager.Instance;
         public MouseState MouseState { get; set; }
-
-        public MaterialLabel()
-        {
-            ForeColor = MaterialSkinManager.ToColor(SkinManager.TextShade);
-            Font = SkinManager.Font;
-        }
     }
 }
