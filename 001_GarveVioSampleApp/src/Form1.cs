@@ -385,10 +385,18 @@ namespace GarveVioSampleApp
 
             pb2.Value = 0;
 
+            // NavigateTo adds its relation to the list the grid shows, and a load leaves the grid
+            // in the subscriber table (or deeper), so the grid first goes back to the table list.
+            // Under Mono going back needs the grid's window, made only when its tab is first shown;
+            // reading Handle makes it.
+            if (dataGrid.Handle != IntPtr.Zero)
+                while (dataGrid.DataMember != "")
+                    dataGrid.NavigateBack();
             // The tables are emptied before each load so rows from a previous run are not appended
-            // and the restarted claimCount keys do not clash with old ones.
-            claimsTable.Rows.Clear();
+            // and the restarted claimCount keys do not clash with old ones. Child tables go first:
+            // a relation refuses to clear a parent table that still has child rows.
             serviceLineTable.Rows.Clear();
+            claimsTable.Rows.Clear();
             subscriberTable.Rows.Clear();
             interchangeHeaderTable.Rows.Clear();
             functionalGroupTable.Rows.Clear();

@@ -24,10 +24,16 @@ namespace Samples.Tests
         }
 
         [Fact]
-        public void LoadFillsHeadersProvidersAndClaimsFromTheEmbedded837()
+        public void LoadFillsHeadersProvidersAndClaimsFromTheEmbedded837AgainOnASecondPress()
         {
             using (GarveVioSampleApp.Form1 form = LoadDocument(out List<string> shown))
             {
+                // The grid goes on into the first subscriber's claims (as its link does, its tab
+                // not yet shown), then the document is loaded again.
+                DataGrid grid = FormDriver.Field<DataGrid>(form, "dataGrid");
+                grid.NavigateTo(0, "Claim Information");
+                shown = FormDriver.Click(form, "btnLoad_Click");
+                Assert.EndsWith("Subcriber Information", grid.DataMember);
                 Assert.Equal(new[] { "Parsing Complete" }, shown);
                 Assert.Equal(100, FormDriver.Field<ProgressBar>(form, "pbSEF").Value);
                 Assert.Equal(100, FormDriver.Field<ProgressBar>(form, "pb2").Value);
