@@ -393,8 +393,9 @@ namespace SolnoVel
 			}
 
 			// The second argument is false, so an existing output file is overwritten, not
-			// appended to. Text is written with the system's default ANSI encoding.
-			using (StreamWriter sw = new StreamWriter(newFile, false, Encoding.Default, newFileBufferSize))
+			// appended to. Text is written in ASCII, as EDIFileParser reads the inputs: no
+			// byte-order mark (Mono's Encoding.Default writes one).
+			using (StreamWriter sw = new StreamWriter(newFile, false, Encoding.ASCII, newFileBufferSize))
 			{
 				List<string> startSegs = null;
 				List<string> ctrlSegs = null;

@@ -580,9 +580,10 @@ namespace SolnoVel
                     newFile = Path.Combine(outputDirectory, String.Format(this.OutputFilenameFormat, Path.GetFileNameWithoutExtension(file), this.GetFileNumber(ref fileNumber, this.GeneratePseudoRandomNumberInFilename), this.SplitFileExtension));
 
                 localOuputFiles.Add(newFile);
-                // Existing files of the same name are overwritten. Encoding.Default is the system
-                // ANSI code page on .NET Framework.
-                fileWriters.Add(new StreamWriter(newFile, false, Encoding.Default, this.writeBlockBuffer));
+                // Existing files of the same name are overwritten. The parts are written in ASCII,
+                // as EDIFileParser reads them: no byte-order mark (Mono's Encoding.Default writes
+                // one), and the bytes the ANSI code page gave on Windows.
+                fileWriters.Add(new StreamWriter(newFile, false, Encoding.ASCII, this.writeBlockBuffer));
                 StreamWriter writer = fileWriters[0];
                 char segDelim = delimiters.SegmentTerminatorCharacter;
                 bool trailerWritten = false;
@@ -728,12 +729,12 @@ namespace SolnoVel
                                     if (!string.IsNullOrWhiteSpace(this.OutputFilename))
                                     {
                                         ouptputFile = Path.Combine(outputDirectory, String.Format(this.OutputFilenameFormat, Path.GetFileNameWithoutExtension(this.OutputFilename), this.GetFileNumber(ref fileNumber, this.GeneratePseudoRandomNumberInFilename), this.SplitFileExtension));
-                                        writer = new StreamWriter(ouptputFile, false, Encoding.Default, this.writeBlockBuffer);
+                                        writer = new StreamWriter(ouptputFile, false, Encoding.ASCII, this.writeBlockBuffer);
                                     }
                                     else
                                     {
                                         ouptputFile = Path.Combine(outputDirectory, String.Format(this.OutputFilenameFormat, Path.GetFileNameWithoutExtension(file), this.GetFileNumber(ref fileNumber, this.GeneratePseudoRandomNumberInFilename), this.SplitFileExtension));
-                                        writer = new StreamWriter(ouptputFile, false, Encoding.Default, this.writeBlockBuffer);
+                                        writer = new StreamWriter(ouptputFile, false, Encoding.ASCII, this.writeBlockBuffer);
                                     }
 
                                     localOuputFiles.Add(ouptputFile);
