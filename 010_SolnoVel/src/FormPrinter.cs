@@ -368,28 +368,8 @@ namespace SolnoVel
 
             foreach(FormCell cell in Cells)
             {
-                // Copied into a local rectangle so converting units never changes the cell's
-                // stored values.
-                rect.X = cell.RectangleF.X;
-                rect.Y = cell.RectangleF.Y;
-                rect.Width = cell.RectangleF.Width;
-                rect.Height = cell.RectangleF.Height;
-
-                // Example: a cell at X = 5 cm lands at 5 * .3937 ≈ 1.97 in before the offset is
-                // added.
-                rect.X *= CENTIMETER_TO_INCH;
-                rect.Y *= CENTIMETER_TO_INCH;
-                rect.Width *= CENTIMETER_TO_INCH;
-                rect.Height *= CENTIMETER_TO_INCH;
-
                 // ImageX and ImageY are in inches, since they are added after conversion.
-                rect.X += imageX;
-                rect.Y += imageY;
-
-                rect.X *= graphics.DpiX;
-                rect.Y *= graphics.DpiY;
-                rect.Width *= graphics.DpiX;
-                rect.Height *= graphics.DpiY;
+                rect = Place(cell, imageX, imageY, graphics.DpiX, graphics.DpiY);
 
                 strFormat.Alignment = cell.StringAlignment;
                 strFormat.LineAlignment = cell.LineAlignment;
@@ -410,6 +390,19 @@ namespace SolnoVel
 
         #endregion
 
+        /// <summary>
+        /// The cell's rectangle in units of which there are perInchX and perInchY to the inch,
+        /// placed offsetX and offsetY inches in; the cell's stored values stay unchanged.
+        /// </summary>
+        private static RectangleF Place(FormCell cell, float offsetX, float offsetY, float perInchX, float perInchY)
+        {
+            // Example: a cell at X = 5 cm lands at 5 * .3937 ≈ 1.97 in before the offset is added.
+            return new RectangleF((cell.RectangleF.X * CENTIMETER_TO_INCH + offsetX) * perInchX,
+                (cell.RectangleF.Y * CENTIMETER_TO_INCH + offsetY) * perInchY,
+                cell.RectangleF.Width * CENTIMETER_TO_INCH * perInchX,
+                cell.RectangleF.Height * CENTIMETER_TO_INCH * perInchY);
+        }
+
         #region Event Handlers
 
         /// <summary>
@@ -420,9 +413,12 @@ namespace SolnoVel
         private void document_PrintPage(object sender, PrintPageEventArgs e)
         {
             Graphics graphics = e.Graphics;
-            // The margin and centimetre conversions below assume Inch; another unit would misplace
-            // every cell.
-            graphics.PageUnit = graphicUnit;
+            // Each cell is turned from inches into the page's own units, as in PrintToImage: Mono
+            // places strings by those whatever the page unit (a preview page's pixels are
+            // hundredths of an inch, a printer's page counts in points).
+            bool preview = document.PrintController.IsPreview;
+            graphics.PageUnit = preview ? GraphicsUnit.Display : GraphicsUnit.Point;
+            float unitsPerInch = preview ? 100 : 72;
 
             // MarginBounds is in hundredths of an inch, so 100 becomes 1.0 in.
             float leftMargin = e.MarginBounds.Left/100f;
@@ -437,19 +433,8 @@ namespace SolnoVel
             // page is produced.
             foreach(FormCell cell in cells)
             {
-                rect.X = cell.RectangleF.X;
-                rect.Y = cell.RectangleF.Y;
-                rect.Width = cell.RectangleF.Width;
-                rect.Height = cell.RectangleF.Height;
-
-                rect.X *= CENTIMETER_TO_INCH;
-                rect.Y *= CENTIMETER_TO_INCH;
-                rect.Width *= CENTIMETER_TO_INCH;
-                rect.Height *= CENTIMETER_TO_INCH;
-
                 // Cells are placed relative to the page margins, not the paper edge.
-                rect.X += leftMargin;
-                rect.Y += topMargin;
+                rect = Place(cell, leftMargin, topMargin, unitsPerInch, unitsPerInch);
 
                 strFormat.Alignment = cell.StringAlignment;
                 // Cell format flags are not applied here, so the printed page always uses NoWrap.

@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Linq;
 using System.Reflection;
 using SolnoVel;
 using Xunit;
@@ -56,7 +57,10 @@ namespace SolnoVel.Tests
             var standIn = new PreviewPrintController();
             document.PrintController = standIn;
             printer.Print();
-            Assert.Single(standIn.GetPreviewPageInfo());
+            var page = new Bitmap(standIn.GetPreviewPageInfo().Single().Image);
+            // Inside each cell (inches, the page margin included): "SMITH", and "12345" below it.
+            Assert.True(PrinterFormsTests.Count(page, new RectangleF(1.45f, 1.45f, 2.2f, .3f), PrinterFormsTests.IsInk) > 20);
+            Assert.True(PrinterFormsTests.Count(page, new RectangleF(1.4f, 2.2f, .5f, .15f), PrinterFormsTests.IsInk) > 20);
         }
     }
 }
