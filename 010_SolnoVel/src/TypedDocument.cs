@@ -364,6 +364,9 @@ namespace SolnoVel
         /// <param name="lightWeightDocument">The lightweight data.</param>
         public virtual void Load(EDILightWeightDocument lightWeightDocument)
         {
+            // Taken before the segments are created, so each gets the document's separators also
+            // after the parameterless constructor.
+            Delimiters = lightWeightDocument.Delimiters;
             // Only the first top-level loop is loaded; any further top-level loops are ignored.
             if (lightWeightDocument.Loops != null && lightWeightDocument.Loops.Count > 0)
             {

@@ -4051,16 +4051,6 @@ namespace SolnoVel.Docs.x4010
         }
 
         /// <summary>
-        /// Takes the separators of the parsed document before loading it, so that records created
-        /// through GetDocumentSegment get them also after the parameterless constructor.
-        /// </summary>
-        public override void Load(EDILightWeightDocument lightWeightDocument)
-        {
-            Delimiters = lightWeightDocument.Delimiters;
-            base.Load(lightWeightDocument);
-        }
-
-        /// <summary>
         /// Turns a segment code into a new, empty typed record that uses this document's
         /// separators. Returns null when the code is not in staticItemMap.
         /// </summary>

@@ -22,10 +22,18 @@ namespace X5010.Tests
         static string Normalize(string text) =>
             string.Join("~", text.Split('~').Select(s => s.Trim()).Where(s => s.Length > 0));
 
+        /// <summary>
+        /// Through the constructors that take the document, and through Load after the
+        /// parameterless ones.
+        /// </summary>
         static void AssertRoundTrip(string text)
         {
-            Assert.Equal(Normalize(text), Normalize(new X125010Document(Parse(text)).ToEDIString(new Delimiters())));
-            Assert.Equal(Normalize(text), Normalize(new Typed5010Document(Parse(text)).ToEDIString(new Delimiters())));
+            var loaded = new X125010Document();
+            loaded.Load(Parse(text));
+            var typed = new Typed5010Document();
+            typed.Load(Parse(text));
+            foreach (TypedDocument doc in new TypedDocument[] { new X125010Document(Parse(text)), new Typed5010Document(Parse(text)), loaded, typed })
+                Assert.Equal(Normalize(text), Normalize(doc.ToEDIString(new Delimiters())));
         }
 
         [Fact]
@@ -66,7 +74,7 @@ namespace X5010.Tests
                 "SBR*P*18*GRP*GROUP NAME*****CI~III*ZZ*21*1*TEXT*2**A*B*C~" +
                 "INS*Y*18*021*20*A**C*FT*N*N*D8*20100101*R*CITY*ST*US*123~" +
                 "STC*A1:21:PR:AB*20100101*WQ*100*50~" +
-                "EQ*30*HC:99213:25:26:27:28:DESC:99214*FAM*HM*1:2~EQ*35*AD:D0120*IND**3~" +
+                "EQ*30*HC:99213:25:26:27:28:DESC:99214*FAM*HM*1:2~EQ*35^1^33*AD:D0120*IND**3~" +
                 "SV3*AD:D0120:A1:A2:A3:A4:DESC:D0121*100*11*JP*I*1~SV5*HC:E0100:NU:RR:A3:A4:DESC:E0101*DA*1*100*200*1~" +
                 "SV1*HC:99213*40*UN*1***1~TOO*JP*3*M~CLM*26463774*100***11:B:1*Y*A*Y*I~" +
                 "CTX*SITUATIONAL TRIGGER:CLM01*CLM*5*2300*5:1:2*1234:5678~CTX*CLM01*CLM*5**5~" +
