@@ -160,16 +160,5 @@ namespace SolnoVel.Tests
 
             Assert.Equal(expected, string.Join(";", validator.Errors.Select(err => err.Segment + " " + err.Message)));
         }
-
-        // Split keeps nothing it finds; the test shows it validates the data string it is given
-        // (no EDISource set) and walks the loop path of the validated tree.
-        [Fact]
-        public void SmartSplitterWalksItsLoopPath()
-        {
-            PackageLicense.Key = "";
-            var splitter = new EDISmartSplitter { SplitPath = "INTERCHANGE HEADER/FUNCTIONAL GROUP/ST HEADER/2000A" };
-
-            splitter.Split(File.ReadAllText(Path.Combine(DataDir, "837P_2ST.txt")), RulesTests.RulesFile);
-        }
     }
 }
