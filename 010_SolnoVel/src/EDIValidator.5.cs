@@ -157,7 +157,7 @@ namespace SolnoVel
                             }
                         }
                     }
-                    if (False.Name == "ELEMENTLIST")
+                    if (False != null && False.Name == "ELEMENTLIST")
                     {
                         ElementListNode lstNode = (ElementListNode)False;
                         for (int i = 0; i < lstNode.Values.Count; i++)
@@ -210,7 +210,7 @@ namespace SolnoVel
                             }
                         }
                     }
-                    if (False.Name == "ELEMENTLIST")
+                    if (False != null && False.Name == "ELEMENTLIST")
                     {
                         ElementListNode lstNode = (ElementListNode)False;
                         for (int i = 0; i < lstNode.Values.Count; i++)

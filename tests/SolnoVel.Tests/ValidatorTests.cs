@@ -100,6 +100,20 @@ namespace SolnoVel.Tests
             Assert.Equal("2400 LX ElementHasWrongValue Value should be 2", Report(validator));
         }
 
+        // "+PER = if (ElemPos[5] != null) then ElemList[6] end" is a self rule with no else. PER's pair
+        // constraint P0506 and the rule +SegPos[7:6] would report the missing PER06 first, so they go.
+        [Theory]
+        [InlineData("*FX*5553334444~", "")]
+        [InlineData("*FX~", "1000A PER ElementMissing Element [6] Required (Self Rule)")]
+        public void SelfRuleWithoutElseAppliesWhenItsConditionHolds(string per05, string expected)
+        {
+            string rules = File.ReadAllText(RulesTests.RulesFile).Replace("+P0506", "").Replace("+SegPos[7:6]", "//SegPos[7:6]");
+            var validator = new EDIValidator { EDIRulesFileData = rules, EDIDataString = Sample837.Replace("*5555551234~", "*5555551234" + per05) };
+            validator.Validate();
+
+            Assert.Equal(expected, Report(validator));
+        }
+
         [Fact]
         public void MaxErrorsBeforeThrowingExceptionThrowsAtItsLimit()
         {
