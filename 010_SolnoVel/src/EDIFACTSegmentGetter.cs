@@ -106,10 +106,10 @@ namespace SolnoVel
                 }
                 line = validator.edifile.Substring(startpos, pos - startpos);
                 validator.position = pos + 1;
-                // A terminator right after a release character is data. The release character is
-                // dropped and reading goes on to the next terminator. Example: "FTX+A?'B'" gives
-                // "FTX+A'B".
-                while (line.EndsWith(validator.Delimiters.ReleaseCharacter.ToString()))
+                // A terminator after an odd number of release characters is data. The last release
+                // character is dropped and reading goes on to the next terminator. Example:
+                // "FTX+A?'B'" gives "FTX+A'B"; "FTX+A??'" ends at its terminator.
+                while (EDIFACTSegmentHelper.EndsReleased(line, validator.Delimiters.ReleaseCharacter))
                 {
                     line = line.Remove(line.Length - 1, 1);
                     // If no further terminator exists, newpos is -1 and the Substring length is

@@ -4,15 +4,27 @@ namespace SolnoVel
 {
     /// <summary>
     /// Rejoins pieces that were split on a separator which had been escaped by the release
-    /// character rel. A piece ending in rel has that character removed and the next piece appended,
-    /// joined by sepChar.
+    /// character rel. A piece ending in an odd number of rel characters (see EndsReleased) has its
+    /// last rel removed and the next piece appended, joined by sepChar.
     /// </summary>
     internal static class EDIFACTSegmentHelper
     {
         /// <summary>
+        /// True when text ends in an odd number of rel characters, so that the separator after it
+        /// is data. Each pair of rel characters is one released rel.
+        /// </summary>
+        public static bool EndsReleased(string text, char rel)
+        {
+            int count = 0;
+            while (count < text.Length && text[text.Length - 1 - count] == rel)
+                count++;
+            return count % 2 == 1;
+        }
+
+        /// <summary>
         /// Only the pieces from data[1] onward are considered; data[0] is skipped. len bounds the
-        /// loop, while data.Length bounds the lookahead. When rel ends the very last piece, it is
-        /// removed and that piece is added as it stands.
+        /// loop, while data.Length bounds the lookahead. When a released rel ends the very last piece,
+        /// it is removed and that piece is added as it stands.
         /// </summary>
         public static List<string> Normalize(string[] data, int len, char rel, char sepChar)
         {
@@ -22,7 +34,7 @@ namespace SolnoVel
 
             for (int i = 1; i < len; i++)
             {
-                if (current.EndsWith(rel.ToString()))
+                if (EndsReleased(current, rel))
                 {
                     current = current.Remove(current.Length - 1, 1);
                     if (i + 1 < data.Length)
@@ -59,7 +71,7 @@ namespace SolnoVel
 
             for (int i = 0; i < data.Length; i++)
             {
-                if (current.EndsWith(rel.ToString()))
+                if (EndsReleased(current, rel))
                 {
                     current = current.Remove(current.Length - 1, 1);
                     if (i + 1 < data.Length)

@@ -341,7 +341,7 @@ namespace SolnoVel
 				position = end + 1;
 
 				//sort out releases here
-				while (currentLine.EndsWith(delimiters.ReleaseCharacter.ToString()))
+				while (EDIFACTSegmentHelper.EndsReleased(currentLine, delimiters.ReleaseCharacter))
 				{
 					currentLine = currentLine.Remove(currentLine.Length - 1, 1);
 					// The text appended starts at the escaped terminator itself, so the terminator

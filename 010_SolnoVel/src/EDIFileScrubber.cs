@@ -363,8 +363,8 @@ namespace SolnoVel
     }
 
     /// <summary>
-    /// Returns the next segment from the EDIFACT string. A terminator preceded by the release
-    /// character is treated as part of the data, and the following piece is joined to it.
+    /// Returns the next segment from the EDIFACT string. A terminator preceded by an odd number of
+    /// release characters is treated as part of the data, and the following piece is joined to it.
     /// </summary>
     private string GetEDIFACTLine()
     {
@@ -383,7 +383,7 @@ namespace SolnoVel
         line = edifactFileLines.Substring(start, end - start);
         
         position = end + 1;
-        while (line.EndsWith(this.delimiters.ReleaseCharacter.ToString()))
+        while (EDIFACTSegmentHelper.EndsReleased(line, this.delimiters.ReleaseCharacter))
         {
           line = line.Remove(line.Length - 1, 1);
 

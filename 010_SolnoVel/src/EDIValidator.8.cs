@@ -337,24 +337,26 @@ namespace SolnoVel
                 // number is a duplicate.
                 ValidatedTransactions.Add(currentSegment);
 
-                // ST02 is index 1. Its uniqueness set is reset only at ISA, not at GS, so a repeat
-                // in another group of the same interchange is still reported.
-                if (currentSegment.Elements.Count > 1)
+                // The control number is ST02 (index 1) or UNH01 (index 0). Its uniqueness set is
+                // reset only at ISA, not at GS, so a repeat in another group of the same
+                // interchange is still reported.
+                int control = currentSegment.Name == "UNH" ? 0 : 1;
+                if (currentSegment.Elements.Count > control)
                 {
-                    if (stTransactionControlNumbers.Contains(currentSegment.Elements[1].DataValue))
+                    if (stTransactionControlNumbers.Contains(currentSegment.Elements[control].DataValue))
                     {
                         LogError(
                                  new EDIError(lineNumber,
                                               schemaLoop.Name,
                                               currentSegment.Name,
-                                              2,
+                                              control + 1,
                                               0,
                                               EDIValidationMessage.ElementValueAlreadyEntered, "Value should be unique per Interchange (ISA-IEA)",
                                               currentSTSegment, currentGSSegment, currentSegmentPosition, numSegments, schemaSegment), true);
                     }
                     else
                     {
-                        stTransactionControlNumbers.Add(currentSegment.Elements[1].DataValue);
+                        stTransactionControlNumbers.Add(currentSegment.Elements[control].DataValue);
                     }
                 }
             } else if(currentSegment.Name == "IEA") {

@@ -25,7 +25,7 @@ namespace SolnoVel.Tests
                 isa("2") + "GS*HC*S*R*20030101*1253*3*X*004010X098A1~" + st("0004") + "GE*1*3~IEA*1*000000902~";
         }
 
-        internal const string Edifact = "UNA:+.? 'UNB+UNOA:1+SENDER+RECEIVER+030101:1253+1'UNH+1+ORDERS:D:96A:UN'BGM+220+A?+B'UNT+3+1'UNZ+1+1'";
+        internal const string Edifact = "UNA:+.? 'UNB+UNOA:1+SENDER+RECEIVER+030101:1253+1'UNH+1+ORDERS:D:96A:UN'BGM+220+A?+B+9??'UNT+3+1'UNZ+1+1'";
 
         private static string[] Names(LightWeightLoop loop)
         {

@@ -130,6 +130,7 @@ namespace SolnoVel.Tests
             var validator = new EDIValidator { EDIRulesFile = Path.Combine(DataDir, "ORDERS.Rules"), EDIDataString = data, EDIFileType = FileType.EDIFACT };
             validator.Validate();
 
+            // Two messages: UNH02 is alike in both, and the second's BGM02 ends in a released release character.
             Assert.True(validator.Passed, Report(validator));
             LightWeightLoop message = validator.EDILightWeightDocument.Loops[0].GetLoop("INTERCHANGE HEADER").GetLoop("MESSAGE HEADER");
             Assert.Equal(2, message.GetLoops("NAD LOOP").Count);
@@ -141,6 +142,11 @@ namespace SolnoVel.Tests
                 "NAD LOOP NAD ElementHasWrongValue XX not valid. Accepted value(s) are BY,SU",
                 "END MESSAGE LOOP UNT ElementHasWrongValue Value should be 6"
             }, Report(validator).Split('\n'));
+
+            validator.EDIDataString = data.Replace("UNH+2", "UNH+1");
+            validator.Validate();
+            Assert.Equal("MESSAGE HEADER UNH ElementValueAlreadyEntered Value should be unique per Interchange (ISA-IEA)", Report(validator));
+            Assert.Equal(1, validator.Errors[0].ElementOrdinal);
         }
 
         [Fact]
