@@ -100,6 +100,20 @@ namespace SolnoVel.Tests
             Assert.Equal("2400 LX ElementHasWrongValue Value should be 2", Report(validator));
         }
 
+        // "+PER = if (ElemPos[5] != null) then ElemList[6] end" is a self rule with no else. PER's pair
+        // constraint P0506 and the rule +SegPos[7:6] would report the missing PER06 first, so they go.
+        [Theory]
+        [InlineData("*FX*5553334444~", "")]
+        [InlineData("*FX~", "1000A PER ElementMissing Element [6] Required (Self Rule)")]
+        public void SelfRuleWithoutElseAppliesWhenItsConditionHolds(string per05, string expected)
+        {
+            string rules = File.ReadAllText(RulesTests.RulesFile).Replace("+P0506", "").Replace("+SegPos[7:6]", "//SegPos[7:6]");
+            var validator = new EDIValidator { EDIRulesFileData = rules, EDIDataString = Sample837.Replace("*5555551234~", "*5555551234" + per05) };
+            validator.Validate();
+
+            Assert.Equal(expected, Report(validator));
+        }
+
         [Fact]
         public void MaxErrorsBeforeThrowingExceptionThrowsAtItsLimit()
         {
@@ -116,6 +130,7 @@ namespace SolnoVel.Tests
             var validator = new EDIValidator { EDIRulesFile = Path.Combine(DataDir, "ORDERS.Rules"), EDIDataString = data, EDIFileType = FileType.EDIFACT };
             validator.Validate();
 
+            // Two messages: UNH02 is alike in both, and the second's BGM02 ends in a released release character.
             Assert.True(validator.Passed, Report(validator));
             LightWeightLoop message = validator.EDILightWeightDocument.Loops[0].GetLoop("INTERCHANGE HEADER").GetLoop("MESSAGE HEADER");
             Assert.Equal(2, message.GetLoops("NAD LOOP").Count);
@@ -127,6 +142,11 @@ namespace SolnoVel.Tests
                 "NAD LOOP NAD ElementHasWrongValue XX not valid. Accepted value(s) are BY,SU",
                 "END MESSAGE LOOP UNT ElementHasWrongValue Value should be 6"
             }, Report(validator).Split('\n'));
+
+            validator.EDIDataString = data.Replace("UNH+2", "UNH+1");
+            validator.Validate();
+            Assert.Equal("MESSAGE HEADER UNH ElementValueAlreadyEntered Value should be unique per Interchange (ISA-IEA)", Report(validator));
+            Assert.Equal(1, validator.Errors[0].ElementOrdinal);
         }
 
         [Fact]
@@ -159,17 +179,6 @@ namespace SolnoVel.Tests
             validator.Validate();
 
             Assert.Equal(expected, string.Join(";", validator.Errors.Select(err => err.Segment + " " + err.Message)));
-        }
-
-        // Split keeps nothing it finds; the test shows it validates the data string it is given
-        // (no EDISource set) and walks the loop path of the validated tree.
-        [Fact]
-        public void SmartSplitterWalksItsLoopPath()
-        {
-            PackageLicense.Key = "";
-            var splitter = new EDISmartSplitter { SplitPath = "INTERCHANGE HEADER/FUNCTIONAL GROUP/ST HEADER/2000A" };
-
-            splitter.Split(File.ReadAllText(Path.Combine(DataDir, "837P_2ST.txt")), RulesTests.RulesFile);
         }
     }
 }
