@@ -404,8 +404,7 @@ namespace EDIValidatorTester
                     DialogResult r = of.ShowDialog();
                     if (DialogResult.OK == r)
                     {
-                        // Open from the menu resets the application before loading. Open from the
-                        // toolbar, further down, loads without calling ResetApplication.
+                        // Open resets the application before loading, here and on the toolbar.
                         ResetApplication();
                         ediRuleCreator.EDIRuleFilename = this.of.FileName;
                         this.LoadRulesFile();
@@ -563,6 +562,7 @@ namespace EDIValidatorTester
                     DialogResult r = of.ShowDialog();
                     if (DialogResult.OK == r)
                     {
+                        ResetApplication();
                         ediRuleCreator.EDIRuleFilename = this.of.FileName;
                         this.LoadRulesFile();
                     }

@@ -20,6 +20,8 @@ namespace RulesCreator.Tests
         {
             file = Path.Combine(Path.GetTempPath(), "rc" + Guid.NewGuid().ToString("N") + ".Rules");
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "837P.Rules"), file);
+            // The loop list is static: each test starts with it empty, as the program does.
+            frmRuleCreator.LoopCollection.Clear();
             form = new frmRuleCreator(file);
             form.Show();
             Application.DoEvents();
@@ -258,6 +260,16 @@ namespace RulesCreator.Tests
             TreeMenu(loop, "tiDeleteLoop");
             Assert.DoesNotContain(loop, st.Loops);
             Assert.Null(NodeOf(loop));
+        }
+
+        [Fact]
+        public void ToolbarOpenOfTheSameFileKeepsTheLoopList()
+        {
+            int loops = frmRuleCreator.LoopCollection.Count;
+            Ui.Get<OpenFileDialog>(form, "of").FileName = file;
+            Ui.Answer("Open");
+            Ui.Click(form, "tsOpen");
+            Assert.Equal(loops, frmRuleCreator.LoopCollection.Count);
         }
 
         [Fact]

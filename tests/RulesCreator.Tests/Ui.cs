@@ -52,10 +52,10 @@ namespace RulesCreator.Tests
             Watch(f => f is T, f => act((T)f));
         }
 
-        /// <summary>Presses the button with this text on the next message box.</summary>
+        /// <summary>Presses the button with this text on the next message box or file dialog.</summary>
         public static void Answer(string button)
         {
-            Watch(f => f.GetType().Name == "MessageBoxForm", f =>
+            Watch(f => f.GetType().Name == "MessageBoxForm" || f.GetType().Name == "DialogForm", f =>
             {
                 Button b = Controls(f).OfType<Button>().First(c => c.Text.Replace("&", "") == button);
                 b.PerformClick();
