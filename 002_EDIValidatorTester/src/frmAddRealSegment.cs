@@ -537,9 +537,6 @@ namespace EDIValidatorTester
 
                     segment.OnlySegmentInLoop = chkOnlySegmentInLoop.Checked;
 
-                    // Sets insertPosition, which CreateNodeForSegment reads, so it must run first.
-                    AddSegment(segment);
-
                     for (int i = 0; i < seg.ElementSchema.Count; i++)
                     {
                         SolnoVel.DataElement element = new SolnoVel.DataElement();
@@ -656,6 +653,9 @@ namespace EDIValidatorTester
                         }
                     }
 
+                    // Sets insertPosition, which CreateNodeForSegment reads, so it must run first;
+                    // after the code-list checks, so a refused segment is not added.
+                    AddSegment(segment);
                     CreateNodeForSegment(segment, parentNode);
 
 

@@ -263,6 +263,29 @@ namespace RulesCreator.Tests
         }
 
         [Fact]
+        public void RefusedSegmentIsNotSaved()
+        {
+            Loop st = StHeader(frmRuleCreator.ediRuleCreator.MainLoop);
+            string[] names = Names(st);
+            Ui.OnDialog<frmAddRealSegment>(d =>
+            {
+                UltraComboEditor templates = Ui.Get<UltraComboEditor>(d, "cbxSegments");
+                templates.SelectedIndex = templates.Items.FindIndex(i => i.DisplayText == "REF");
+                Ui.Get<UltraGrid>(d, "dg").Rows[0].Cells[3].Value = "NoSuchList";
+                Ui.Answer("OK");
+                Ui.Click(d, "btnSave");
+                Ui.Click(d, "btnClose");
+            });
+            TreeMenu(st.Segments[1], "tiInsertSegmentBeore");
+
+            frmRuleCreator.ediRuleCreator.SaveFilename = file;
+            Ui.Click(form, "mnSave");
+            EDIRulesReader reader = new EDIRulesReader(file);
+            reader.Parse();
+            Assert.Equal(names, Names(StHeader(reader.Schema)));
+        }
+
+        [Fact]
         public void ToolbarOpenOfTheSameFileKeepsTheLoopList()
         {
             int loops = frmRuleCreator.LoopCollection.Count;
