@@ -20,6 +20,8 @@ namespace RulesCreator.Tests
         {
             file = Path.Combine(Path.GetTempPath(), "rc" + Guid.NewGuid().ToString("N") + ".Rules");
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "837P.Rules"), file);
+            // The loop list is static: each test starts with it empty, as the program does.
+            frmRuleCreator.LoopCollection.Clear();
             form = new frmRuleCreator(file);
             form.Show();
             Application.DoEvents();
@@ -258,6 +260,39 @@ namespace RulesCreator.Tests
             TreeMenu(loop, "tiDeleteLoop");
             Assert.DoesNotContain(loop, st.Loops);
             Assert.Null(NodeOf(loop));
+        }
+
+        [Fact]
+        public void RefusedSegmentIsNotSaved()
+        {
+            Loop st = StHeader(frmRuleCreator.ediRuleCreator.MainLoop);
+            string[] names = Names(st);
+            Ui.OnDialog<frmAddRealSegment>(d =>
+            {
+                UltraComboEditor templates = Ui.Get<UltraComboEditor>(d, "cbxSegments");
+                templates.SelectedIndex = templates.Items.FindIndex(i => i.DisplayText == "REF");
+                Ui.Get<UltraGrid>(d, "dg").Rows[0].Cells[3].Value = "NoSuchList";
+                Ui.Answer("OK");
+                Ui.Click(d, "btnSave");
+                Ui.Click(d, "btnClose");
+            });
+            TreeMenu(st.Segments[1], "tiInsertSegmentBeore");
+
+            frmRuleCreator.ediRuleCreator.SaveFilename = file;
+            Ui.Click(form, "mnSave");
+            EDIRulesReader reader = new EDIRulesReader(file);
+            reader.Parse();
+            Assert.Equal(names, Names(StHeader(reader.Schema)));
+        }
+
+        [Fact]
+        public void ToolbarOpenOfTheSameFileKeepsTheLoopList()
+        {
+            int loops = frmRuleCreator.LoopCollection.Count;
+            Ui.Get<OpenFileDialog>(form, "of").FileName = file;
+            Ui.Answer("Open");
+            Ui.Click(form, "tsOpen");
+            Assert.Equal(loops, frmRuleCreator.LoopCollection.Count);
         }
 
         [Fact]
