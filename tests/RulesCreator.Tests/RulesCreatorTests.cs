@@ -267,8 +267,10 @@ namespace RulesCreator.Tests
         {
             Loop st = StHeader(frmRuleCreator.ediRuleCreator.MainLoop);
             string[] names = Names(st);
+            frmAddRealSegment dialog = null;
             Ui.OnDialog<frmAddRealSegment>(d =>
             {
+                dialog = d;
                 UltraComboEditor templates = Ui.Get<UltraComboEditor>(d, "cbxSegments");
                 templates.SelectedIndex = templates.Items.FindIndex(i => i.DisplayText == "REF");
                 Ui.Get<UltraGrid>(d, "dg").Rows[0].Cells[3].Value = "NoSuchList";
@@ -277,6 +279,9 @@ namespace RulesCreator.Tests
                 Ui.Click(d, "btnClose");
             });
             TreeMenu(st.Segments[1], "tiInsertSegmentBeore");
+            // The refusal's message box is owned by the dialog; left to Mono's finalizer, the
+            // dialog's Dispose lays it out on the finalizer thread and ends the test run.
+            dialog.Dispose();
 
             frmRuleCreator.ediRuleCreator.SaveFilename = file;
             Ui.Click(form, "mnSave");
