@@ -291,6 +291,38 @@ namespace RulesCreator.Tests
         }
 
         [Fact]
+        public void AddSegmentDialogSavesCellsTypedOneAfterAnother()
+        {
+            Loop st = StHeader(frmRuleCreator.ediRuleCreator.MainLoop);
+            Exception error = null;
+            Ui.OnDialog<frmAddRealSegment>(d =>
+            {
+                DataGridView view = Ui.Get<UltraGrid>(d, "dg").Controls.OfType<DataGridView>().First();
+                try
+                {
+                    // Row 01's Code List, then (as after Tab) its Accepted Values.
+                    foreach (int column in new[] { 3, 4 })
+                    {
+                        view.CurrentCell = view.Rows[0].Cells[column];
+                        view.BeginEdit(false);
+                        view.EditingControl.Text = column == 3 ? "EntityCodes" : "41";
+                    }
+                    view.EndEdit();
+                }
+                catch (ArgumentOutOfRangeException e)
+                {
+                    error = e;
+                }
+                Ui.Click(d, "btnSave");
+            });
+            TreeMenu(st.Segments[1], "tiInsertSegmentBeore");
+
+            Assert.Null(error);
+            Assert.Equal("EntityCodes", st.Segments[1].Elements[0].CodeListName);
+            Assert.Equal(new[] { "41" }, st.Segments[1].Elements[0].AcceptedValues);
+        }
+
+        [Fact]
         public void ToolbarOpenOfTheSameFileKeepsTheLoopList()
         {
             int loops = frmRuleCreator.LoopCollection.Count;

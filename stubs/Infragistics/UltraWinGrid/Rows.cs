@@ -345,6 +345,12 @@ namespace Infragistics.Win.UltraWinGrid
                 return;
             }
             GridRow.Cells[gridIndex] = cell;
+            // Mono's cell collection inserts here where .NET replaces: the old cell, pushed one
+            // place on, goes (else the row's later cells, the current one too, pass its columns).
+            if (GridRow.Cells.Count > Band.Grid.Columns.Count)
+            {
+                GridRow.Cells.RemoveAt(gridIndex + 1);
+            }
         }
 
         internal bool IsHidden(int index)
