@@ -651,7 +651,7 @@ namespace EDIValidatorTester
                 dropDown.DisplayMember = "Name";
 
                 editorSettings.ValueList = dropDown;
-                editorSettings.DataType = typeof(int);
+                editorSettings.DataType = typeof(string);
 
                 editor = new EditorWithCombo(new DefaultEditorOwner(editorSettings));
                 editor.BeforeExitEditMode
@@ -784,7 +784,7 @@ namespace EDIValidatorTester
                 dropDown.DisplayMember = "Composite Element";
 
                 editorSettings.ValueList = dropDown;
-                editorSettings.DataType = typeof(int);
+                editorSettings.DataType = typeof(string);
 
                 editor = new EditorWithCombo(new DefaultEditorOwner(editorSettings));
             }
