@@ -752,6 +752,18 @@ namespace EDIValidatorTester
                         frmRuleCreator.ediRuleCreator.Segments.Remove(segment.Name);
                         segment.Name = txtSegmentName.Text;
                     }
+                    // Constraints and self rules are checked on a scratch segment before the
+                    // edited segment is changed.
+                    if (!SetConstraints(new Segment(segment.Name)))
+                    {
+                        throw new Exception("Element Constraints");
+                    }
+
+                    if (!SetSelfRules())
+                    {
+                        throw new Exception("Self Rules");
+                    }
+
                     // Element schema and masks are rebuilt from the grid, replacing the edited
                     // segment's previous lists.
                     segment.LoopValidationIndex = Convert.ToInt32(neLoopValidationIndex.Value);
