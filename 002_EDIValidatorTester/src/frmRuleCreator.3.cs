@@ -413,11 +413,16 @@ namespace EDIValidatorTester
                     s.SegmentLoop = null;
                     ParentLoop.Segments.Add(s);
                     int count = ParentLoop.Segments.Count;
-                    // The selected node is retagged with the moved segment. This assumes a node is
-                    // still selected after PivotSegment was removed; with no selection,
-                    // SelectedNodes[0] throws.
-                    var o = tvSEF.SelectedNodes[0] as UltraTreeNode;
-                    o.Tag = s;
+                    // The node that showed the dissolved segment loop is retagged with the moved
+                    // segment.
+                    foreach (UltraTreeNode o in parentNode.Nodes)
+                    {
+                        if (o.Tag == (object)s || o.Tag == (object)l)
+                        {
+                            o.Tag = s;
+                            break;
+                        }
+                    }
                 }
             }
         }
