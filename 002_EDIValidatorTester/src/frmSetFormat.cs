@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
@@ -195,7 +196,7 @@ namespace EDIValidatorTester
 			{
 
 
-                element.FormatCollection.Clear();
+                List<ElementFormat> formats = new List<ElementFormat>();
                 ElementFormat f;
                 Format format;
 
@@ -225,8 +226,12 @@ namespace EDIValidatorTester
                     format = new Format(row[(int)GridColumns.Format].ToString(), String.Empty);
                   
                     f.FormatCollection.Add(format);
-					element.FormatCollection.Add(f);
+					formats.Add(f);
 				}
+
+				element.FormatCollection.Clear();
+				foreach (ElementFormat ef in formats)
+					element.FormatCollection.Add(ef);
 
 				// The dialog closes only after every row has passed both checks.
 				this.Close();
