@@ -16,7 +16,7 @@ namespace EDIValidatorTester
         public DrawPhase GetPhasesToFilter(ref UIElementDrawParams drawParams)
         {
             // Filters only the focus phase, leaving all other drawing untouched.
-            return DrawPhase.AfterDrawFocus;
+            return DrawPhase.BeforeDrawFocus;
         }
 
         /// <summary>
