@@ -117,6 +117,7 @@ namespace NorviZo.UserControls
 
 					 // The filled CMSFormData is added to the form's page list before the preview
 					 // is bound, so the preview shows the added data.
+					 cms1500.Data.Clear();
 					 cms1500.Data.Add(cms);
 					 printPreview.Document = cms1500.PrintDocument;
 				}
@@ -401,7 +402,7 @@ namespace NorviZo.UserControls
 				cms.Box31A = "SIGNATURE ON FILE";
 		  }
 		  //28
-		  cms.Box28 = decimal.Parse(clm.MonetaryAmount);
+		  cms.Box28 = decimal.Parse(clm.MonetaryAmount, System.Globalization.CultureInfo.InvariantCulture);
 		  if (clm.AssignmentOrPlanParticipationCode == "Y")
 		  {
 				cms.Box27A = true;
@@ -425,7 +426,7 @@ namespace NorviZo.UserControls
 				{
 					 if (amt.AmountQualifierCode == "D")
 					 {
-						  cms.Box29 = decimal.Parse(amt.MonetaryAmount);
+						  cms.Box29 = decimal.Parse(amt.MonetaryAmount, System.Globalization.CultureInfo.InvariantCulture);
 					 }
 				}
 				cms.Box11Da = true;
@@ -535,7 +536,7 @@ namespace NorviZo.UserControls
 		  bx24.Box24Mod3 = sv1.CompositeMedicalProcedureIdentifier.ProcedureModifier3;
 		  bx24.Box24Mod4 = sv1.CompositeMedicalProcedureIdentifier.ProcedureModifier4;
 		  bx24.Box24E = sv1.CompositeDiagnosticCodePointer.DiagnosisCodePointer1 + " " + sv1.CompositeDiagnosticCodePointer.DiagnosisCodePointer2 + " " + sv1.CompositeDiagnosticCodePointer.DiagnosisCodePointer3 + " " + sv1.CompositeDiagnosticCodePointer.DiagnosisCodePointer4;
-		  bx24.Box24F = decimal.Parse(sv1.MonetaryAmount1);
+		  bx24.Box24F = decimal.Parse(sv1.MonetaryAmount1, System.Globalization.CultureInfo.InvariantCulture);
 		  bx24.Box24G = sv1.Quantity;
 		  bx24.Box24H = sv1.YesNoConditionOrResponseCode2;
 
