@@ -137,7 +137,7 @@ namespace NorviZo.UserControls
                 // The parent ID must point to an HL ID that already appears earlier, here the
                 // information source.
                 receiverSourceLevel.HierarchicalParentIDNumber = "1";
-                receiverSourceLevel.HierarchicalLevelCode = "20";
+                receiverSourceLevel.HierarchicalLevelCode = "21";
                 receiverSourceLevel.HierarchicalChildCode = "1";
 
                 DocumentLoop receiverNameLoop = informationReceiverLoop.CreateLoop("INFORMATION RECEIVER NAME");
@@ -168,7 +168,7 @@ namespace NorviZo.UserControls
                 DocumentLoop subscriberNameLoop = subscriberLevelLoop.CreateLoop("SUBSCRIBER NAME");
 
                 NM1 subscriber = subscriberNameLoop.CreateSegment<NM1>();
-                subscriber.EntityIdentifierCode = "1L";
+                subscriber.EntityIdentifierCode = "IL";
                 subscriber.EntityTypeQualifier = "1";
                 subscriber.NameLastOrOrganizationName = "SMITH";
                 subscriber.FirstName = "ROBERT";
@@ -197,19 +197,19 @@ namespace NorviZo.UserControls
                 // The end-of-transaction loop is created under the transaction header only after
                 // all content loops.
                 SE transactionEnd = transactionLoopEnd.CreateSegment<SE>();
-                transactionEnd.TransactionSetControlNumber = "1";
+                transactionEnd.TransactionSetControlNumber = "1234";
 
                 // Functional Group Loop End
                 DocumentLoop functionalGroupEnd = functionalGroupHeaderLoop.CreateLoop("End Functional Group");
 
                 GE functionalGroupEndSeg = functionalGroupEnd.CreateSegment<GE>();
-                functionalGroupEndSeg.GroupControlNumber = "11234";
+                functionalGroupEndSeg.GroupControlNumber = "1234";
 
                 // ISA Loop End
                 DocumentLoop isaLoopEnd = isaLoop.CreateLoop("End Interchange");
 
                 IEA isaLoopEndSeg = isaLoopEnd.CreateSegment<IEA>();
-                isaLoopEndSeg.InterchangeControlNumber = "123";
+                isaLoopEndSeg.InterchangeControlNumber = "000000905";
 
                 // Load Document into a string
                 txtFile.Text = document.ToEDIString(new Delimiters());
