@@ -111,7 +111,7 @@ namespace Create270EDIFile
             X12.IG5010.Segments.HL hlInfoRecSeg = infoReceiver.CreateSegment<X12.IG5010.Segments.HL>();
             hlInfoRecSeg.HierarchicalIDNumber = "2";
             hlInfoRecSeg.HierarchicalParentIDNumber = "1";
-            hlInfoRecSeg.HierarchicalLevelCode = "20";
+            hlInfoRecSeg.HierarchicalLevelCode = "21";
             hlInfoRecSeg.HierarchicalChildCode = "1";
 
             // Create the information receiver name loop
@@ -128,7 +128,7 @@ namespace Create270EDIFile
             X12.IG5010.Segments.HL hlSubscriberLevelSeg = subscriber.CreateSegment<X12.IG5010.Segments.HL>();
             hlSubscriberLevelSeg.HierarchicalIDNumber = "3";
             hlSubscriberLevelSeg.HierarchicalParentIDNumber = "2";
-            hlSubscriberLevelSeg.HierarchicalLevelCode = "23";
+            hlSubscriberLevelSeg.HierarchicalLevelCode = "22";
             // Child code 0 marks the subscriber as the lowest level, with no dependent HL beneath
             // it.
             hlSubscriberLevelSeg.HierarchicalChildCode = "0";
@@ -169,17 +169,17 @@ namespace Create270EDIFile
             // Create the end of transaction loop.
             DocumentLoop endOfTransaction = transactionHeader.CreateLoop("End Of Transaction");
             X12.IG5010.Segments.SE seSeg = endOfTransaction.CreateSegment<X12.IG5010.Segments.SE>();
-            seSeg.TransactionSetControlNumber = "1";
+            seSeg.TransactionSetControlNumber = "000";
 
             // Create the end of functional group loop
             DocumentLoop endFunctionalGroup = functionalGroupHeader.CreateLoop("End Functional Group");
             X12.IG5010.Segments.GE geSeg = endFunctionalGroup.CreateSegment<X12.IG5010.Segments.GE>();
-            geSeg.GroupControlNumber = "11234";
+            geSeg.GroupControlNumber = "1234";
 
             // Create the end of interchange loop
             DocumentLoop endOfInterchange = interchangeHeader.CreateLoop("End Interchange");
             X12.IG5010.Segments.IEA ieaSeg = endOfInterchange.CreateSegment<X12.IG5010.Segments.IEA>();
-            ieaSeg.InterchangeControlNumber = "123";
+            ieaSeg.InterchangeControlNumber = "000000905";
 
 
             // The text is rebuilt on every click from a new document, so repeated clicks show the
