@@ -109,10 +109,9 @@ namespace SolnoVel
             x12_997_SI.Elements.Add(DateTime.Now.ToString("HHmm"));
             x12_997_SI.Elements.Add("U");
             x12_997_SI.Elements.Add("00401");
-            // ISA13 is padded on the left with PaddingChar to nine characters. With the default
-            // space, 42 becomes seven spaces followed by "42". IEA02 uses the same padding so the
-            // two values match.
-            x12_997_SI.Elements.Add(this.InterchangeControlNumber.ToString().PadLeft(9, this.PaddingChar));
+            // ISA13 is padded on the left with zeros to nine characters, so 42 becomes
+            // "000000042". IEA02 uses the same padding so the two values match.
+            x12_997_SI.Elements.Add(this.InterchangeControlNumber.ToString().PadLeft(9, '0'));
             // PadLeft(1) only pads an empty value. ISA14 and ISA15 are copied from the input, so
             // the acknowledgment echoes its request flag and usage indicator.
             x12_997_SI.Elements.Add(isa[13].PadLeft(1, this.PaddingChar));
@@ -372,10 +371,10 @@ namespace SolnoVel
 
                 // The AK9 is created after every AK2 loop, so it follows them in the output.
                 DataSegment ak9 = x12_997_ST_L.CreateLoop("LOOP AK9", "Transaction Set Response Header").CreateSegment("AK9");
-                // Passed covers the whole validation, not just this group. If it is false, a group
-                // with no rejected sets is still reported as "P" when at least one set was
-                // accepted, and as "R" when none were.
-                if (ediValidator.Passed)
+                // A group is accepted when the whole validation passed or no error belongs to this
+                // group. Otherwise it is reported as "P" when at least one set was accepted, and
+                // as "R" when none were.
+                if (ediValidator.Passed || !ediValidator.Errors.Any(e => e.GSSegment == currentGS))
                 {
                     ak9.Elements.Add("A");
                 }
@@ -439,7 +438,7 @@ namespace SolnoVel
             }
             DataSegment IEA_DataSeg = x12_997_L.CreateLoop("END ISA LOOP").CreateSegment("IEA");
             IEA_DataSeg.Elements.Add(1);
-            IEA_DataSeg.Elements.Add(this.InterchangeControlNumber.ToString().PadLeft(9, this.PaddingChar));
+            IEA_DataSeg.Elements.Add(this.InterchangeControlNumber.ToString().PadLeft(9, '0'));
             return result;
         }
     }
