@@ -156,7 +156,7 @@ namespace SolnoVel
             isaSeg.Elements.Add(ediValidator.Delimiters.RepetitionCharacter); // Repetition Separator
             isaSeg.Elements.Add("00501");
             // A control number longer than nine digits is written as is, without truncation.
-            isaSeg.Elements.Add(InterchangeControlNumber.ToString().PadLeft(9, PaddingChar)); // Interchange Control Number
+            isaSeg.Elements.Add(InterchangeControlNumber.ToString().PadLeft(9, '0')); // Interchange Control Number
             isaSeg.Elements.Add(isaLWSeg[13].PadLeft(1, PaddingChar)); // Acknowledgement Requested
             isaSeg.Elements.Add(isaLWSeg[14].PadLeft(1, PaddingChar)); // Usage Indicator 
             isaSeg.Elements.Add(ackDoc.Delimiters.CompositeTerminatorCharacter); // Component Element Separator
@@ -574,10 +574,10 @@ namespace SolnoVel
                 
                                 
                 DataSegment ak9Seg = stHeaderLoop.CreateLoop("LOOP AK9", "Transaction Set Response Header").CreateSegment("AK9");
-                // Passed covers the whole file, so A is written for every group only when the
-                // validator found no errors anywhere; otherwise it is P with at least one accepted
-                // set, or R.
-                if (ediValidator.Passed)
+                // A is written when the validator found no errors anywhere, or when every set in
+                // this group was accepted and no error was recorded against this group; otherwise
+                // it is P with at least one accepted set, or R.
+                if (ediValidator.Passed || (trasnactionsAccepted > 0 && trasnactionsAccepted == foundStSegments.Count && !ediValidator.Errors.Any(e => e.GSSegment == currentGS)))
                 {
                     ak9Seg.Elements.Add("A");
                 }
@@ -636,7 +636,7 @@ namespace SolnoVel
             
             DataSegment ieaSeg = isaLoop.CreateLoop("END ISA LOOP").CreateSegment("IEA");
             ieaSeg.Elements.Add(1);
-            ieaSeg.Elements.Add(InterchangeControlNumber.ToString().PadLeft(9, PaddingChar));
+            ieaSeg.Elements.Add(InterchangeControlNumber.ToString().PadLeft(9, '0'));
             
             return ackDoc;
         }
