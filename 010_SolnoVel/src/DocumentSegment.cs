@@ -107,7 +107,7 @@ namespace SolnoVel
 
         private void RemoveEmptyTrailingData(List<string> elements)
         {
-            for (var i = 0; i < elements.Count; i++) elements[i] = elements[i].TrimEnd();
+            for (var i = 0; i < elements.Count; i++) elements[i] = elements[i]?.TrimEnd();
         }
     }
 }
