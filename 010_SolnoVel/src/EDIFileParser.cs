@@ -38,14 +38,14 @@ namespace SolnoVel
 			this.trimString = trimString;
 			this.blockSize = blockSize;
 			AutoDetectDelimiters = true;
-			EDIFileParser.LongDataSegments.Add("BIN");
+			lock (EDIFileParser.LongDataSegments) EDIFileParser.LongDataSegments.Add("BIN");
 		}
 
 		public EDIFileParser(string path)
 		{
 			this.path = path;
 			AutoDetectDelimiters = true;
-			EDIFileParser.LongDataSegments.Add("BIN");
+			lock (EDIFileParser.LongDataSegments) EDIFileParser.LongDataSegments.Add("BIN");
 		}
 
 		public string TrimString
@@ -237,7 +237,14 @@ namespace SolnoVel
 							}
 							else if (splitted.Length == 1)
 							{
-								AddLine(splitted[0]);
+								if (bytes.Length == fileLength)
+								{
+									AddLine(splitted[0]);
+								}
+								else
+								{
+									previousRemainder = splitted[0];
+								}
 							}
 							else
 							{
@@ -282,11 +289,14 @@ namespace SolnoVel
 
 		private static bool IsALongDataSegment(string str)
 		{
-			for (var i = 0; i < EDIFileParser.LongDataSegments.Count; i++)
+			lock (EDIFileParser.LongDataSegments)
 			{
-				if (str.StartsWith(EDIFileParser.LongDataSegments[i]))
+				for (var i = 0; i < EDIFileParser.LongDataSegments.Count; i++)
 				{
-					return true;
+					if (str.StartsWith(EDIFileParser.LongDataSegments[i]))
+					{
+						return true;
+					}
 				}
 			}
 
