@@ -271,8 +271,12 @@ namespace SolnoVel
         }
         else
         {
-          // EDISource here is still the value from an earlier run or the default; this branch does
-          // not set it from the data.
+          // A non-empty data string wins over EDIFile whenever both are set.
+          if (!string.IsNullOrEmpty(this.ediDataString))
+            EDISource = EDISource.DataString;
+          else
+            EDISource = EDISource.File;
+
           if (EDISource == EDISource.DataString)
           {
             PrepareEDIFACTData();
@@ -379,6 +383,8 @@ namespace SolnoVel
         //Find the next segment terminator
         int start = position;
         int end = edifactFileLines.IndexOf(delimiters.SegmentTerminatorCharacter, start);
+        if (end == -1)
+          end = edifactFileLines.Length;
 
         line = edifactFileLines.Substring(start, end - start);
         
@@ -435,6 +441,9 @@ namespace SolnoVel
               LogError(new EDIError(lineNumber, "", splitter.buffer[0], 0, 0, EDIValidationMessage.MalformedSegment, "Segment has no elements"));
             }
           }
+
+          if ((count == 0 || count == 1) && EndOfFile())
+            return null;
         } 
         while (count == 0 || count == 1);
 
@@ -474,7 +483,7 @@ namespace SolnoVel
 
     /// <summary>
     /// Builds an X12 segment from the next line. Lines without elements are logged and skipped, and
-    /// null is returned once the file reader has finished.
+    /// null is returned once the input has been read to its end.
     /// </summary>
     private LightWeightSegment GetNextSegment()
     {
@@ -495,7 +504,7 @@ namespace SolnoVel
 
         if (count == 1 || count == 0)
         {
-          if (EDISource == EDISource.File && fileReader.Finished())
+          if (EndOfFile())
             return null;
         }
 
