@@ -158,8 +158,8 @@ namespace SolnoVel
         public void GenerateEDIFile(FileStream stream)
         {
             // The stream set here stays on the instance, and the parameterless GenerateEDIFile
-            // uses it before EDIFilePath. A later call by path still writes to this stream until
-            // FileStream is set back to null.
+            // uses it before EDIFilePath. A later call by path clears it and writes to the path
+            // instead.
             this.FileStream = stream;
             this.GenerateEDIFile();
         }
@@ -171,6 +171,7 @@ namespace SolnoVel
         public void GenerateEDIFile(string outputFile)
         {
             // The path is used only while FileStream is null.
+            this.FileStream = null;
             this.EDIFilePath = outputFile;
             this.GenerateEDIFile();
         }
@@ -233,9 +234,8 @@ namespace SolnoVel
                 // A caller-supplied FileStream takes priority over EDIFilePath.
                 if (FileStream == null)
                 {
-                    // OpenOrCreate opens an existing file without truncating it and writes from
-                    // position zero.
-                    streamWriter = new StreamWriter(new FileStream(EDIFilePath, FileMode.OpenOrCreate, FileAccess.Write));
+                    // Create truncates an existing file, so earlier output is fully replaced.
+                    streamWriter = new StreamWriter(new FileStream(EDIFilePath, FileMode.Create, FileAccess.Write));
                     
                 }
                 else
