@@ -165,9 +165,11 @@ namespace SolnoVel
 				req.Headers = this.headers;
 
 
-				var resp = (HttpWebResponse)req.GetResponse();
-				var data = new StreamReader(resp.GetResponseStream()).ReadToEnd();
-				this.SaveFile(downloadedFilePath, data);
+				using (var resp = (HttpWebResponse)req.GetResponse())
+				using (var reader = new StreamReader(resp.GetResponseStream())) {
+					var data = reader.ReadToEnd();
+					this.SaveFile(downloadedFilePath, data);
+				}
 
 
 			}
