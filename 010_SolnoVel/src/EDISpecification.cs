@@ -284,18 +284,17 @@ namespace SolnoVel
                     string[] elements = s.Split(new char[] { eDISpecification.Delimiters.ElementTerminatorCharacter });
                     if (elements.Length > 0)
                     {
-                        if (elements[0].Trim(trimChars) == "UNH") // UNH
+                        if (elements[0].Trim(trimChars) == "UNH" && elements.Length > 2) // UNH
                         {
                             // UNH02 is a composite, split into type, version, release and agency.
-                            // The length check passes with one part, so fewer than four parts
-                            // throws.
+                            // Parts missing from the composite are left null.
                             string[] message = elements[2].Split(new char[] { eDISpecification.Delimiters.CompositeTerminatorCharacter });
                             if (message.Length > 0)
                             {
                                 eDISpecification.EDIFACTMessageType = message[0];
-                                eDISpecification.EDIFACTMessageVersion = message[1];
-                                eDISpecification.EDIFACTReleaseVersion = message[2];
-                                eDISpecification.EDIFACTControllingAgency = message[3];
+                                eDISpecification.EDIFACTMessageVersion = message.Length > 1 ? message[1] : null;
+                                eDISpecification.EDIFACTReleaseVersion = message.Length > 2 ? message[2] : null;
+                                eDISpecification.EDIFACTControllingAgency = message.Length > 3 ? message[3] : null;
                             }
                         }
                     }
