@@ -192,7 +192,7 @@ namespace SolnoVel
                                     segment.Elements[rule.DependentSegmentPosition.ElementOrdinalPosition - 1].Usage = rule.ElseUsage;
                             }
                         }
-                        else if (rule.RuleOperator == RuleOperator.NEXIST)
+                        else if (rule.RuleOperator == RuleOperator.NEXIST && segment.Elements.Count > rule.DependentSegmentPosition.ElementOrdinalPosition - 1)
                         {
                             // The order matters because || short-circuits. The element count is
                             // tested before the element is indexed, and the component count before
@@ -294,7 +294,7 @@ namespace SolnoVel
                                     segment.Elements[rule.DependentSegmentPosition.ElementOrdinalPosition - 1].Usage = rule.ElseUsage;
                             }
                         }
-                        else if (rule.RuleOperator == RuleOperator.NEXIST)
+                        else if (rule.RuleOperator == RuleOperator.NEXIST && segment.Elements.Count > rule.DependentSegmentPosition.ElementOrdinalPosition - 1)
                         {
                             // Count < baseElePos means the base element lies past the end of the
                             // found segment; for example, with baseElePos 4 and 3 elements, the
