@@ -43,6 +43,7 @@ namespace SolnoVel
                     // treated as a composite whose first component is that data. This lets the
                     // schema loop index it like any other component.
                     elem.Elements.Add((LightWeightElement)elem.DataValue);
+                    num_current_elements = elem.Elements.Count;
                 }
 
                 // Positions past what was parsed count as empty, so the usage branches below treat
