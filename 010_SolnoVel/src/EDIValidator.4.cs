@@ -57,7 +57,7 @@ namespace SolnoVel
 						// Only the first sub-element value is recorded for the cross-field rules.
 						// Pair, conditional and exclusion constraints therefore see a composite as
 						// that one value.
-						foundElements.Add(elementNumber, element.Elements[0].DataValue);
+						foundElements.Add(elementNumber, element.Elements.Count > 0 ? element.Elements[0].DataValue : element.DataValue);
 						if (HasExtraCompositeElements(element, schemaElement))
 						{
 							HandleExtraCompositeElements(schemaSegment, element, schemaElement, elementNumber);
@@ -69,7 +69,7 @@ namespace SolnoVel
 					if ((schemaElement.Composite) && (schemaElement.Usage == Usage.OPTIONAL) && containsCompositeData) //Composite Element
 					{
 						CheckCompositeElement(schemaSegment, element, schemaElement, schemaSegment.Name, elementNumber, elementPositionCounters);
-						foundElements.Add(elementNumber, element.Elements[0].DataValue);
+						foundElements.Add(elementNumber, element.Elements.Count > 0 ? element.Elements[0].DataValue : element.DataValue);
 						if (HasExtraCompositeElements(element, schemaElement))
 						{
 							HandleExtraCompositeElements(schemaSegment, element, schemaElement, elementNumber);
@@ -552,7 +552,7 @@ namespace SolnoVel
 						{
 							continue;
 						}
-						foundElements.Add(elementNumber, element.Elements[0].DataValue);
+						foundElements.Add(elementNumber, element.Elements.Count > 0 ? element.Elements[0].DataValue : element.DataValue);
 						if (HasExtraCompositeElements(element, schemaElement))
 						{
 							HandleExtraCompositeElements(schemaSegment, element, schemaElement, elementNumber);
@@ -563,7 +563,7 @@ namespace SolnoVel
 					{
 
 						CheckCompositeElement(schemaSegment, element, schemaElement, schemaSegment.Name, elementNumber, elementPositionCounters);
-						foundElements.Add(elementNumber, element.Elements[0].DataValue);
+						foundElements.Add(elementNumber, element.Elements.Count > 0 ? element.Elements[0].DataValue : element.DataValue);
 						if (HasExtraCompositeElements(element, schemaElement))
 						{
 							HandleExtraCompositeElements(schemaSegment, element, schemaElement, elementNumber);
