@@ -744,18 +744,18 @@ namespace SolnoVel
             bool whatToReturn = true;
 
             // The element checked here comes from the schema's LoopValidationIndex, a zero-based
-            // index. It is read from both segments before the length check further down, so that
-            // check only decides which error is reported.
+            // index. It is read only from a segment long enough to hold it. A segment that is too
+            // short is reported by the length check further down.
             int idElement_loc = sch_seg.LoopValidationIndex;
-            DataElement s_elem = sch_seg.Elements[idElement_loc];
-            LightWeightElement c_elem = curr_seg.Elements[idElement_loc];
+            DataElement s_elem = sch_seg.Elements.Count > idElement_loc ? sch_seg.Elements[idElement_loc] : null;
+            LightWeightElement c_elem = curr_seg.Elements.Count > idElement_loc ? curr_seg.Elements[idElement_loc] : null;
             // Worked out once and used by every usage branch below. A composite schema element
             // returns before this value is used.
-            bool noDataSeg = c_elem.ContainsNoData();
+            bool noDataSeg = c_elem == null || c_elem.ContainsNoData();
 
             // A composite schema element is decided on its first component alone. It returns at
             // once, so the usage and accepted-value checks below never run for it.
-            if (s_elem.Composite)
+            if (s_elem != null && c_elem != null && s_elem.Composite)
             {
                 if (c_elem.Composite)
                 {
@@ -850,8 +850,8 @@ namespace SolnoVel
                     }
                     // HL segments are told apart by their third element (index 2). A code outside
                     // the accepted list means this is the wrong HL schema segment. Both segments
-                    // must have more than three elements before index 2 is read.
-                    if (sch_seg.Name == "HL" && curr_seg.Name == "HL" && sch_seg.Elements.Count > 3 && curr_seg.Elements.Count > 3 && sch_seg.Elements[2].Usage != Usage.NOTUSED && sch_seg.Elements[2].HasAcceptedValues()
+                    // must have at least three elements before index 2 is read.
+                    if (sch_seg.Name == "HL" && curr_seg.Name == "HL" && sch_seg.Elements.Count > 2 && curr_seg.Elements.Count > 2 && sch_seg.Elements[2].Usage != Usage.NOTUSED && sch_seg.Elements[2].HasAcceptedValues()
                         && !sch_seg.Elements[2].InAcceptedValues(curr_seg.Elements[2].DataValue))
                     {
                         // The HL was pushed onto the hierarchy stack before it was checked. If it
@@ -903,6 +903,10 @@ namespace SolnoVel
             bool whatToReturn = true;
 
             int idElement_loc = sch_seg.LoopValidationIndex;
+            if (curr_Seg.Elements.Count <= idElement_loc || sch_seg.Elements.Count <= idElement_loc)
+            {
+                return false;
+            }
             DataElement s_elem = sch_seg.Elements[idElement_loc];
             LightWeightElement c_elem = curr_Seg.Elements[idElement_loc];
             bool noDataSeg = c_elem.ContainsNoData();
