@@ -390,6 +390,7 @@ namespace SolnoVel
                 if ( schemaSegment.Name == "HL" && curr_Seg.Name == "HL" && ParseHLSegment( schemaSegment, curr_Seg, schemaLoop ) )
                 {
                   skipEntireLoopAndSubLoops = true;
+                  getNew = false;
                   return;
                 }
                 else if ( IsLoopSegmentDataCorrectDontLogError( curr_Seg, schemaSegment ) )
@@ -952,7 +953,7 @@ namespace SolnoVel
                 }
                 else if ( skippedSegment )
                 {
-                  if ( loadValidatedData )
+                  if ( loadValidatedData && parentDataLoop != null )
                   {
                     LightWeightLoop _loop = parentDataLoop.GetLastLoop();
                     if ( _loop != null )
