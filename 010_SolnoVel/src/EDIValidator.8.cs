@@ -141,9 +141,9 @@ namespace SolnoVel
                 if (loopSegSchema.Usage == Usage.REQUIRED)
                     return -1;
                 // A match needs the same name and the data value at LoopValidationIndex to be in
-                // that schema segment's accepted values. The data segment must therefore have at
-                // least LoopValidationIndex + 1 elements.
-                if (loopSegSchema.Name == currSeg.Name && loopSegSchema.Elements[loopSegSchema.LoopValidationIndex].InAcceptedValues(currSeg.Elements[loopSegSchema.LoopValidationIndex].DataValue))
+                // that schema segment's accepted values. A data segment with fewer than
+                // LoopValidationIndex + 1 elements is not a match.
+                if (loopSegSchema.Name == currSeg.Name && currSeg.Elements.Count > loopSegSchema.LoopValidationIndex && loopSegSchema.Elements[loopSegSchema.LoopValidationIndex].InAcceptedValues(currSeg.Elements[loopSegSchema.LoopValidationIndex].DataValue))
                     return Schema_Seg_Index;
             }
             return -1;
@@ -885,8 +885,12 @@ namespace SolnoVel
                     int compositeElementIndex = 1;
                     foreach (LightWeightElement childElement in currElement.Elements)
                     {
-                        // Components are indexed into the schema without a bound check, so the
-                        // data composite must not have more components than the schema defines.
+                        // Components beyond the schema's definition are skipped rather than
+                        // indexed.
+                        if (compositeElementIndex > schElement.Elements.Count)
+                        {
+                            break;
+                        }
                         DataElement childSchElement = schElement.Elements[compositeElementIndex - 1];
 
                         if (childSchElement.EqualityChild == true)
