@@ -787,9 +787,9 @@ namespace SolnoVel
 
                     if (Result == null)
                     {
-                        // DerivedTrue.Name is read without a null check. If a rule has neither a
-                        // true branch nor a false branch, this line throws.
-                        if (Rule.IfStatement.DerivedTrue.Name == "LOCALCODE")
+                        // The kind of the true branch decides what is restored. A rule without a
+                        // true branch has nothing to restore.
+                        if (Rule.IfStatement.DerivedTrue?.Name == "LOCALCODE")
                         {
                             // remove the localCode restriction
                             if (DepPosition.IsCompositeElementPosition())
@@ -822,7 +822,7 @@ namespace SolnoVel
                                 }
                             }
                         }
-                        else if (Rule.IfStatement.DerivedTrue.Name == "USAGE")
+                        else if (Rule.IfStatement.DerivedTrue?.Name == "USAGE")
                         {
                             // Remove the USAGE restriction
                             if (DepPosition.IsCompositeElementPosition())
