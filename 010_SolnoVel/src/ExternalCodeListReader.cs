@@ -31,13 +31,15 @@ namespace SolnoVel
                     // A line with no delimiter gives an empty description.
                     code.Description = codes.Length > 1 ? codes[1] : "";
 
-                    // Dictionary.Add throws on a repeated value. The catch below then stops
-                    // loading, and the codes read before that point stay in the list.
-                    codeList.Codes.Add(code.Value, code);
+                    // A repeated value keeps its first description, as in an inline code list,
+                    // and loading goes on. A read error is passed on to the caller.
+                    if (!codeList.Codes.ContainsKey(code.Value))
+                        codeList.Codes.Add(code.Value, code);
                 }
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
