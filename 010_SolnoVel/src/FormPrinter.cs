@@ -365,6 +365,7 @@ namespace SolnoVel
             strFormat.FormatFlags = StringFormatFlags.NoWrap;
             RectangleF rect = new RectangleF();
             Pen blackPen = new Pen(Brushes.Black, 0);
+            SolidBrush fontBrush = new SolidBrush(fontColor);
 
             foreach(FormCell cell in Cells)
             {
@@ -380,12 +381,13 @@ namespace SolnoVel
                 if(printCellRectangle)
                     graphics.DrawRectangle(blackPen, rect.X, rect.Y, rect.Width, rect.Height);
 
-                // Uppercase text is drawn in black; otherwise in blue, unlike the printed page.
+                // Text is drawn in FontColor, as on the printed page.
                 if(this.PrintUppercase)
-                    graphics.DrawString(cell.Data.ToUpper(), font, Brushes.Black, rect, strFormat);
+                    graphics.DrawString(cell.Data.ToUpper(), font, fontBrush, rect, strFormat);
                 else
-                    graphics.DrawString(cell.Data, font, Brushes.Blue, rect, strFormat);
+                    graphics.DrawString(cell.Data, font, fontBrush, rect, strFormat);
             }
+            fontBrush.Dispose();
         }
 
         #endregion
@@ -428,6 +430,7 @@ namespace SolnoVel
             strFormat.FormatFlags = StringFormatFlags.NoWrap;
             RectangleF rect = new RectangleF();
             Pen blackPen = new Pen(Brushes.Black, 0);
+            SolidBrush fontBrush = new SolidBrush(fontColor);
 
             // Every page draws the full cell collection; HasMorePages is never set, so only one
             // page is produced.
@@ -444,10 +447,11 @@ namespace SolnoVel
                     graphics.DrawRectangle(blackPen, rect.X, rect.Y, rect.Width, rect.Height);
 				
                 if(PrintUppercase)
-                    graphics.DrawString(cell.Data.ToUpper(), font, Brushes.Black, rect, strFormat);
+                    graphics.DrawString(cell.Data.ToUpper(), font, fontBrush, rect, strFormat);
                 else
-                    graphics.DrawString(cell.Data, font, Brushes.Black, rect, strFormat);
+                    graphics.DrawString(cell.Data, font, fontBrush, rect, strFormat);
             }
+            fontBrush.Dispose();
         }
 
         /// <summary>
