@@ -29,7 +29,7 @@ namespace SolnoVel
 		{ //write the rest of the cache
 			char[] buffer = allvalue.ToString().ToCharArray();
 
-			_file.Write(System.Text.Encoding.ASCII.GetBytes(buffer), _arrayOffset, buffer.Length);
+			_file.Write(System.Text.Encoding.UTF8.GetBytes(buffer), _arrayOffset, System.Text.Encoding.UTF8.GetByteCount(buffer));
 			System.Diagnostics.Trace.WriteLine("WRITING:" + _lstIndexes.Count.ToString());
 			currentCacheCount = 0;
 			cache.Clear();
@@ -57,20 +57,21 @@ namespace SolnoVel
 		public static void Add(int key, string value)
 		{
 			_lstIndexes.Add(key, position);
-			// "D4" caps the length field at 9999 characters. Longer values would break the fixed
+			// "D4" caps the length field at 9999 bytes. Longer values would break the fixed
 			// 4-byte header when read back.
-			allvalue.Append((value.Length).ToString("D4"));
+			int valueByteCount = Encoding.UTF8.GetByteCount(value);
+			allvalue.Append((valueByteCount).ToString("D4"));
 			allvalue.Append(value);
 
 			// Example: adding "ABC" at offset 0 stores "0003ABC" and moves the position to 7.
-			position += 4 + value.Length;
+			position += 4 + valueByteCount;
 			cache.Add(key, value);
 			currentCacheCount++;
 			if (currentCacheCount == cacheLimit)
 			{
 				//write buffer to file
 				char[] buffer = allvalue.ToString().ToCharArray();
-				_file.Write(System.Text.Encoding.ASCII.GetBytes(buffer), _arrayOffset, buffer.Length);
+				_file.Write(System.Text.Encoding.UTF8.GetBytes(buffer), _arrayOffset, System.Text.Encoding.UTF8.GetByteCount(buffer));
 				_file.Flush();
 				currentCacheCount = 0;
 				cache.Clear();
@@ -121,7 +122,7 @@ namespace SolnoVel
 				{
 					//write buffer to file
 					char[] buffer = allvalue.ToString().ToCharArray();
-					_file.Write(System.Text.Encoding.ASCII.GetBytes(buffer), _arrayOffset, buffer.Length);
+					_file.Write(System.Text.Encoding.UTF8.GetBytes(buffer), _arrayOffset, System.Text.Encoding.UTF8.GetByteCount(buffer));
 					_file.Flush();
 					currentCacheCount = 0;
 					cache.Clear();
