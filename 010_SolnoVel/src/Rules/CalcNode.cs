@@ -120,6 +120,7 @@ namespace SolnoVel.Rules
                     }
                     else if(finsPos.IsElementPosition()
                         && (segment.Elements.Count > (elementPos - 1)) // It must exist if it does contain the date.
+                        && !String.IsNullOrEmpty(segment.Elements[elementPos - 1].DataValue)
                         && !Decimal.TryParse(segment.Elements[elementPos - 1].DataValue, System.Globalization.NumberStyles.Any, null, out result))
                             throw new ArgumentException();
 
