@@ -777,7 +777,7 @@ namespace SolnoVel.Rules
                         else
                         {
                             //if a segment is returned
-                            if (found_seg != null)
+                            if (found_seg != null && valueToMatch != null)
                             {
                                 //if the index specified for an element of a segment is a composite element.
                                 if (ep.IsCompositeElementPosition())
@@ -835,10 +835,11 @@ namespace SolnoVel.Rules
                         {
                             if (operandNodes.Count > 1 && operandNodes[1].Name == "SEGPOS")
                             {
+                                var rightPos = (SegmentPositionNode)operandNodes[1];
                                 //retrieve the value that the indexes point to
-                                var segmentRefIndex2 = this.SecondOpPosition.ElementPosition.SegmentOridinalPosition;
-                                var elementRefIndex2 = this.SecondOpPosition.ElementPosition.ElementOrdinalPosition;
-                                var compositeRefIndex2 = this.SecondOpPosition.ElementPosition.CompositeElementPosition;
+                                var segmentRefIndex2 = rightPos.ElementPosition.SegmentOridinalPosition;
+                                var elementRefIndex2 = rightPos.ElementPosition.ElementOrdinalPosition;
+                                var compositeRefIndex2 = rightPos.ElementPosition.CompositeElementPosition;
 
                                 //check if the found segments contains the segment refered to for matching
                                 var found_seg_ref = foundSegments.GetLastOccurrence(segmentRefIndex2);
@@ -849,14 +850,14 @@ namespace SolnoVel.Rules
                                 {
                                     //check if the index positions present in the SECOND operand points to an element or a composite element
                                     //in the tree and extract it
-                                    if (this.SecondOpPosition.ElementPosition.IsCompositeElementPosition())
+                                    if (rightPos.ElementPosition.IsCompositeElementPosition())
                                     {
                                         if (found_seg_ref.Elements.Count > elementRefIndex2 - 1 && found_seg_ref.Elements[elementRefIndex2 - 1].Elements.Count > compositeRefIndex2 - 1)
                                         {
                                             valueToMatch = found_seg_ref.Elements[elementRefIndex2 - 1].Elements[compositeRefIndex2 - 1].DataValue;
                                         }
                                     }
-                                    else if (this.SecondOpPosition.ElementPosition.IsElementPosition())
+                                    else if (rightPos.ElementPosition.IsElementPosition())
                                     {
                                         if (found_seg_ref.Elements.Count > elementRefIndex2 - 1)
                                         {
