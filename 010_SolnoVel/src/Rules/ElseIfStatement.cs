@@ -110,8 +110,9 @@ namespace SolnoVel.Rules
 
         public override string ToRuleString()
         {
-            // Only the true branch is printed; a False branch does not survive the round trip back
-            // to text.
+            // The else part is printed only when a False branch is present.
+            if (this.False != null)
+                return string.Format("elseif {0} then {1} else {2} end", this.Condition.ToRuleString(), this.True.ToRuleString(), this.False.ToRuleString());
             return string.Format("elseif {0} then {1} end", this.Condition.ToRuleString(), this.True.ToRuleString());
         }
 
