@@ -69,8 +69,8 @@ namespace SolnoVel.Rules
         /// <returns></returns>
         public override string ToRuleString()
         {
-            // USE_DEFAULT, DEPENDENT and LOCALCODE fall to the default branch and come back as
-            // "Optional", so Usage[Default] does not survive a round trip.
+            // DEPENDENT and LOCALCODE fall to the default branch and come back as
+            // "Optional".
             switch (Usage)
             {
                 case Usage.REQUIRED:
@@ -81,6 +81,8 @@ namespace SolnoVel.Rules
                     return string.Format("Usage[{0}]", "Recommended");
                 case Usage.NOTRECOMMENDED:
                     return string.Format("Usage[{0}]", "NotRecommended");
+                case Usage.USE_DEFAULT:
+                    return string.Format("Usage[{0}]", "Default");
                 case Usage.OPTIONAL:
                 default:
                     return string.Format("Usage[{0}]", "Optional");
