@@ -370,9 +370,6 @@ namespace SolnoVel
                         else
                             ret = false;
                     }
-                    if (!elementValues.Contains(foundElements[elementNumber]))
-                        ret = true;
-
                     break;
                 case RuleOperator.GE:
                     if (foundElements.ContainsKey(elementNumber))
@@ -395,8 +392,6 @@ namespace SolnoVel
                         else
                             ret = false;
                     }
-                    if (!elementValues.Contains(foundElements[elementNumber]))
-                        ret = true;
                     break;
                 case RuleOperator.LT:
                     if (foundElements.ContainsKey(elementNumber))
@@ -419,8 +414,6 @@ namespace SolnoVel
                         else
                             ret = false;
                     }
-                    if (!elementValues.Contains(foundElements[elementNumber]))
-                        ret = true;
                     break;
                 case RuleOperator.LE:
                     if (foundElements.ContainsKey(elementNumber))
