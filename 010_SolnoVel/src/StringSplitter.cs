@@ -124,9 +124,9 @@ namespace SolnoVel
             // whole input is returned as one piece.
             int valueMinusTokenLen = value.Length - separator.Length;
 
-            // The loop stops before the last separator-length characters, so a separator at the
-            // very end is not found and ends up in the tail: "a||" with "||" gives only "a||".
-            for (int i = 0; i < valueMinusTokenLen; i++)
+            // The loop also tries the last separator-length characters, so a separator at the
+            // very end is found: "a||" with "||" gives "a" and "".
+            for (int i = 0; i <= valueMinusTokenLen; i++)
             {
                 bool foundToken = true;
                 for (int j = 0; j < separator.Length && j + i < value.Length; j++)
@@ -174,11 +174,11 @@ namespace SolnoVel
         {
             int numElements = 0;
             int lastToken = 0;
-            // Scans in the same way as Split(string, string), so an unmatched separator at the end
-            // stays inside the tail piece here too.
+            // Scans in the same way as Split(string, string), so a separator at the end is
+            // matched here too.
             int valueMinusTokenLen = value.Length - separator.Length;
 
-            for (int i = 0; i < valueMinusTokenLen; i++)
+            for (int i = 0; i <= valueMinusTokenLen; i++)
             {
                 bool foundToken = true;
                 for (int j = 0; j < separator.Length && j + i < value.Length; j++)
@@ -443,7 +443,7 @@ namespace SolnoVel
             int lastToken = 0;
             int valueMinusTokenLen = value.Length - separator.Length;
 
-            for (int i = 0; i < valueMinusTokenLen; i++)
+            for (int i = 0; i <= valueMinusTokenLen; i++)
             {
                 bool foundToken = true;
                 for (int j = 0; j < separator.Length && j + i < value.Length; j++)
@@ -476,8 +476,7 @@ namespace SolnoVel
                 }
             }
 
-            // The tail test ignores the unscanned last characters, so it keeps any separator
-            // sitting at the very end.
+            // The tail test drops the empty piece left after a separator at the very end.
             if (options == StringSplitOptions.RemoveEmptyEntries && value.Length - lastToken <= 0)
             {
                 // nothing. we want to keep going but not save anything
@@ -509,7 +508,7 @@ namespace SolnoVel
             int lastToken = 0;
             int valueMinusTokenLen = value.Length - separator.Length;
 
-            for (int i = 0; i < valueMinusTokenLen; i++)
+            for (int i = 0; i <= valueMinusTokenLen; i++)
             {
                 bool foundToken = true;
                 for (int j = 0; j < separator.Length && j + i < value.Length; j++)
