@@ -61,8 +61,8 @@ namespace SolnoVel
         
         
         /// <summary>
-        /// Returns true only when the current segment matches the schema segment and its value at
-        /// the base position satisfies the rule.
+        /// Returns true only when the base segment (the current segment when it is the base segment,
+        /// or else its last found occurrence) has a value at the base position that satisfies the rule.
         /// </summary>
         public static  bool CheckIfSummaryShouldApply(FoundSegmentCollection foundSegments, SummaryRule sr, DataSegment segSchema, LightWeightSegment currSeg)
         {
@@ -71,17 +71,14 @@ namespace SolnoVel
             int compositeElementPosition = sr.BaseSegmentPosition.CompositeElementPosition;
             
             LightWeightSegment tempSeg = foundSegments.GetLastOccurrence(segmentOrdinalPostion);            
-            // Whenever the names match, the current segment is checked and the earlier occurrence
-            // is ignored; a name mismatch always returns false.
-            if (tempSeg != null && segSchema.Name == currSeg.Name)
+            // The current segment is checked when it is the base segment, since an earlier
+            // occurrence of it may still be among the found segments; otherwise the last found
+            // occurrence of the base segment is checked, and none found returns false.
+            if (segmentOrdinalPostion == segSchema.OrdinalNumber && segSchema.Name == currSeg.Name)
             {
                 tempSeg = currSeg;
             }
-            else if (tempSeg == null && segSchema.Name == currSeg.Name)
-            {
-                tempSeg = currSeg;
-            }
-            else
+            else if (tempSeg == null)
             {
                 return false;
             }
