@@ -329,12 +329,13 @@ namespace SolnoVel
                   validator.Validate();
               }).ContinueWith((t) =>
             {
-                // The continuation runs even when Validate throws, and the exception stays in the
-                // task and is never seen, so the event can carry partial results.
+                // The continuation runs even when Validate throws; the exception is observed here
+                // and the run is then reported as not passed.
+                _ = t.Exception;
                 if (OnValidationComplete != null)
                 {
                     OnValidationComplete(this, new TypedDocumentValidationEventsArgs(
-                            validator.Errors, validator.Warnings, validator.Passed));
+                            validator.Errors, validator.Warnings, !t.IsFaulted && validator.Passed));
                 }
 
                 validator = null;
