@@ -123,7 +123,7 @@ namespace SolnoVel.Documents
 		public void Load(EDILightWeightDocument lightWeightDocument)
 		{
 			if (lightWeightDocument.Loops != null) {
-				if (lightWeightDocument.Loops.Count > 0 && lightWeightDocument.Loops[0].Loops == null) {
+				if (lightWeightDocument.Loops.Count > 0 && (lightWeightDocument.Loops[0].Loops == null || lightWeightDocument.Loops[0].Loops.Count == 0)) {
 					CreateSection(lightWeightDocument.Loops[0]);
 				} else {
 					if (lightWeightDocument.Loops.Count > 0 && lightWeightDocument.Loops[0].Loops.Count > 0)	{
