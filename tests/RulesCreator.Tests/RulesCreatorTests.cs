@@ -166,6 +166,46 @@ namespace RulesCreator.Tests
             Assert.Contains(Ui.Get<UltraGrid>(form, "dgSegments").Rows, r => r.Cells[0].Value.ToString() == "ZZZ");
         }
 
+        /// <summary>Blanks a cell of the grid's first row, presses Save, accepts the refusal and closes.</summary>
+        private static void SaveWithABlankCell<T>(T dialog, string grid, int column) where T : Form
+        {
+            Ui.OnDialog<T>(d =>
+            {
+                Ui.Get<UltraGrid>(d, grid).Rows[0].Cells[column].Value = "";
+                Ui.Answer("OK");
+                Ui.Click(d, "btnSave");
+                Ui.Click(d, "btnClose");
+            });
+            dialog.ShowDialog();
+            dialog.Dispose();
+        }
+
+        [Fact]
+        public void TemplateSegmentUpdateRefusedForABlankConstraintKeepsTheSegment()
+        {
+            Segment segment = frmRuleCreator.ediRuleCreator.Segments["NM1"];
+            ElementPairConstraint pair = Assert.Single(segment.ElementPairConstraints);
+            frmNewTemplateSegment dialog = new frmNewTemplateSegment();
+            dialog.DisplaySegment(segment);
+            SaveWithABlankCell(dialog, "dgConstraints", 1);
+
+            Assert.Same(pair, Assert.Single(segment.ElementPairConstraints));
+        }
+
+        [Fact]
+        public void SetFormatSaveRefusedForABlankFormatKeepsTheElementsFormats()
+        {
+            DataElement element = new DataElement();
+            ElementFormat format = new ElementFormat();
+            format.FormatCollection.Add(new Format("CCYYMMDD", string.Empty));
+            element.FormatCollection.Add(format);
+            frmSetFormat dialog = new frmSetFormat();
+            dialog.ShowFormats(element);
+            SaveWithABlankCell(dialog, "dgFormats", 3);
+
+            Assert.Same(format, Assert.Single(element.FormatCollection));
+        }
+
         private UltraTreeNode NodeOf(object tag)
         {
             return Find(Tree.Nodes, tag);
