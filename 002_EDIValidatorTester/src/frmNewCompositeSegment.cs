@@ -296,6 +296,9 @@ namespace EDIValidatorTester
             else
             {
                 ds.AcceptChanges();
+                // The self rules are checked before the composite is changed.
+                if (!SetSelfRules())
+                    throw new Exception();
                 // A renamed composite is kept under its new name only (Add throws if the name is
                 // taken, before anything changes).
                 if (txtSegmentName.Text != segment.Name)
@@ -327,8 +330,6 @@ namespace EDIValidatorTester
                         segment.Masks.Add(mask);
                     }
                 }
-                if (!SetSelfRules())
-                    throw new Exception();
                 segment.SelfRules = selfRules;
                 Close();
             }
