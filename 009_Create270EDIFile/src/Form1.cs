@@ -142,7 +142,7 @@ namespace Create270EDIFile
             // and follow its TRN.
             DocumentLoop subscriberName = subscriber.CreateLoop("SUBSCRIBER NAME");
             X12.IG5010.Segments.NM1 nm1SubscriberNameSeg = subscriberName.CreateSegment<X12.IG5010.Segments.NM1>();
-            nm1SubscriberNameSeg.EntityIdentifierCode = "1L";
+            nm1SubscriberNameSeg.EntityIdentifierCode = "IL";
             nm1SubscriberNameSeg.EntityTypeQualifier = "1";
             nm1SubscriberNameSeg.NameLastOrOrganizationName = "SMITH";
             nm1SubscriberNameSeg.FirstName = "ROBERT";
