@@ -155,7 +155,7 @@ namespace NorviZo.UserControls
                 HL subscriberLevelSourceLevel = subscriberLevelLoop.CreateSegment<HL>();
                 subscriberLevelSourceLevel.HierarchicalIDNumber = "3";
                 subscriberLevelSourceLevel.HierarchicalParentIDNumber = "2";
-                subscriberLevelSourceLevel.HierarchicalLevelCode = "23";
+                subscriberLevelSourceLevel.HierarchicalLevelCode = "22";
                 // This is the leaf of the hierarchy, so the child code is 0. Adding a dependent
                 // level would need this changed to 1.
                 subscriberLevelSourceLevel.HierarchicalChildCode = "0";
