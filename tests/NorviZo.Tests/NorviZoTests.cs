@@ -98,7 +98,7 @@ namespace NorviZo.Tests
             string[] segs = CreateDocument<Create_5010_270_File>();
             Assert.Equal("ST*270*1234*005010X279", segs[2]);
             Assert.Contains("NM1*PR*2*ABC COMPANY*****PI*842610001", segs);
-            Assert.Contains("NM1*1L*1*SMITH*ROBERT****MI*11122333301", segs);
+            Assert.Contains("NM1*IL*1*SMITH*ROBERT****MI*11122333301", segs);
             Assert.Contains("EQ*30", segs);
         }
 

@@ -48,7 +48,7 @@ namespace X5010.Tests
             Assert.Equal(("ISA GS ST BHT NM1 PER NM1 HL PRV NM1 N3 N4 REF NM1 N3 N4 HL SBR NM1 DMG NM1 REF " +
                 "HL PAT NM1 N3 N4 DMG CLM REF HI LX SV1 DTP LX SV1 DTP SE GE IEA").Split(' '), Ids(segs));
             AssertEnvelope(segs);
-            Assert.Equal("SE*36*42", segs[segs.Length - 3]);
+            Assert.Equal("SE*36*0021", segs[segs.Length - 3]);
             Assert.Equal(new[] { "HL*1**20*1", "HL*2*1*22*1", "HL*3*2*23*0" }, segs.Where(s => s.StartsWith("HL*")));
             Assert.Contains("PER*IC*JERRY*TE*3055552222*EX*231", segs);
             Assert.Contains("PRV*BI*PXC*203BF0100Y", segs);
@@ -66,8 +66,8 @@ namespace X5010.Tests
 
             Assert.Equal("ISA GS ST BHT HL NM1 HL NM1 HL TRN NM1 DMG DTP EQ SE GE IEA".Split(' '), Ids(segs));
             AssertEnvelope(segs);
-            Assert.Equal("SE*13*1", segs[segs.Length - 3]);
-            Assert.Equal(new[] { "HL*1**20*1", "HL*2*1*20*1", "HL*3*2*23*0" }, segs.Where(s => s.StartsWith("HL*")));
+            Assert.Equal("SE*13*000", segs[segs.Length - 3]);
+            Assert.Equal(new[] { "HL*1**20*1", "HL*2*1*21*1", "HL*3*2*22*0" }, segs.Where(s => s.StartsWith("HL*")));
             Assert.Equal("EQ*30", segs[13]);
         }
 
