@@ -58,6 +58,18 @@ namespace NorviZo.Tests
             Assert.True(Ink(Render(preview.Document).Single()) > 3000);
         }
 
+        /// <summary>
+        /// A second load shows one form, not the first one again beside it.
+        /// </summary>
+        [Fact]
+        public void LoadingTwiceShowsOneForm()
+        {
+            var screen = NorviZoTests.Click<CMS1500_From_5010_837P>("btnLoad");
+            ((Button)screen.Controls.Find("btnLoad", true).Single()).PerformClick();
+
+            Assert.Single(Load4010ScreenTests.Field<CMS1500Form>(screen, "cms1500").Data);
+        }
+
         [Fact]
         public void PrinterScreenRendersItsTwoForms()
         {

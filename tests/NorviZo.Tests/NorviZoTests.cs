@@ -102,6 +102,19 @@ namespace NorviZo.Tests
             Assert.Contains("EQ*30", segs);
         }
 
+        /// <summary>
+        /// SE02, GE02 and IEA02 repeat the control numbers of ST02, GS06 and ISA13.
+        /// </summary>
+        [Fact]
+        public void Create270And837PTrailersRepeatTheHeaderControlNumbers()
+        {
+            foreach (string[] segs in new[] { CreateDocument<Create_5010_270_File>(), CreateDocument<Create_5010_837P_File>() })
+            {
+                Func<string, string[]> seg = id => segs.Single(s => s.StartsWith(id + "*")).Split('*');
+                Assert.Equal(new[] { seg("ST")[2], seg("GS")[6], seg("ISA")[13] }, new[] { seg("SE")[2], seg("GE")[2], seg("IEA")[2] });
+            }
+        }
+
         [Fact]
         public void Create835BuildsTheRemittanceWithPayerContacts()
         {

@@ -159,5 +159,22 @@ namespace X4010.Tests
 
             Assert.Equal("12345", con.ReferenceIdentification);
         }
+
+        /// <summary>
+        /// A rules file that cannot be read makes Validate throw on its worker task; the
+        /// completion event must then not report the document as passed.
+        /// </summary>
+        [Fact]
+        public void ValidateWithAMissingRulesFileDoesNotPass()
+        {
+            var document = new Typed4010Document(new EDIFileLoader().Load(File.ReadAllText(Path.Combine(DataDir, "837P_4010.txt"))));
+            var passed = new System.Threading.Tasks.TaskCompletionSource<bool>();
+            document.OnValidationComplete += (s, e) => passed.SetResult(e.Passed);
+
+            document.Validate(new Delimiters(), Path.Combine(DataDir, "Missing.Rules"));
+
+            Assert.True(passed.Task.Wait(10000));
+            Assert.False(passed.Task.Result);
+        }
     }
 }

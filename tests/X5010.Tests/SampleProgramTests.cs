@@ -71,6 +71,22 @@ namespace X5010.Tests
             Assert.Equal("EQ*30", segs[13]);
         }
 
+        /// <summary>
+        /// SE02, GE02 and IEA02 repeat the control numbers of ST02, GS06 and ISA13.
+        /// </summary>
+        [Theory]
+        [InlineData(typeof(Create837ProfessionalEDIFile.Form1))]
+        [InlineData(typeof(Create270EDIFile.Form1))]
+        public void Create_TrailersRepeatTheHeaderControlNumbers(Type formType)
+        {
+            string[] segs;
+            using (var form = (Form)Activator.CreateInstance(formType))
+                segs = ClickCreate(form);
+
+            Func<string, string[]> seg = id => segs.Single(s => s.StartsWith(id + "*")).Split('*');
+            Assert.Equal(new[] { seg("ST")[2], seg("GS")[6], seg("ISA")[13] }, new[] { seg("SE")[2], seg("GE")[2], seg("IEA")[2] });
+        }
+
         [Fact]
         public void CustomTypedDocument_WritesHeaderAndTenCS3Loops()
         {
