@@ -138,9 +138,9 @@ namespace SolnoVel
                 {
                     Node True = selfRule.IfStatement.DerivedTrue;
                     Node False = selfRule.IfStatement.False;
-                    // Only an ELEMENTLIST branch is applied. Any other node kind in either branch
-                    // is ignored.
-                    if (True.Name == "ELEMENTLIST")
+                    // Only an ELEMENTLIST branch is applied. A missing branch, or any other node
+                    // kind in either branch, is ignored.
+                    if (True != null && True.Name == "ELEMENTLIST")
                     {
                         ElementListNode lstNode = (ElementListNode)True;
                         // apply rules				
@@ -189,7 +189,7 @@ namespace SolnoVel
                 {
                     Node True = selfRule.IfStatement.DerivedTrue;
                     Node False = selfRule.IfStatement.False;
-                    if (True.Name == "ELEMENTLIST")
+                    if (True != null && True.Name == "ELEMENTLIST")
                     {
                         ElementListNode lstNode = (ElementListNode)True;
                         // apply rules				
