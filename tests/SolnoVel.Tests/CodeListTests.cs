@@ -11,11 +11,11 @@ namespace SolnoVel.Tests
         /// <summary>
         /// The sample rules with NM101 of 2010BB (segment 18) checked against an external list.
         /// </summary>
-        private string WriteRules(string listFile)
+        private string WriteRules(string listFile, string listName = "Payers")
         {
             string rules = File.ReadAllText(RulesTests.RulesFile)
-                .Replace("CODELISTS\n", "CODELISTS\nPayers=[" + listFile + "*|]\n")
-                .Replace("*18:1,PR", "*18:1,[Payers]");
+                .Replace("CODELISTS\n", "CODELISTS\n" + listName + "=[" + listFile + "*|]\n")
+                .Replace("*18:1,PR", "*18:1,[" + listName + "]");
             string path = Path.Combine(dir, "837P.Rules");
             File.WriteAllText(path, rules);
             return path;
@@ -33,6 +33,15 @@ namespace SolnoVel.Tests
                 .GetLoop("2000A").GetLoop("2000B").GetLoop("2010BB").GetSegment("NM1").Elements[0];
             Assert.True(nm101.InAcceptedValues("PR"));
             Assert.False(nm101.InAcceptedValues("IL"));
+        }
+
+        [Fact]
+        public void RepeatedCodeInAListFileKeepsTheCodesAfterIt()
+        {
+            File.WriteAllText(Path.Combine(dir, "repeated.txt"), "PR|Payer\nPR|Payer again\nP5|Plan Sponsor\n");
+            new EDIRulesReader().Parse(WriteRules("repeated.txt", "RepeatedPayers"));
+
+            Assert.True(ExtCodeList.ContainsListAndValue("RepeatedPayers", "P5"));
         }
 
         [Fact]

@@ -114,6 +114,44 @@ namespace SolnoVel.Tests
             Assert.Equal(expected, Report(validator));
         }
 
+        // CLM02 sums SV102 where the rule holds; the totals are checked when the next claim starts.
+        // Claim A of the second set has two SV1 (HC 40, WK 60) in one 2400 loop.
+        [Theory]
+        [InlineData("19:2=+22:2|19:5:3'EQ'1", "Value should be 40;Value should be 100")]
+        [InlineData("19:2=+22:2|22:1:1'EQ'HC", "Value should be 40;Value should be 40")]
+        public void SummaryRuleReadsItsBaseSegment(string summary, string expected)
+        {
+            string rules = File.ReadAllText(RulesTests.RulesFile).Replace("\nRULES\n", "\nSUMMARY\n" + summary + "\nRULES\n").Replace("[SV1,M]", "[SV1,M,2]");
+            string data = File.ReadAllText(Path.Combine(DataDir, "837P_2ST.txt"))
+                .Replace("*40*UN*1~DTP*472*D8*20030101~LX*2~SV1*HC:", "*40*UN*1~SV1*WK:").Replace("SE*34*", "SE*32*");
+            var validator = new EDIValidator { EDIRulesFileData = rules, EDIDataString = data };
+            validator.Validate();
+
+            Assert.Equal(expected, string.Join(";", validator.Errors.Select(e => e.Description)));
+        }
+
+        [Theory]
+        [InlineData("CLM~2~[GT]1000~~6~", "")]
+        [InlineData("CLM~2~[GT]100~~6~", "2300 CLM ElementNotUsed Element [6] is not used (Self Rule)")]
+        public void GreaterThanSelfRuleAppliesOnlyAboveItsValue(string selfRule, string expected)
+        {
+            string rules = File.ReadAllText(RulesTests.RulesFile).Replace("SEGMENT SELF RULES\n", "SEGMENT SELF RULES\n" + selfRule + "\n");
+            var validator = new EDIValidator { EDIRulesFileData = rules, EDIDataString = Sample837 };
+            validator.Validate();
+
+            Assert.Equal(expected, Report(validator));
+        }
+
+        [Theory]
+        [InlineData("D8*2003010120030101")]
+        [InlineData("RD8*-20030101")]
+        public void MalformedServiceDateIsReported(string date)
+        {
+            EDIValidator validator = Validate(Sample837.Replace("D8*20030101", date));
+
+            Assert.Equal("2400 DTP InvalidDateValue", string.Join(";", validator.Errors.Select(e => e.Loop + " " + e.Segment + " " + e.Message)));
+        }
+
         [Fact]
         public void MaxErrorsBeforeThrowingExceptionThrowsAtItsLimit()
         {
