@@ -121,5 +121,14 @@ namespace SolnoVel.Tests
             missing.ScrubFile(Path.Combine(dir, "none.edi"));
             Assert.Equal("EDI File or data does not exist", missing.ErrorString);
         }
+
+        [Fact]
+        public void ScrubberStopsAtDoubledTerminatorsAtTheEnd()
+        {
+            var scrubber = new EDIFileScrubber();
+            EDILightWeightDocument doc = scrubber.Scrub(FileJobTests.Multi() + "~");
+            Assert.Null(scrubber.ErrorString);
+            Assert.Equal("IEA", doc.Loops[0].Segments.Last().Name);
+        }
     }
 }

@@ -47,10 +47,12 @@ namespace SolnoVel.Tests
             Assert.Single(validator.ValidatedTransactions);
         }
 
-        [Fact]
-        public void ValidatesFromAFile()
+        [Theory]
+        [InlineData(4096)]
+        [InlineData(100)] // shorter than the ISA segment, which then spans two blocks
+        public void ValidatesFromAFile(int readBlockSize)
         {
-            var validator = new EDIValidator { EDIRulesFile = RulesTests.RulesFile, EDIFile = Path.Combine(DataDir, "837P.txt") };
+            var validator = new EDIValidator { EDIRulesFile = RulesTests.RulesFile, EDIFile = Path.Combine(DataDir, "837P.txt"), ReadBlockSize = readBlockSize };
             validator.Validate();
 
             Assert.True(validator.Passed, Report(validator));
@@ -202,6 +204,25 @@ namespace SolnoVel.Tests
             string rejected999 = new Ack999Generator { SegmentSeparatorString = "" }.Generate(broken).GenerateEDIData();
             Assert.Contains("AK1*HC*1*004010X098A1~AK2*837*0001~IK3*NM1*6**8~IK4*1**7*XX~", rejected999);
             Assert.Contains("IK3*SE*21**8~IK4*1**7*99~IK5*R*4*5~AK9*R*1*1*0~", rejected999);
+        }
+
+        [Fact]
+        public void AcknowledgementsAcceptTheCleanGroupOfAFailedRun()
+        {
+            // A second group, a copy of the first with NM101 not in 1000B's list.
+            int gs = Sample837.IndexOf("GS*"), iea = Sample837.IndexOf("IEA*");
+            string second = Sample837.Substring(gs, iea - gs).Replace("*1*X*", "*2*X*").Replace("GE*1*1", "GE*1*2")
+                .Replace("837*0001", "837*0002").Replace("22*0001", "22*0002").Replace("NM1*40*", "NM1*XX*");
+            EDIValidator validator = Validate(Sample837.Replace("IEA*1*", second + "IEA*2*"));
+
+            string ack997 = new Ack997Generator { SegmentSeparatorString = "" }.Generate(validator).GenerateEDIData();
+            Assert.Contains("*00401*000000001*", ack997);
+            Assert.Contains("AK5*A~AK9*A*1*1*1~", ack997);
+            Assert.Contains("AK9*R*1*1*0~", ack997);
+            string ack999 = new Ack999Generator { SegmentSeparatorString = "" }.Generate(validator).GenerateEDIData();
+            Assert.Contains("*00501*000000001*", ack999);
+            Assert.Contains("IK5*A~AK9*A*1*1*1~", ack999);
+            Assert.Contains("AK9*R*1*1*0~", ack999);
         }
 
         [Theory]

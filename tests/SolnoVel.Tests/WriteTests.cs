@@ -60,6 +60,21 @@ namespace SolnoVel.Tests
         }
 
         [Fact]
+        public void LightWeightDocumentWritesToAPathAfterAStream()
+        {
+            EDILightWeightDocument doc = new EDIFileLoader().LoadFile(FileJobTests.EdiFile);
+            string first = Path.Combine(dir, "first.edi"), second = Path.Combine(dir, "second.edi");
+            doc.GenerateEDIFile(new FileStream(first, FileMode.Create));
+            File.WriteAllText(second, new string('x', 5000));
+            doc.GenerateEDIFile(second);
+            Assert.Equal(File.ReadAllText(first), File.ReadAllText(second));
+
+            File.WriteAllText(second, new string('x', 5000));
+            doc.GenerateEDIFileWithBatchWrite();
+            Assert.Equal(File.ReadAllText(first), File.ReadAllText(second));
+        }
+
+        [Fact]
         public void BothTreesTurnIntoXml()
         {
             XmlDocument fromEdi = Build().ToXml();
@@ -86,6 +101,15 @@ namespace SolnoVel.Tests
             Assert.Equal("ORDERS", edifact.EDIFACTMessageType);
             Assert.Equal(FileType.EDIFACT, EDISpecification.FindFileTypeFromString(FileJobTests.Edifact));
             Assert.Equal('?', Delimiters.Parse(FileJobTests.Edifact, "\r\n").ReleaseCharacter);
+        }
+
+        [Theory]
+        [InlineData("UNH+1+ORDERS:D", "ORDERS")]
+        [InlineData("UNH+1", null)]
+        public void SpecificationOfACutEdifactHeaderIsFound(string cut, string messageType)
+        {
+            string header = FileJobTests.Edifact.Substring(0, FileJobTests.Edifact.IndexOf("UNH")) + cut;
+            Assert.Equal(messageType, EDISpecification.FindSpecificationFromString(header).EDIFACTMessageType);
         }
 
         [Fact]
