@@ -457,16 +457,13 @@ namespace SolnoVel
                 //if the elements are only UNSEP or empty then the segment data can be empty
                 numElements = splitter.SafeSplit(nextLine, delimiters.ElementTerminatorCharacter);
 
-                // With a file source, a short line at the end of input ends reading with null;
-                // Load then skips adding it but still counts it in numSegs.
+                // A short line at the end of input, from a file or a data string, ends reading with
+                // null; Load then skips adding it but still counts it in numSegs.
                 if (numElements == 1 || numElements == 0)
                 {
-                    if (EDISource == EDISource.File)
+                    if (EndOfFile())
                     {
-                        if (fileReader.Finished())
-                        {
-                            return null;
-                        }
+                        return null;
                     }
                 }
 

@@ -59,6 +59,15 @@ namespace SolnoVel.Tests
         }
 
         [Fact]
+        public void LoaderStopsAtDoubledTerminatorsAtTheEnd()
+        {
+            var loader = new EDIFileLoader();
+            EDILightWeightDocument doc = loader.Load(Multi() + "~");
+            Assert.Null(loader.ErrorString);
+            Assert.Equal(Names(new EDIFileLoader().Load(Multi()).Loops[0]), Names(doc.Loops[0]));
+        }
+
+        [Fact]
         public void LoaderReadsEdifact()
         {
             string file = Path.Combine(dir, "orders.edi");
