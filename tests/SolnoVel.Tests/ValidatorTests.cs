@@ -59,6 +59,16 @@ namespace SolnoVel.Tests
             Assert.Equal("IEA", validator.EDILightWeightDocument.Loops[0].GetLoop("INTERCHANGE HEADER").GetLoop("END ISA LOOP").GetSegment("IEA").Name);
         }
 
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)] // the getter that also copies element numbers
+        public void DoubledTerminatorsAtTheEndValidate(bool copyElementNumber)
+        {
+            var validator = new EDIValidator { EDIRulesFile = RulesTests.RulesFile, EDIDataString = Sample837.TrimEnd() + "~", CopyElementNumber = copyElementNumber };
+            validator.Validate();
+            Assert.True(validator.Passed, Report(validator));
+        }
+
         [Fact]
         public void Broken837PGivesTheExpectedErrors()
         {
