@@ -976,6 +976,9 @@ namespace SolnoVel
 		}
 		public void GenerateEDIFile(string outputFile)
 		{
+			// The given path is written; a FileStream set earlier is dropped, as it is closed after
+			// its first write.
+			this.FileStream = null;
 			this.EDIFilePath = outputFile;
 			this.GenerateEDIFile(false);
 		}

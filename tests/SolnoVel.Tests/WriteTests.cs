@@ -44,6 +44,17 @@ namespace SolnoVel.Tests
         }
 
         [Fact]
+        public void EDIDocumentWritesToAPathAfterAStream()
+        {
+            EDIDocument doc = Build();
+            string first = Path.Combine(dir, "first.edi"), second = Path.Combine(dir, "second.edi");
+            doc.FileStream = new FileStream(first, FileMode.Create);
+            doc.GenerateEDIFile();
+            doc.GenerateEDIFile(second);
+            Assert.Equal(File.ReadAllText(first), File.ReadAllText(second));
+        }
+
+        [Fact]
         public void LoopSeenAsLightWeightLoopWritesItsSegments()
         {
             LightWeightLoop isa = Build().Loops[0];
