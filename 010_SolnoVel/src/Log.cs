@@ -9,16 +9,16 @@ namespace SolnoVel
     /// </summary>
     internal static class Log
     {
-        private static readonly List<string> logEntires = new List<string>();
+        private static readonly List<string> logEntries = new List<string>();
 
         /// <summary>
         /// Gives a read-only wrapper over the live list, not a copy, so entries added later show
         /// through it.
         /// </summary>
-        public static ReadOnlyCollection<string> Entries => logEntires.AsReadOnly();
+        public static ReadOnlyCollection<string> Entries => logEntries.AsReadOnly();
 
-        internal static void Add(string message) => logEntires.Add(message);
+        internal static void Add(string message) => logEntries.Add(message);
 
-        public static void Clear() => logEntires.Clear();
+        public static void Clear() => logEntries.Clear();
     }
 }
