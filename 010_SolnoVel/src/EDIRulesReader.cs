@@ -22,7 +22,7 @@ namespace SolnoVel
         private int segmentNumber;
         private Loop parent;
         private LoopSchema mainSchema = new LoopSchema();
-        private int segmentOrginalNumber = 0;
+        private int segmentOrdinalNumber = 0;
         private StringReader reader;
         private int lineNumber = 0;
         private bool EOF;
@@ -165,7 +165,7 @@ namespace SolnoVel
 
         public bool Parsed { get; private set; }
 
-        internal bool SupressErrors
+        internal bool SuppressErrors
         {
             get
             {
@@ -466,8 +466,8 @@ namespace SolnoVel
                     // at 1. Rules, summaries, equalities, counters, codes and descriptions all
                     // refer to segments by this number. Adding a segment earlier in the structure
                     // shifts every later ordinal.
-                    segmentOrginalNumber++;
-                    segment.OridinalNumber = segmentOrginalNumber;
+                    segmentOrdinalNumber++;
+                    segment.OridinalNumber = segmentOrdinalNumber;
                     segmentSchemas.Add(segment.OridinalNumber, segment);
                     if (segmentInfo.Length > 1)
                     {
@@ -559,7 +559,7 @@ namespace SolnoVel
             EOF = false;
             // Starts at 1, so NumberOfLoopsCreated also counts the main loop.
             loopNumber = 1;
-            segmentOrginalNumber = 0;
+            segmentOrdinalNumber = 0;
             segmentNumber = 0;
             elements.Clear();
             segments.Clear();
@@ -1227,20 +1227,20 @@ namespace SolnoVel
                         // describes the N1 segment with ordinal 3. For each name and ordinal, the
                         // first entry wins.
                         String[] segmentInfo = line.Split(new char[] { '=' });
-                        String[] segmentOccurenceInfo = segmentInfo[1].Split(new char[] { ',' });
+                        String[] segmentOccurrenceInfo = segmentInfo[1].Split(new char[] { ',' });
                         Dictionary<int, string> segmentDesc = null;
                         if (segmentDescriptions.TryGetValue(segmentInfo[0], out segmentDesc))
                         {
-                            if (!segmentDesc.ContainsKey(Convert.ToInt32(segmentOccurenceInfo[0])))
+                            if (!segmentDesc.ContainsKey(Convert.ToInt32(segmentOccurrenceInfo[0])))
                             {
-                                segmentDesc.Add(Convert.ToInt32(segmentOccurenceInfo[0]), segmentOccurenceInfo[1]);
+                                segmentDesc.Add(Convert.ToInt32(segmentOccurrenceInfo[0]), segmentOccurrenceInfo[1]);
                             }
                         }
                         else
                         {
-                            Dictionary<int, string> occurences = new Dictionary<int, string>();
-                            occurences.Add(Convert.ToInt32(segmentOccurenceInfo[0]), segmentOccurenceInfo[1]);
-                            segmentDescriptions.Add(segmentInfo[0], occurences);
+                            Dictionary<int, string> occurrences = new Dictionary<int, string>();
+                            occurrences.Add(Convert.ToInt32(segmentOccurrenceInfo[0]), segmentOccurrenceInfo[1]);
+                            segmentDescriptions.Add(segmentInfo[0], occurrences);
                         }
                         line = GetNextLine();
                     }
@@ -1330,9 +1330,9 @@ namespace SolnoVel
         /// position match. This runs once for each simple element, so the same parent positions are
         /// added again for every such element.
         /// </summary>
-        private void SetSegmentSummaryInformation(DataSegment segment, Int32 segmentOridinal)
+        private void SetSegmentSummaryInformation(DataSegment segment, Int32 segmentOrdinal)
         {
-            String key = segmentOridinal.ToString();
+            String key = segmentOrdinal.ToString();
             List<SummaryParentElementPosition> lsp = null;
             if (summaryChildrenInfos.TryGetValue(key, out lsp))
             {
@@ -1348,10 +1348,10 @@ namespace SolnoVel
         /// Sets both the parent role and the child role, because one element can be a summary total
         /// and also feed another total.
         /// </summary>
-        private Boolean SetSummaryInformation(DataElement element, Int32 segmentOridinal, Int32 elementOrdinal)
+        private Boolean SetSummaryInformation(DataElement element, Int32 segmentOrdinal, Int32 elementOrdinal)
         {
             Boolean hit = false;
-            String key = segmentOridinal.ToString() + ":" + elementOrdinal.ToString();
+            String key = segmentOrdinal.ToString() + ":" + elementOrdinal.ToString();
 
             if (summaryElementsInfos.ContainsKey(key))
             {
@@ -1372,10 +1372,10 @@ namespace SolnoVel
             return hit;
         }
 
-        private Boolean SetSummaryInformation(DataElement element, Int32 segmentOridinal, Int32 elementOrdinal, Int32 compositeElementOrdinal)
+        private Boolean SetSummaryInformation(DataElement element, Int32 segmentOrdinal, Int32 elementOrdinal, Int32 compositeElementOrdinal)
         {
             Boolean hit = false;
-            String key = segmentOridinal.ToString() + ":" + elementOrdinal.ToString() + ":" + (compositeElementOrdinal).ToString();
+            String key = segmentOrdinal.ToString() + ":" + elementOrdinal.ToString() + ":" + (compositeElementOrdinal).ToString();
 
             if (summaryElementsInfos.ContainsKey(key))
             {
@@ -1396,10 +1396,10 @@ namespace SolnoVel
             return hit;
         }
 
-        private Boolean SetEqualityInformation(DataElement element, Int32 segmentOridinal, Int32 elementOrdinal)
+        private Boolean SetEqualityInformation(DataElement element, Int32 segmentOrdinal, Int32 elementOrdinal)
         {
             Boolean hit = false;
-            var key = segmentOridinal.ToString() + ":" + elementOrdinal.ToString();
+            var key = segmentOrdinal.ToString() + ":" + elementOrdinal.ToString();
             if (equalityElementsInfos.ContainsKey(key))
             {
                 element.EqualityParent = true;
@@ -1414,7 +1414,7 @@ namespace SolnoVel
                     for (int i = 0; i < eqi.Value.EqualityChildrenElements.Count; i++)
                     {
                         var eqipos = eqi.Value.EqualityChildrenElements[i];
-                        if (eqipos.SegmentOridinalPosition == segmentOridinal && eqipos.ElementOrdinalPosition == elementOrdinal)
+                        if (eqipos.SegmentOridinalPosition == segmentOrdinal && eqipos.ElementOrdinalPosition == elementOrdinal)
                         {
                             hit = true;
                             element.EqualityChild = true;
@@ -1428,10 +1428,10 @@ namespace SolnoVel
             return hit;
         }
 
-        private Boolean SetEqualityInformation(DataElement element, Int32 segmentOridinal, Int32 elementOrdinal, Int32 compositeElementOrdinal)
+        private Boolean SetEqualityInformation(DataElement element, Int32 segmentOrdinal, Int32 elementOrdinal, Int32 compositeElementOrdinal)
         {
             Boolean hit = false;
-            String key = segmentOridinal.ToString() + ":" + elementOrdinal.ToString() + ":" + compositeElementOrdinal.ToString();
+            String key = segmentOrdinal.ToString() + ":" + elementOrdinal.ToString() + ":" + compositeElementOrdinal.ToString();
             if (equalityElementsInfos.ContainsKey(key))
             {
                 element.EqualityParent = true;
@@ -1446,7 +1446,7 @@ namespace SolnoVel
                     for (int i = 0; i < eqi.Value.EqualityChildrenElements.Count; i++)
                     {
                         var eqipos = eqi.Value.EqualityChildrenElements[i];
-                        if (eqipos.SegmentOridinalPosition == segmentOridinal && eqipos.ElementOrdinalPosition == elementOrdinal && eqipos.CompositeElementPosition == compositeElementOrdinal)
+                        if (eqipos.SegmentOridinalPosition == segmentOrdinal && eqipos.ElementOrdinalPosition == elementOrdinal && eqipos.CompositeElementPosition == compositeElementOrdinal)
                         {
                             hit = true;
                             element.EqualityChild = true;
@@ -1557,10 +1557,10 @@ namespace SolnoVel
                                 innerElement.GeneralSelfRules = composite.GeneralSelfRules;
                             }
 
-                            String elementDescrition = GetElementDescription(elem.ElementNumber, segSchema.OridinalNumber, ordinalPosition + 1, compositeOrdinal + 1);
-                            if (elementDescrition != null)
+                            String elementDescription = GetElementDescription(elem.ElementNumber, segSchema.OridinalNumber, ordinalPosition + 1, compositeOrdinal + 1);
+                            if (elementDescription != null)
                             {
-                                innerElement.Description = elementDescrition;
+                                innerElement.Description = elementDescription;
                             }
 
                             String codeListName = "";
@@ -1708,9 +1708,9 @@ namespace SolnoVel
                 {
                     // The tree build covers progress from 50 to 100. For example, with 40
                     // segments, after the 10th segment the progress is 50 + floor(floor(25.0 * 100
-                    // / 100) / 2) = 50 + floor(25 / 2) = 62. segmentOrginalNumber is the total
+                    // / 100) / 2) = 50 + floor(25 / 2) = 62. segmentOrdinalNumber is the total
                     // number of segments in the structure.
-                    return 50 + (Int32)Math.Floor((Math.Floor(((double)segmentNumber / (double)segmentOrginalNumber) * 100.0) / 2));
+                    return 50 + (Int32)Math.Floor((Math.Floor(((double)segmentNumber / (double)segmentOrdinalNumber) * 100.0) / 2));
                 });
             }
         }
