@@ -33,7 +33,7 @@ namespace SolnoVel
         /// must reset it to 1 first, or its positions would continue from the previous pass's final
         /// count.
         /// </summary>
-        private int segmentOridinal = 1;
+        private int segmentOrdinal = 1;
         private List<RuleDisplay> rules = new List<RuleDisplay>();
         private List<ElementEqualityDisplay> elementEqualities = new List<ElementEqualityDisplay>();
         private List<SummaryDisplay> summaries = new List<SummaryDisplay>();
@@ -709,7 +709,7 @@ namespace SolnoVel
             {
                 // The counter is reset so positions in this section count from 1 again, just as
                 // they did in the structure pass.
-                this.segmentOridinal = 1;
+                this.segmentOrdinal = 1;
 
                 // This repeats the clear on the line above. The dictionary is empty either way
                 // when the walk starts.
@@ -737,7 +737,7 @@ namespace SolnoVel
             
             if (this.mainLoop.Loops.Count > 0)
             {
-                this.segmentOridinal = 1;
+                this.segmentOrdinal = 1;
                 this.elementCodes.Clear();
                 this.WriteCodeLoopStructure(this.mainLoop.Loops[0]);
             }
@@ -751,7 +751,7 @@ namespace SolnoVel
             }
 
             this.elementsFormats.Clear();
-            this.segmentOridinal = 1;
+            this.segmentOrdinal = 1;
             if (this.mainLoop.Loops.Count > 0)
             {
                 this.WriteElementFormats(this.mainLoop.Loops[0]);
@@ -769,7 +769,7 @@ namespace SolnoVel
 
             
             this.elementsUniques.Clear();
-            this.segmentOridinal = 1;
+            this.segmentOrdinal = 1;
             if (this.mainLoop.Loops.Count > 0)
             {
                 this.WriteElementUniquesValues(this.mainLoop.Loops[0]);
@@ -846,7 +846,7 @@ namespace SolnoVel
             writer.WriteLine("SEGMENT DESCRIPTIONS");
             // WriteLoopDescriptions does not use the counter, so it is reset just before the
             // segment pass.
-            this.segmentOridinal = 1;
+            this.segmentOrdinal = 1;
             if (this.mainLoop.Loops.Count > 0)
             {
                 this.WriteSegmentDescription(this.mainLoop.Loops[0], writer);
@@ -903,11 +903,11 @@ namespace SolnoVel
                     {
                         if (this.elementsFormats.ContainsKey(element.ElementNumber))
                         {
-                            this.elementsFormats[element.ElementNumber] += "*" + this.segmentOridinal.ToString() + ":" + elementOrdinal.ToString() + "," + elementFormat.PivotElementOrdinal.ToString() + "," + elementFormat.PivotElementValue + "," + this.GetFormatString(elementFormat.FormatCollection);
+                            this.elementsFormats[element.ElementNumber] += "*" + this.segmentOrdinal.ToString() + ":" + elementOrdinal.ToString() + "," + elementFormat.PivotElementOrdinal.ToString() + "," + elementFormat.PivotElementValue + "," + this.GetFormatString(elementFormat.FormatCollection);
                         }
                         else
                         {
-                            this.elementsFormats.Add(element.ElementNumber,	this.segmentOridinal.ToString() + ":" + elementOrdinal.ToString() + "," + elementFormat.PivotElementOrdinal.ToString() + "," + elementFormat.PivotElementValue + "," + this.GetFormatString(elementFormat.FormatCollection));
+                            this.elementsFormats.Add(element.ElementNumber,	this.segmentOrdinal.ToString() + ":" + elementOrdinal.ToString() + "," + elementFormat.PivotElementOrdinal.ToString() + "," + elementFormat.PivotElementValue + "," + this.GetFormatString(elementFormat.FormatCollection));
                         }
                     }
                     
@@ -920,11 +920,11 @@ namespace SolnoVel
                             {
                                 if (this.elementsFormats.ContainsKey(compositeElement.ElementNumber))
                                 {
-                                    this.elementsFormats[compositeElement.ElementNumber] += "*" + this.segmentOridinal.ToString() + ":" + elementOrdinal.ToString()  + ":" + compositeOrdinal.ToString() + "," + elementFormat.PivotElementOrdinal.ToString() + "," + elementFormat.PivotElementValue + "," + this.GetFormatString(elementFormat.FormatCollection) ;
+                                    this.elementsFormats[compositeElement.ElementNumber] += "*" + this.segmentOrdinal.ToString() + ":" + elementOrdinal.ToString()  + ":" + compositeOrdinal.ToString() + "," + elementFormat.PivotElementOrdinal.ToString() + "," + elementFormat.PivotElementValue + "," + this.GetFormatString(elementFormat.FormatCollection) ;
                                 }
                                 else
                                 {
-                                    this.elementsFormats.Add(compositeElement.ElementNumber, this.segmentOridinal.ToString() + ":" + elementOrdinal.ToString() +":" + compositeOrdinal.ToString() + "," + elementFormat.PivotElementOrdinal.ToString() + "," + elementFormat.PivotElementValue + "," + this.GetFormatString(elementFormat.FormatCollection));
+                                    this.elementsFormats.Add(compositeElement.ElementNumber, this.segmentOrdinal.ToString() + ":" + elementOrdinal.ToString() +":" + compositeOrdinal.ToString() + "," + elementFormat.PivotElementOrdinal.ToString() + "," + elementFormat.PivotElementValue + "," + this.GetFormatString(elementFormat.FormatCollection));
                                 }
                             }
                             compositeOrdinal++;
@@ -932,7 +932,7 @@ namespace SolnoVel
                     }
                     elementOrdinal++;
                 }
-                segmentOridinal++;
+                segmentOrdinal++;
             }
             // Segments of the loop itself are numbered before its child loops, depth first. Every
             // pass must keep this same order so positions match across sections.
@@ -959,16 +959,16 @@ namespace SolnoVel
                     {
                         if (this.elementsUniques.ContainsKey(element.ElementNumber))
                         {
-                            this.elementsUniques[element.ElementNumber] += "*" + this.segmentOridinal.ToString() + ":" + elementOrdinal.ToString();
+                            this.elementsUniques[element.ElementNumber] += "*" + this.segmentOrdinal.ToString() + ":" + elementOrdinal.ToString();
                         }
                         else
                         {
-                            this.elementsUniques.Add(element.ElementNumber, this.segmentOridinal.ToString() + ":" + elementOrdinal.ToString());
+                            this.elementsUniques.Add(element.ElementNumber, this.segmentOrdinal.ToString() + ":" + elementOrdinal.ToString());
                         }
                     }
                     elementOrdinal++;
                 }
-                segmentOridinal++;
+                segmentOrdinal++;
             }
             foreach (Loop loop in ls.Loops)
             {
@@ -997,9 +997,9 @@ namespace SolnoVel
                 // positions stay global. A null Description throws on Trim.
                 if (segment.Description.Trim() != "")
                 {
-                    writer.WriteLine(segment.Name + "=" + this.segmentOridinal.ToString() + "," + segment.Description);
+                    writer.WriteLine(segment.Name + "=" + this.segmentOrdinal.ToString() + "," + segment.Description);
                 }
-                segmentOridinal++;
+                segmentOrdinal++;
             }
             foreach (Loop loop in ls.Loops)
             {
@@ -1136,7 +1136,7 @@ namespace SolnoVel
                         // and writes "[]".
                         if (element.CodeListName != "")
                         {
-                            this.elementCodes[element.ElementNumber] += "*" + this.segmentOridinal.ToString() + ":" + elementOrdinal.ToString() +",[" + element.CodeListName + "]";
+                            this.elementCodes[element.ElementNumber] += "*" + this.segmentOrdinal.ToString() + ":" + elementOrdinal.ToString() +",[" + element.CodeListName + "]";
                         }
                         else if (element.CodeListName == "" && element.AcceptedValues.Count > 0)
                         {
@@ -1152,7 +1152,7 @@ namespace SolnoVel
                             }
                             if (outputString.Trim() != "")
                             {
-                                this.elementCodes[element.ElementNumber] += "*" + this.segmentOridinal.ToString() + ":" + elementOrdinal.ToString() + outputString;
+                                this.elementCodes[element.ElementNumber] += "*" + this.segmentOrdinal.ToString() + ":" + elementOrdinal.ToString() + outputString;
                             }
                         }
                     }
@@ -1160,7 +1160,7 @@ namespace SolnoVel
                     {
                         if (element.CodeListName != "")
                         {
-                            this.elementCodes.Add(element.ElementNumber,	this.segmentOridinal.ToString() + ":" + elementOrdinal.ToString()  + ",[" + element.CodeListName + "]");
+                            this.elementCodes.Add(element.ElementNumber,	this.segmentOrdinal.ToString() + ":" + elementOrdinal.ToString()  + ",[" + element.CodeListName + "]");
                         }
                         else if (element.CodeListName == "" && element.AcceptedValues.Count > 0)
                         {
@@ -1174,7 +1174,7 @@ namespace SolnoVel
                             }
                             if (outputString.Trim() != "")
                             {
-                                this.elementCodes.Add(element.ElementNumber, this.segmentOridinal.ToString() + ":" + elementOrdinal.ToString() + outputString);
+                                this.elementCodes.Add(element.ElementNumber, this.segmentOrdinal.ToString() + ":" + elementOrdinal.ToString() + outputString);
                             }
                         }
                     }
@@ -1188,7 +1188,7 @@ namespace SolnoVel
                             {
                                 if (compositeElement.CodeListName != "")
                                 {
-                                    this.elementCodes[compositeElement.ElementNumber] += "*" + this.segmentOridinal.ToString() + ":" + elementOrdinal.ToString()  + ":" + compositeOrdinal.ToString() + ",[" + compositeElement.CodeListName + "]";
+                                    this.elementCodes[compositeElement.ElementNumber] += "*" + this.segmentOrdinal.ToString() + ":" + elementOrdinal.ToString()  + ":" + compositeOrdinal.ToString() + ",[" + compositeElement.CodeListName + "]";
                                 }
                                 else if (compositeElement.CodeListName == "" && compositeElement.AcceptedValues.Count > 0)
                                 {
@@ -1201,7 +1201,7 @@ namespace SolnoVel
                                     // writes ",,".
                                     if (outputString.Trim() != "")
                                     {
-                                        this.elementCodes[compositeElement.ElementNumber] += "*" + this.segmentOridinal.ToString() + ":" + elementOrdinal.ToString() + ":" + compositeOrdinal.ToString() + outputString;
+                                        this.elementCodes[compositeElement.ElementNumber] += "*" + this.segmentOrdinal.ToString() + ":" + elementOrdinal.ToString() + ":" + compositeOrdinal.ToString() + outputString;
                                     }
                                 }
                             }
@@ -1209,7 +1209,7 @@ namespace SolnoVel
                             {
                                 if (compositeElement.CodeListName != "")
                                 {
-                                    this.elementCodes.Add(compositeElement.ElementNumber, this.segmentOridinal.ToString() + ":" + elementOrdinal.ToString() +":" + compositeOrdinal.ToString() + ",[" + compositeElement.CodeListName + "]");
+                                    this.elementCodes.Add(compositeElement.ElementNumber, this.segmentOrdinal.ToString() + ":" + elementOrdinal.ToString() +":" + compositeOrdinal.ToString() + ",[" + compositeElement.CodeListName + "]");
                                 }
                                 else if (compositeElement.CodeListName == "" && compositeElement.AcceptedValues.Count > 0)
                                 {
@@ -1220,7 +1220,7 @@ namespace SolnoVel
                                     }
                                     if (outputString.Trim() != "")
                                     {
-                                        this.elementCodes.Add(compositeElement.ElementNumber, this.segmentOridinal.ToString() + ":" + elementOrdinal.ToString() +":" + compositeOrdinal.ToString() + outputString);
+                                        this.elementCodes.Add(compositeElement.ElementNumber, this.segmentOrdinal.ToString() + ":" + elementOrdinal.ToString() +":" + compositeOrdinal.ToString() + outputString);
                                     }
                                 }
                             }
@@ -1229,7 +1229,7 @@ namespace SolnoVel
                     }
                     elementOrdinal++;
                 }
-                segmentOridinal++;
+                segmentOrdinal++;
             }
             foreach (Loop loop in ls.Loops)
             {
@@ -1267,11 +1267,11 @@ namespace SolnoVel
 	                            var description = compositeElement.Description.Replace("*", "");
 	                            if (this.elementDescriptions.ContainsKey(compositeElement.ElementNumber))
 	                            {
-	                                this.elementDescriptions[compositeElement.ElementNumber] += "*" + this.segmentOridinal.ToString() + ":" + elementOrdinal.ToString() + ":" + compositeOrdinal.ToString() + "," + description;
+	                                this.elementDescriptions[compositeElement.ElementNumber] += "*" + this.segmentOrdinal.ToString() + ":" + elementOrdinal.ToString() + ":" + compositeOrdinal.ToString() + "," + description;
 	                            }
 	                            else
 	                            {
-	                                this.elementDescriptions.Add(compositeElement.ElementNumber, this.segmentOridinal.ToString() + ":" + elementOrdinal.ToString() +":" + compositeOrdinal.ToString() + "," + description);
+	                                this.elementDescriptions.Add(compositeElement.ElementNumber, this.segmentOrdinal.ToString() + ":" + elementOrdinal.ToString() +":" + compositeOrdinal.ToString() + "," + description);
 	                            }
 	                        }
 	                        
@@ -1294,18 +1294,18 @@ namespace SolnoVel
                             var description = element.Description.Replace("*", "");
                             if (this.elementDescriptions.ContainsKey(element.ElementNumber))
                             {
-                                this.elementDescriptions[element.ElementNumber] += "*" + this.segmentOridinal.ToString() + ":" + elementOrdinal.ToString() + "," + description;
+                                this.elementDescriptions[element.ElementNumber] += "*" + this.segmentOrdinal.ToString() + ":" + elementOrdinal.ToString() + "," + description;
                             }
                             else
                             {
-                                this.elementDescriptions.Add(element.ElementNumber,	this.segmentOridinal.ToString() + ":" + elementOrdinal.ToString()  + "," + description);
+                                this.elementDescriptions.Add(element.ElementNumber,	this.segmentOrdinal.ToString() + ":" + elementOrdinal.ToString()  + "," + description);
                             }
                         }
                 	}
                     
                     elementOrdinal++;
                 }
-                segmentOridinal++;
+                segmentOrdinal++;
             }
             foreach (Loop loop in ls.Loops)
             {
