@@ -191,7 +191,7 @@ namespace SolnoVel
             if (this.FileSplitLevel == FileSplitLevel.HEADER)
             {
                 beginnerMatchingStrings = headerStartingSegments;
-                closingMatchingSegmentNames = headeEndingSegments;
+                closingMatchingSegmentNames = headerEndingSegments;
 
                 if (this.EDIFileType == FileType.EDIFACT)
                 {
@@ -463,9 +463,9 @@ namespace SolnoVel
                     }
                 }
 
-                FileOperationCompletedEventArgs opcompleteArgs = new FileOperationCompletedEventArgs(FileOperationStatus.Success, state);
-                opcompleteArgs.SplitStrings = localOutputStrings;
-                this.RaiseFileOperationCompletedEvent(opcompleteArgs);
+                FileOperationCompletedEventArgs completedArgs = new FileOperationCompletedEventArgs(FileOperationStatus.Success, state);
+                completedArgs.SplitStrings = localOutputStrings;
+                this.RaiseFileOperationCompletedEvent(completedArgs);
             }
             catch (Exception e)
             {
@@ -483,7 +483,7 @@ namespace SolnoVel
         /// </summary>
         private void SplitFileInternal(string file, string outputDirectory, object state = null)
         {
-            List<string> localOuputFiles = new List<string>();
+            List<string> localOutputFiles = new List<string>();
             // Both checks run before the try block, so these exceptions are thrown to the caller
             // and not reported through the event.
             if (string.IsNullOrWhiteSpace(outputDirectory))
@@ -517,7 +517,7 @@ namespace SolnoVel
             if (this.FileSplitLevel == FileSplitLevel.HEADER)
             {
                 beginnerMatchingStrings = headerStartingSegments;
-                closingMatchingSegmentNames = headeEndingSegments;
+                closingMatchingSegmentNames = headerEndingSegments;
 
                 if (this.EDIFileType == FileType.EDIFACT)
                 {
@@ -579,7 +579,7 @@ namespace SolnoVel
                 else
                     newFile = Path.Combine(outputDirectory, String.Format(this.OutputFilenameFormat, Path.GetFileNameWithoutExtension(file), this.GetFileNumber(ref fileNumber, this.GeneratePseudoRandomNumberInFilename), this.SplitFileExtension));
 
-                localOuputFiles.Add(newFile);
+                localOutputFiles.Add(newFile);
                 // Existing files of the same name are overwritten. The parts are written in ASCII,
                 // as EDIFileParser reads them: no byte-order mark (Mono's Encoding.Default writes
                 // one), and the bytes the ANSI code page gave on Windows.
@@ -725,19 +725,19 @@ namespace SolnoVel
                                 else
                                 {
                                     headerCount = 1;
-                                    string ouptputFile = string.Empty;
+                                    string outputFile = string.Empty;
                                     if (!string.IsNullOrWhiteSpace(this.OutputFilename))
                                     {
-                                        ouptputFile = Path.Combine(outputDirectory, String.Format(this.OutputFilenameFormat, Path.GetFileNameWithoutExtension(this.OutputFilename), this.GetFileNumber(ref fileNumber, this.GeneratePseudoRandomNumberInFilename), this.SplitFileExtension));
-                                        writer = new StreamWriter(ouptputFile, false, Encoding.ASCII, this.writeBlockBuffer);
+                                        outputFile = Path.Combine(outputDirectory, String.Format(this.OutputFilenameFormat, Path.GetFileNameWithoutExtension(this.OutputFilename), this.GetFileNumber(ref fileNumber, this.GeneratePseudoRandomNumberInFilename), this.SplitFileExtension));
+                                        writer = new StreamWriter(outputFile, false, Encoding.ASCII, this.writeBlockBuffer);
                                     }
                                     else
                                     {
-                                        ouptputFile = Path.Combine(outputDirectory, String.Format(this.OutputFilenameFormat, Path.GetFileNameWithoutExtension(file), this.GetFileNumber(ref fileNumber, this.GeneratePseudoRandomNumberInFilename), this.SplitFileExtension));
-                                        writer = new StreamWriter(ouptputFile, false, Encoding.ASCII, this.writeBlockBuffer);
+                                        outputFile = Path.Combine(outputDirectory, String.Format(this.OutputFilenameFormat, Path.GetFileNameWithoutExtension(file), this.GetFileNumber(ref fileNumber, this.GeneratePseudoRandomNumberInFilename), this.SplitFileExtension));
+                                        writer = new StreamWriter(outputFile, false, Encoding.ASCII, this.writeBlockBuffer);
                                     }
 
-                                    localOuputFiles.Add(ouptputFile);
+                                    localOutputFiles.Add(outputFile);
                                     fileWriters.Add(writer);
 
                                     foreach (KeyValuePair<string, string> segmmemoryitem in segmentMemory)
@@ -783,9 +783,9 @@ namespace SolnoVel
 
                 // The event is raised on both the synchronous and asynchronous paths, with the
                 // list of created files.
-                FileOperationCompletedEventArgs opcompleteArgs = new FileOperationCompletedEventArgs(FileOperationStatus.Success, state);
-                opcompleteArgs.SplitFiles = localOuputFiles;
-                this.RaiseFileOperationCompletedEvent(opcompleteArgs);
+                FileOperationCompletedEventArgs completedArgs = new FileOperationCompletedEventArgs(FileOperationStatus.Success, state);
+                completedArgs.SplitFiles = localOutputFiles;
+                this.RaiseFileOperationCompletedEvent(completedArgs);
             }
             catch (Exception e)
             {
@@ -800,7 +800,7 @@ namespace SolnoVel
         /// the leader list so it is remembered and replayed like UNB.
         /// </summary>
         private static readonly List<string> headerStartingSegments = new List<string>() { "ISA", "GS", "UNA", "UNB", "UNG" };
-        private static readonly List<string> headeEndingSegments = new List<string>() { "IEA", "GE", "SE", "UNZ", "UNE", "UNT" };
+        private static readonly List<string> headerEndingSegments = new List<string>() { "IEA", "GE", "SE", "UNZ", "UNE", "UNT" };
         private static readonly List<string> groupStartingSegments = new List<string>() { "ISA", "UNB" };
         private static readonly List<string> groupEndingSegments = new List<string>() { "IEA", "GE", "UNZ", "UNE" };
         /// <summary>
