@@ -14,7 +14,7 @@ namespace SolnoVel
         /// Header, group and envelope lists cover both X12 and EDIFACT segment names.
         /// </summary>
         private static readonly List<string> headerStartingSegments = new List<string>() {"ISA", "GS", "UNA", "UNB", "UNG" };
-        private static readonly List<string> headeEndingSegments = new List<string>() {  "IEA", "GE", "SE", "UNZ", "UNE", "UNT" };
+        private static readonly List<string> headerEndingSegments = new List<string>() {  "IEA", "GE", "SE", "UNZ", "UNE", "UNT" };
         private static readonly List<string> groupStartingSegments = new List<string>() {"ISA", "UNB" };
         private static readonly List<string> groupEndingSegments = new List<string>() { "IEA", "GE", "UNZ", "UNE" };
         private static readonly List<string> envelopeStartingSegments = new List<string>();
