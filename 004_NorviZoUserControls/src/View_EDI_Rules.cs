@@ -115,12 +115,11 @@ namespace NorviZo.UserControls
                                 newCompElementNode.Nodes.Add( newNodeComposite );
                                 newNodeComposite.Text = "Accepted Values";
 
-                                foreach( string composite_AccenptedValue in compositeElement.AcceptedValues )
+                                foreach( string acceptedValue in compositeElement.AcceptedValues )
                                 {
-                                    string value = composite_AccenptedValue;
                                     TreeNode newNodeAveComposite = new TreeNode();
                                     newNodeComposite.Nodes.Add( newNodeAveComposite );
-                                    string avText = value;
+                                    string avText = acceptedValue;
                                     // For composite sub-elements only Codes is consulted, never
                                     // CodeList.
                                     if( compositeElement.Codes != null && compositeElement.Codes.ContainsKey( avText ) )
@@ -141,12 +140,11 @@ namespace NorviZo.UserControls
                         newNode2.Nodes.Add( newAcceptElementNode );
                         newAcceptElementNode.Text = "Accepted Values";
 
-                        foreach( string element_AccenptedValue in element.AcceptedValues )
+                        foreach( string acceptedValue in element.AcceptedValues )
                         {
-                            string value = element_AccenptedValue;
                             TreeNode newNodeAveElement = new TreeNode();
                             newAcceptElementNode.Nodes.Add( newNodeAveElement );
-                            string avText = value;
+                            string avText = acceptedValue;
                             // Codes takes precedence over CodeList. A value found in neither is
                             // shown alone.
                             if( element.Codes != null && element.Codes.ContainsKey( avText ) )
