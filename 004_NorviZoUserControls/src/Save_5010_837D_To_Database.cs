@@ -179,10 +179,10 @@ namespace NorviZo.UserControls
                     SBR sbr = loop2000b.GetSegment<SBR>();
 
                     DocumentLoop loop2010ba = loop2000b.GetLoop("2010BA");
-                    NM1 strNameInfo = loop2010ba.GetSegment<NM1>();
+                    NM1 patientName = loop2010ba.GetSegment<NM1>();
 
                     DocumentLoop loop2010bb = loop2000b.GetLoop("2010BB");
-                    NM1 strPayerName = loop2010bb.GetSegment<NM1>();
+                    NM1 payerName = loop2010bb.GetSegment<NM1>();
 
                     string relationShip = sbr.IndividualRelationshipCode;
                     // A missing code becomes a single space, never null, so the "18" test below is
@@ -217,8 +217,7 @@ namespace NorviZo.UserControls
 
 
                             DocumentLoop loop2010ca = loop2000c.GetLoop("2010CA");
-                            NM1 strNameInfoDepedent = loop2010ca.GetSegment<NM1>();
-                            strNameInfo = strNameInfoDepedent;
+                            patientName = loop2010ca.GetSegment<NM1>();
                             DMG dmgCA = loop2010ca.GetSegment<DMG>();
                             dob = dmgCA.DateTimePeriod.ToString();
                             gender = dmgCA.GenderCode;
@@ -232,9 +231,9 @@ namespace NorviZo.UserControls
 
                     SQLiteCommand command = new SQLiteCommand(sql, dbConnection);
                     command.Parameters.AddWithValue("@id", patientID);
-                    command.Parameters.AddWithValue("@first", TextValue(strNameInfo.FirstName));
-                    command.Parameters.AddWithValue("@last", TextValue(strNameInfo.NameLastOrOrganizationName));
-                    command.Parameters.AddWithValue("@insurance", TextValue(strPayerName.NameLastOrOrganizationName));
+                    command.Parameters.AddWithValue("@first", TextValue(patientName.FirstName));
+                    command.Parameters.AddWithValue("@last", TextValue(patientName.NameLastOrOrganizationName));
+                    command.Parameters.AddWithValue("@insurance", TextValue(payerName.NameLastOrOrganizationName));
                     command.Parameters.AddWithValue("@insuranceType", TextValue(sbr.ClaimFilingIndicatorCode));
                     command.Parameters.AddWithValue("@relationShip", TextValue(relationShip));
                     command.Parameters.AddWithValue("@dob", TextValue(dob));
@@ -311,12 +310,12 @@ namespace NorviZo.UserControls
 
                             TOO too = service.GetSegment<TOO>();
 
-                            string txoothCode = "";
+                            string toothCode = "";
                             string toothSurface = "";
 
                             if(too != null)
                             {
-                                txoothCode = too.ToothCode;
+                                toothCode = too.ToothCode;
 
                                 if(too.ToothSurface.ToothSurfaceCode1 != null)
                                 {
@@ -324,13 +323,13 @@ namespace NorviZo.UserControls
                                 }
                             }
 
-                            string oromCavityDesignation = "";
+                            string oralCavityDesignation = "";
 
                             // OralCavityDesign is dereferenced without a null check, so every 2400
                             // loop must have an SV3 segment.
                             if(sv3.OralCavityDesign.OralCavityDesignCode1 != null)
                             {
-                                oromCavityDesignation = sv3.OralCavityDesign.OralCavityDesignCode1;
+                                oralCavityDesignation = sv3.OralCavityDesign.OralCavityDesignCode1;
                             }
 
 
@@ -361,7 +360,7 @@ namespace NorviZo.UserControls
                             command.Parameters.AddWithValue("@claimID", claimID);
                             command.Parameters.AddWithValue("@procedure", TextValue(sv3.CompositeMedicalProcedureIdentifier.ProductServiceID1));
                             command.Parameters.AddWithValue("@charge", sv3.MonetaryAmount);
-                            command.Parameters.AddWithValue("@toothNo", TextValue(txoothCode));
+                            command.Parameters.AddWithValue("@toothNo", TextValue(toothCode));
                             command.Parameters.AddWithValue("@serviceDate", TextValue(serviceDate));
                             command.ExecuteNonQuery();
                         }
