@@ -249,7 +249,7 @@ namespace GarveVioSampleApp
                 LightWeightLoops claimsInLoop = claim.GetLoopCollection("2300");
                 foreach (LightWeightLoop claimLoop in claimsInLoop)
                 {
-                    LightWeightSegment galaxyClaimSegment = claimLoop.GetSegment("CLM");
+                    LightWeightSegment claimSegment = claimLoop.GetSegment("CLM");
                     LightWeightSegment hiSegment = claimLoop.GetSegment("HI");
 
                     // Populate Claim table.
@@ -257,8 +257,8 @@ namespace GarveVioSampleApp
                     newClaimDataRow[0] = claimCount;
                     // CLM*1-1178*126.84 gives claim ID 1-1178 and amount 126.84, and both are
                     // stored as text.
-                    newClaimDataRow[1] = galaxyClaimSegment.Elements[0].DataValue;
-                    newClaimDataRow[2] = galaxyClaimSegment.Elements[1].DataValue;
+                    newClaimDataRow[1] = claimSegment.Elements[0].DataValue;
+                    newClaimDataRow[2] = claimSegment.Elements[1].DataValue;
                     // Only the first HI composite is read, and its component 0 is the qualifier.
                     // HI*BK>6268*BF>78930 gives 6268, and the second code is not shown.
                     newClaimDataRow[3] = hiSegment.Elements[0].Elements[1].DataValue;
@@ -299,8 +299,8 @@ namespace GarveVioSampleApp
 
 
             // Billing Provider Address
-            LightWeightSegment provideStreetSegment = billingProviderNameLoop.GetSegment("N3");
-            txtProviderStreet.Text = provideStreetSegment.Elements[0].DataValue;
+            LightWeightSegment providerStreetSegment = billingProviderNameLoop.GetSegment("N3");
+            txtProviderStreet.Text = providerStreetSegment.Elements[0].DataValue;
 
             LightWeightSegment providerAddressSegment = billingProviderNameLoop.GetSegment("N4");
             // City, state and postal code are joined with commas and no spaces.
