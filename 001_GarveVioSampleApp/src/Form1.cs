@@ -331,13 +331,13 @@ namespace GarveVioSampleApp
         }
 
         delegate void SetProgressBarCallback(int progress);
-        private void IncreaseProgressBar(int percentage)
+        private void SetRulesProgress(int percentage)
         {
             // The progress events may be raised off the UI thread. Invoke re-enters this method on
             // the UI thread and blocks until it returns.
             if (pbSEF.InvokeRequired)
             {
-                SetProgressBarCallback d = new SetProgressBarCallback(IncreaseProgressBar);
+                SetProgressBarCallback d = new SetProgressBarCallback(SetRulesProgress);
                 this.Invoke(d, new object[] { percentage });
             }
             else
@@ -350,11 +350,11 @@ namespace GarveVioSampleApp
             }
         }
 
-        private void IncreaseProgressBar2(int percentage)
+        private void SetValidationProgress(int percentage)
         {
             if (pb2.InvokeRequired)
             {
-                SetProgressBarCallback d = new SetProgressBarCallback(IncreaseProgressBar2);
+                SetProgressBarCallback d = new SetProgressBarCallback(SetValidationProgress);
                 this.Invoke(d, new object[] { percentage });
             }
             else
@@ -366,7 +366,7 @@ namespace GarveVioSampleApp
 
         private void ediValidator_ProgressChanged(int progress)
         {
-            IncreaseProgressBar2(progress);
+            SetValidationProgress(progress);
         }
 
         private void sefReader_ErrorOccurred(object sender, EDIRulesReaderEventArg e)
@@ -376,7 +376,7 @@ namespace GarveVioSampleApp
 
         private void sefReader_ProgressChanged(int progress)
         {
-            IncreaseProgressBar(progress);
+            SetRulesProgress(progress);
         }
 
         private void btnLoad_Click(object sender, EventArgs e)
