@@ -385,8 +385,8 @@ namespace GarveVioSampleApp
             this.ediRuleReader.EDIRulesFileData = "";
             this.ediRuleReader.EDIRulesFilePath = "";
             this.ediRuleReader.RuleFileData = ((System.Collections.Generic.Dictionary<string, string>)(resources.GetObject("ediRuleReader.RuleFileData")));
-            this.ediRuleReader.ProgressChanged += new SolnoVel.EDIRulesReader.GeneralEvent(this.sefReader_ProgressChanged);
-            this.ediRuleReader.OnErrorOccurred += new SolnoVel.EDIRulesReader.ErrorEvent(this.sefReader_ErrorOccurred);
+            this.ediRuleReader.ProgressChanged += new SolnoVel.EDIRulesReader.GeneralEvent(this.ediRuleReader_ProgressChanged);
+            this.ediRuleReader.OnErrorOccurred += new SolnoVel.EDIRulesReader.ErrorEvent(this.ediRuleReader_ErrorOccurred);
             // 
             // btnSource
             // 

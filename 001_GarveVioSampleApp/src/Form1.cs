@@ -369,12 +369,12 @@ namespace GarveVioSampleApp
             SetValidationProgress(progress);
         }
 
-        private void sefReader_ErrorOccurred(object sender, EDIRulesReaderEventArg e)
+        private void ediRuleReader_ErrorOccurred(object sender, EDIRulesReaderEventArg e)
         {
             MessageBox.Show(e.LineText + "?" + e.Message);
         }
 
-        private void sefReader_ProgressChanged(int progress)
+        private void ediRuleReader_ProgressChanged(int progress)
         {
             SetRulesProgress(progress);
         }
