@@ -28,7 +28,7 @@ namespace EDIFileSplitter
 
             // Completion raises this handler as well as the message box after Split, so a
             // successful run can show two messages.
-            splitter.OnFileOperationCompleted += new EventHandler<SolnoVel.FileOperationCompletedEventArgs>(joiner_OnFileOperationCompleted);
+            splitter.OnFileOperationCompleted += new EventHandler<SolnoVel.FileOperationCompletedEventArgs>(splitter_OnFileOperationCompleted);
 
             try
             {
@@ -48,7 +48,7 @@ namespace EDIFileSplitter
 
         }
 
-        private void joiner_OnFileOperationCompleted(object sender, SolnoVel.FileOperationCompletedEventArgs e)
+        private void splitter_OnFileOperationCompleted(object sender, SolnoVel.FileOperationCompletedEventArgs e)
         {
             if (e.Status != SolnoVel.FileOperationStatus.Success)
             {
