@@ -5,19 +5,19 @@ namespace SolnoVel
         /// <summary>
         /// Delimiter and marker characters shared by the X12 and EDIFACT parsers.
         /// </summary>
-        public const char CARRET            = '^';
+        public const char CARET            = '^';
         public const char LEFT_CURLY_BRACES = '{';
         public const string LEFT_CURLY_BRACES_STR = "{";
         public const char RIGHT_CURLY_BRACES = '}';
         public const string RIGHT_CURLY_BRACES_STR = "}";
         public const char LEFT_BRACKET      = '[';
         public const char RIGHT_BRACKET     = ']';
-        public const char SEMICOLON     = ':';
+        public const char COLON     = ':';
         public const char ASTERISK      = '*';
         public const string ASTERISK_STR = "*";
         public const char COMMA         = ',';
         public const char EQUAL         = '=';
-        public const char TILDA         = '~';
+        public const char TILDE         = '~';
         public const char DOT           = '.';
         public const char ATSIGN        = '@';
         public const char NUMBER_SIGN   = '#';

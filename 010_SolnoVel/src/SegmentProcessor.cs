@@ -177,7 +177,7 @@ namespace SolnoVel
         /// </summary>
         public static void ExtractSelfRule(string line, SortedDictionary<string, Segment> segments)
         {
-            string[] parts = line.Split(Characters.TILDA);
+            string[] parts = line.Split(Characters.TILDE);
             segments[parts[0]].SelfRules.Add(ExtractSelfRule(parts));
         }
 
