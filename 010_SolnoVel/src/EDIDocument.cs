@@ -907,15 +907,15 @@ namespace SolnoVel
 			long num3 = 0L;
 			// Copying stops while one full chunk or less remains. That remainder is copied after
 			// the loop without a trailing insert.
-			while (num3 < (long)(s.Length - insertEvery))
+			while (num3 < s.Length - insertEvery)
 			{
-				Array.Copy(array, num3, array2, num2, (long)insertEvery);
-				num3 += (long)insertEvery;
-				num2 += (long)insertEvery;
+				Array.Copy(array, num3, array2, num2, insertEvery);
+				num3 += insertEvery;
+				num2 += insertEvery;
 				array2[num2] = insert;
 				num2 += 1L;
 			}
-			Array.Copy(array, num3, array2, num2, (long)array.Length - num3);
+			Array.Copy(array, num3, array2, num2, array.Length - num3);
 			return new string(array2);
 		}
 		/// <summary>
