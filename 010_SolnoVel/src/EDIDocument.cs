@@ -301,8 +301,8 @@ namespace SolnoVel
 			int count = loop.Loops.Count;
 			for (int i = 0; i < count; i++)
 			{
-				Loop loop2 = loop.Loops[i];
-				this.WriteTestingLoop(loop2, stream);
+				Loop childLoop = loop.Loops[i];
+				this.WriteTestingLoop(childLoop, stream);
 			}
 			stream.Write("END " + loop.Description);
 			stream.Write(stream.NewLine);
@@ -381,8 +381,8 @@ namespace SolnoVel
 					}
 					stream.Write("    " + dataSegment.Name);
 					this.Append("    " + dataSegment.Name, this.sb);
-					int count2 = dataSegment.Elements.Count;
-					for (int j = 0; j < count2; j++)
+					int elementCount = dataSegment.Elements.Count;
+					for (int j = 0; j < elementCount; j++)
 					{
 						DataElement dataElement = dataSegment.Elements[j];
 						if (this.padDataValues)
@@ -397,14 +397,14 @@ namespace SolnoVel
 						{
 							stream.Write(this.delimiters.ElementTerminatorCharacter);
 							this.Append(((char)this.delimiters.ElementTerminatorCharacter).ToString(), this.sb);
-							int count3 = dataElement.Elements.Count;
-							for (int k = 0; k < count3; k++)
+							int componentCount = dataElement.Elements.Count;
+							for (int k = 0; k < componentCount; k++)
 							{
-								DataElement dataElement2 = dataElement.Elements[k];
-								dataElement2.DataValue = this.PadDataValue(dataElement2.MinimumLength, dataElement2.MaximumLength, dataElement2.DataValue, ' ');
-								stream.Write(dataElement2.DataValue);
-								this.Append(dataElement2.DataValue, this.sb);
-								if (k + 1 < count3)
+								DataElement component = dataElement.Elements[k];
+								component.DataValue = this.PadDataValue(component.MinimumLength, component.MaximumLength, component.DataValue, ' ');
+								stream.Write(component.DataValue);
+								this.Append(component.DataValue, this.sb);
+								if (k + 1 < componentCount)
 								{
 									stream.Write(this.delimiters.CompositeTerminatorCharacter);
 									this.Append(((char)this.delimiters.CompositeTerminatorCharacter).ToString(), this.sb);
@@ -436,8 +436,8 @@ namespace SolnoVel
 			int count = loop.Loops.Count;
 			for (int i = 0; i < count; i++)
 			{
-				Loop loop2 = loop.Loops[i];
-				this.WriteLoop(loop2, stream);
+				Loop childLoop = loop.Loops[i];
+				this.WriteLoop(childLoop, stream);
 			}
 		}
 		private void WriteLoopData(Loop loop)
@@ -446,8 +446,8 @@ namespace SolnoVel
 			int count = loop.Loops.Count;
 			for (int i = 0; i < count; i++)
 			{
-				Loop loop2 = loop.Loops[i];
-				this.WriteLoopData(loop2);
+				Loop childLoop = loop.Loops[i];
+				this.WriteLoopData(childLoop);
 			}
 		}
 		/// <summary>
@@ -519,8 +519,8 @@ namespace SolnoVel
 					}
 					stream.Write(dataSegment.Name);
 					this.Append(dataSegment.Name, this.sb);
-					int count2 = dataSegment.Elements.Count;
-					for (int j = 0; j < count2; j++)
+					int elementCount = dataSegment.Elements.Count;
+					for (int j = 0; j < elementCount; j++)
 					{
 						DataElement dataElement = dataSegment.Elements[j];
 						if (this.padDataValues)
@@ -531,19 +531,19 @@ namespace SolnoVel
 						{
 							stream.Write(this.delimiters.ElementTerminatorCharacter);
 							this.Append(((char)this.delimiters.ElementTerminatorCharacter).ToString(), this.sb);
-							int count3 = dataElement.Elements.Count;
-							for (int k = 0; k < count3; k++)
+							int componentCount = dataElement.Elements.Count;
+							for (int k = 0; k < componentCount; k++)
 							{
-								DataElement dataElement2 = dataElement.Elements[k];
+								DataElement component = dataElement.Elements[k];
 								if (this.padDataValues)
 								{
 									// Children take the parent composite's padding character, not
 									// their own.
-									dataElement2.DataValue = this.PadDataValue(dataElement2.MinimumLength, dataElement2.MaximumLength, dataElement2.DataValue, dataElement.PaddingCharacter);
+									component.DataValue = this.PadDataValue(component.MinimumLength, component.MaximumLength, component.DataValue, dataElement.PaddingCharacter);
 								}
-								stream.Write(dataElement2.DataValue);
-								this.Append(dataElement2.DataValue, this.sb);
-								if (k + 1 < count3)
+								stream.Write(component.DataValue);
+								this.Append(component.DataValue, this.sb);
+								if (k + 1 < componentCount)
 								{
 									stream.Write(this.delimiters.CompositeTerminatorCharacter);
 									this.Append(((char)this.delimiters.CompositeTerminatorCharacter).ToString(), this.sb);
@@ -630,8 +630,8 @@ namespace SolnoVel
 						}
 					}
 					this.Append(dataSegment.Name, this.sb);
-					int count2 = dataSegment.Elements.Count;
-					for (int j = 0; j < count2; j++)
+					int elementCount = dataSegment.Elements.Count;
+					for (int j = 0; j < elementCount; j++)
 					{
 						DataElement dataElement = dataSegment.Elements[j];
 						if (this.padDataValues)
@@ -641,16 +641,16 @@ namespace SolnoVel
 						if (dataElement.Composite)
 						{
 							this.Append(((char)this.delimiters.ElementTerminatorCharacter).ToString(), this.sb);
-							int count3 = dataElement.Elements.Count;
-							for (int k = 0; k < count3; k++)
+							int componentCount = dataElement.Elements.Count;
+							for (int k = 0; k < componentCount; k++)
 							{
-								DataElement dataElement2 = dataElement.Elements[k];
+								DataElement component = dataElement.Elements[k];
 								if (this.padDataValues)
 								{
-									dataElement2.DataValue = this.PadDataValue(dataElement2.MinimumLength, dataElement2.MaximumLength, dataElement2.DataValue, dataElement.PaddingCharacter);
+									component.DataValue = this.PadDataValue(component.MinimumLength, component.MaximumLength, component.DataValue, dataElement.PaddingCharacter);
 								}
-								this.Append(dataElement2.DataValue, this.sb);
-								if (k + 1 < count3)
+								this.Append(component.DataValue, this.sb);
+								if (k + 1 < componentCount)
 								{
 									this.Append(((char)this.delimiters.CompositeTerminatorCharacter).ToString(), this.sb);
 								}
@@ -702,11 +702,11 @@ namespace SolnoVel
 				}
 				else
 				{
-					int count2 = this.Loops.Count;
-					for (int j = 0; j < count2; j++)
+					int count = this.Loops.Count;
+					for (int j = 0; j < count; j++)
 					{
-						Loop loop2 = this.Loops[j];
-						this.WriteLoop(loop2, streamWriter);
+						Loop loop = this.Loops[j];
+						this.WriteLoop(loop, streamWriter);
 					}
 				}
 				streamWriter.Flush();
@@ -896,27 +896,27 @@ namespace SolnoVel
 		/// </summary>
 		private string InsertStrings(string s, int insertEvery, char insert)
 		{
-			char[] array = s.ToCharArray();
-			int num = s.Length + s.Length / insertEvery;
-			if (array.Length % insertEvery == 0)
+			char[] source = s.ToCharArray();
+			int resultLength = s.Length + s.Length / insertEvery;
+			if (source.Length % insertEvery == 0)
 			{
-				num--;
+				resultLength--;
 			}
-			char[] array2 = new char[num];
-			long num2 = 0L;
-			long num3 = 0L;
+			char[] result = new char[resultLength];
+			long writeIndex = 0L;
+			long readIndex = 0L;
 			// Copying stops while one full chunk or less remains. That remainder is copied after
 			// the loop without a trailing insert.
-			while (num3 < s.Length - insertEvery)
+			while (readIndex < s.Length - insertEvery)
 			{
-				Array.Copy(array, num3, array2, num2, insertEvery);
-				num3 += insertEvery;
-				num2 += insertEvery;
-				array2[num2] = insert;
-				num2 += 1L;
+				Array.Copy(source, readIndex, result, writeIndex, insertEvery);
+				readIndex += insertEvery;
+				writeIndex += insertEvery;
+				result[writeIndex] = insert;
+				writeIndex += 1L;
 			}
-			Array.Copy(array, num3, array2, num2, array.Length - num3);
-			return new string(array2);
+			Array.Copy(source, readIndex, result, writeIndex, source.Length - readIndex);
+			return new string(result);
 		}
 		/// <summary>
 		/// Returns "" when the license check fails. Otherwise it returns the text and also stores
@@ -1014,7 +1014,7 @@ namespace SolnoVel
 		/// <summary>
 		/// Walks from the last element backward and removes empty simple elements until it reaches
 		/// a non-empty element. The two flags stop the removal at the first non-empty simple
-		/// element (flag) or at the first composite that has children (flag2).
+		/// element (reachedData) or at the first composite that has children (reachedComposite).
 		/// </summary>
 		private void RemoveEmptyTrailingElements(DataSegment segment)
 		{
@@ -1022,15 +1022,15 @@ namespace SolnoVel
 			{
 				return;
 			}
-			int num = segment.Elements.Count - 1;
-			bool flag = false;
-			bool flag2 = false;
-			for (int i = num; i >= 0; i--)
+			int lastIndex = segment.Elements.Count - 1;
+			bool reachedData = false;
+			bool reachedComposite = false;
+			for (int i = lastIndex; i >= 0; i--)
 			{
 				DataElement dataElement = segment.Elements[i];
-				if ((dataElement.DataValue == "" || dataElement.DataValue == null) && !dataElement.Composite && !flag)
+				if ((dataElement.DataValue == "" || dataElement.DataValue == null) && !dataElement.Composite && !reachedData)
 				{
-					if (this.truncateEmptyElements && !flag2)
+					if (this.truncateEmptyElements && !reachedComposite)
 					{
 						segment.Elements.RemoveAt(i);
 					}
@@ -1041,7 +1041,7 @@ namespace SolnoVel
 					// composite with no children counts as data and stops further removal.
 					if (dataElement.Composite && dataElement.Elements.Count != 0)
 					{
-						flag2 = true;
+						reachedComposite = true;
 						if (this.truncateEmptyCompositeElements)
 						{
 							for (int j = dataElement.Elements.Count - 1; j >= 0; j--)
@@ -1056,7 +1056,7 @@ namespace SolnoVel
 					}
 					else
 					{
-						flag = true;
+						reachedData = true;
 					}
 				}
 			}
