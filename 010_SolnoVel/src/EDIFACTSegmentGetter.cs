@@ -135,16 +135,16 @@ namespace SolnoVel
         /// <returns></returns>
         protected override void FixSegmentForCompositeElements(LightWeightSegment seg)
         {
-            Segment temp = null;
-            if (validator.segments.TryGetValue(seg.Name, out temp))
+            Segment segmentSchema = null;
+            if (validator.segments.TryGetValue(seg.Name, out segmentSchema))
             {
                 int sizeElements = seg.Elements.Count;
                 // Only positions present in both the schema and the data get adjusted or numbered.
-                for (int i = 0, j = temp.ElementSchema.Count; i < j; i++)
+                for (int i = 0, j = segmentSchema.ElementSchema.Count; i < j; i++)
                 {
                     if (sizeElements > i)
                     {
-                        ElementSchema schema = temp.ElementSchema[i];
+                        ElementSchema schema = segmentSchema.ElementSchema[i];
                         //The elements have the correct composite schema.  The data element must also be correct in the assumption they are correct in the EDI file sent in (no undefining--not allowed per EDIFACT standard).
                         if (schema.Composite && !seg.Elements[i].Composite)
                         {

@@ -102,11 +102,11 @@ namespace SolnoVel
                 {
                     //It's likely a composite element.  However, I don't trust the data, so I need to find out from the schema.
                     //First, get the segment.
-                    Segment temp = null;
+                    Segment segmentSchema = null;
                     // If the segment is known and the schema says this position is not composite,
                     // the text is stored whole, separators included. For an unknown segment the
                     // text is split anyway.
-                    if (validator.segments.TryGetValue(seg.Name, out temp) && !temp.IsComposite(i - 1))
+                    if (validator.segments.TryGetValue(seg.Name, out segmentSchema) && !segmentSchema.IsComposite(i - 1))
                     {
                         //Not Composite according to the schema.  Just add the element as is.
                        seg.Elements.Add(validator.elementCache.Add(element));
@@ -137,9 +137,9 @@ namespace SolnoVel
                                 if (!(composite.RepeatingCompositeElements.Count >= j))
                                 {
                                     composite.RepeatingCompositeElements.Add(new List<LightWeightElement>());
-                                    List<LightWeightElement> temp2 = composite.RepeatingCompositeElements[j - 1];
+                                    List<LightWeightElement> repeatComponents = composite.RepeatingCompositeElements[j - 1];
                                     for (int k = 0, l = com.Length; k < l; k++)
-                                        temp2.Add(validator.elementCache.Add(com[k]));
+                                        repeatComponents.Add(validator.elementCache.Add(com[k]));
                                 }
                             }
                         }
@@ -163,11 +163,11 @@ namespace SolnoVel
                     string[] reps = element.Split(repetitionChar);
                     // A plain repeated element. The first value is the element's own value and the
                     // rest go to RepeatingElementsValues, so "X^Y^Z" gives X plus [Y, Z].
-                    LightWeightElement temp = new LightWeightElement(reps[0]);
-                    temp.RepeatingElementsValues = new List<string>();
+                    LightWeightElement repeatingElement = new LightWeightElement(reps[0]);
+                    repeatingElement.RepeatingElementsValues = new List<string>();
                     for (int j = 1, k = reps.Length; j < k; j++)
-                        temp.RepeatingElementsValues.Add(reps[j]);
-                    seg.Elements.Add(temp);
+                        repeatingElement.RepeatingElementsValues.Add(reps[j]);
+                    seg.Elements.Add(repeatingElement);
                 }
                 else
                 {
@@ -190,22 +190,22 @@ namespace SolnoVel
         /// <returns></returns>
         protected virtual void FixSegmentForCompositeElements(LightWeightSegment seg)
         {
-            Segment temp = null;
+            Segment segmentSchema = null;
             // Segments missing from the schema, and schemas with no composite elements, are left
             // as parsed.
-            if (validator.segments.TryGetValue(seg.Name, out temp))
+            if (validator.segments.TryGetValue(seg.Name, out segmentSchema))
             {
-                if (!temp.HasCompositeElementSchema())
+                if (!segmentSchema.HasCompositeElementSchema())
                     return;
                 int sizeElements = seg.Elements.Count;
-                for (int i = 0, j = temp.ElementSchema.Count; i < j; i++)
+                for (int i = 0, j = segmentSchema.ElementSchema.Count; i < j; i++)
                 {
                     // Schema positions past the parsed element count are skipped. Missing trailing
                     // elements are not added.
                     if (sizeElements > i)
                     {
                         //The elements have the correct composite schema.  The data element must also be correct in the assumption they are correct in the EDI file sent in (no undefining--not allowed per X12 standard).
-                        if (temp.ElementSchema[i].Composite && !seg.Elements[i].Composite)
+                        if (segmentSchema.ElementSchema[i].Composite && !seg.Elements[i].Composite)
                         {
                             string s = seg.Elements[i].DataValue;
                             // The plain value becomes the composite's first and only part.

@@ -48,8 +48,8 @@ namespace SolnoVel
                 {
                     //It's likely a composite element.  However, I don't trust the data, so I need to find out from the schema.
                     //First, get the segment.
-                    Segment temp = null;
-                    if (validator.segments.TryGetValue(seg.Name, out temp) && !temp.IsComposite(i - 1))
+                    Segment segmentSchema = null;
+                    if (validator.segments.TryGetValue(seg.Name, out segmentSchema) && !segmentSchema.IsComposite(i - 1))
                     {
                         //Not Composite according to the schema.  Just add the element as is.
                         seg.Elements.Add(validator.elementCache.Add(element));
@@ -77,9 +77,9 @@ namespace SolnoVel
                                 if (!(composite.RepeatingCompositeElements.Count >= j))
                                 {
                                     composite.RepeatingCompositeElements.Add(new List<LightWeightElement>());
-                                    List<LightWeightElement> temp2 = composite.RepeatingCompositeElements[j - 1];
+                                    List<LightWeightElement> repeatComponents = composite.RepeatingCompositeElements[j - 1];
                                     for (int k = 0, l = com.Length; k < l; k++)
-                                        temp2.Add(com[k]);
+                                        repeatComponents.Add(com[k]);
                                 }
                             }
                         }
@@ -103,11 +103,11 @@ namespace SolnoVel
                     string[] reps = element.Split(repetitionChar);
                     // The first value is the element's own value and the rest are repeats. "X^Y"
                     // gives X plus [Y].
-                    LightWeightElement temp = new LightWeightElement(reps[0]);
-                    temp.RepeatingElementsValues = new List<string>();
+                    LightWeightElement repeatingElement = new LightWeightElement(reps[0]);
+                    repeatingElement.RepeatingElementsValues = new List<string>();
                     for (int j = 1, k = reps.Length; j < k; j++)
-                        temp.RepeatingElementsValues.Add(reps[j]);
-                    seg.Elements.Add(temp);
+                        repeatingElement.RepeatingElementsValues.Add(reps[j]);
+                    seg.Elements.Add(repeatingElement);
                 }
                 else
                 {
@@ -129,17 +129,17 @@ namespace SolnoVel
         /// <returns></returns>
         protected override void FixSegmentForCompositeElements(LightWeightSegment seg)
         {
-            Segment temp = null;
+            Segment segmentSchema = null;
             // There is no early return for segments without composites, because every known
             // segment gets element numbers.
-            if (validator.segments.TryGetValue(seg.Name, out temp))
+            if (validator.segments.TryGetValue(seg.Name, out segmentSchema))
             {
                 int sizeElements = seg.Elements.Count;
-                for (int i = 0, j = temp.ElementSchema.Count; i < j; i++)
+                for (int i = 0, j = segmentSchema.ElementSchema.Count; i < j; i++)
                 {
                     if (sizeElements > i)
                     {
-                        ElementSchema schema = temp.ElementSchema[i];
+                        ElementSchema schema = segmentSchema.ElementSchema[i];
                         //The elements have the correct composite schema.  The data element must also be correct in the assumption they are correct in the EDI file sent in (no undefining--not allowed per X12 standard).
                         if (schema.Composite && !seg.Elements[i].Composite)
                         {
