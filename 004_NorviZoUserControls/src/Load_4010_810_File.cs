@@ -95,8 +95,8 @@ namespace NorviZo.UserControls
                     // missing loop, N1, N3 or N4 throws, the general catch shows its message, and
                     // the fields already filled keep their new values while later ones keep their
                     // old.
-                    var L1000A = document.MainSection.GetLoop("INTERCHANGE HEADER/FUNCTIONAL GROUP/ST HEADER");
-                    var payer = L1000A.GetLoop("PAYER PARTY");
+                    var stHeaderLoop = document.MainSection.GetLoop("INTERCHANGE HEADER/FUNCTIONAL GROUP/ST HEADER");
+                    var payer = stHeaderLoop.GetLoop("PAYER PARTY");
                     var payerName = payer.GetSegment<N1>("N1");
                     txtPayerName.Text = payerName.Name1;
                     var payerAddress = payer.GetSegment<N3>("N3");
@@ -106,7 +106,7 @@ namespace NorviZo.UserControls
                     // comes back empty leaves a double space.
                     txtPayerAdd2.Text = payerCSZ.CityName + @" " + payerCSZ.StateOrProvinceCode + @" " + payerCSZ.PostalCode;
 
-                    var payee = L1000A.GetLoop("PAYEE PARTY");
+                    var payee = stHeaderLoop.GetLoop("PAYEE PARTY");
                     var payeeName = payee.GetSegment<N1>("N1");
                     txtPayeeName.Text = payeeName.Name1;
                     var payeeAddress = payee.GetSegment<N3>("N3");
@@ -117,28 +117,28 @@ namespace NorviZo.UserControls
                     // These three parties are reached by "loop/segment" paths from the header
                     // loop. Payer, payee and ship-to go through GetLoop first, and both forms are
                     // expected to give the same segments.
-                    var buyingName = L1000A.GetSegment<N1>("BUYING PARTY/N1");
+                    var buyingName = stHeaderLoop.GetSegment<N1>("BUYING PARTY/N1");
                     txtBuyingName.Text = buyingName.Name1;
-                    var buyingAddress = L1000A.GetSegment<N3>("BUYING PARTY/N3");
+                    var buyingAddress = stHeaderLoop.GetSegment<N3>("BUYING PARTY/N3");
                     txtBuyingAdd1.Text = buyingAddress.AddressInformation1;
-                    var buyingCSZ = L1000A.GetSegment<N4>("BUYING PARTY/N4");
+                    var buyingCSZ = stHeaderLoop.GetSegment<N4>("BUYING PARTY/N4");
                     txtBuyingAdd2.Text = buyingCSZ.CityName + @" " + buyingCSZ.StateOrProvinceCode + @" " + buyingCSZ.PostalCode;
 
-                    var sellerName = L1000A.GetSegment<N1>("SELLING PARTY/N1");
+                    var sellerName = stHeaderLoop.GetSegment<N1>("SELLING PARTY/N1");
                     txtSellingName.Text = sellerName.Name1;
-                    var sellerAddress = L1000A.GetSegment<N3>("SELLING PARTY/N3");
+                    var sellerAddress = stHeaderLoop.GetSegment<N3>("SELLING PARTY/N3");
                     txtSellingAdd1.Text = sellerAddress.AddressInformation1;
-                    var sellerCSZ = L1000A.GetSegment<N4>("SELLING PARTY/N4");
+                    var sellerCSZ = stHeaderLoop.GetSegment<N4>("SELLING PARTY/N4");
                     txtSellingAdd2.Text = sellerCSZ.CityName + @" " + sellerCSZ.StateOrProvinceCode + @" " + sellerCSZ.PostalCode;
 
-                    var shipFromName = L1000A.GetSegment<N1>("SHIP FROM PARTY/N1");
+                    var shipFromName = stHeaderLoop.GetSegment<N1>("SHIP FROM PARTY/N1");
                     txtShipFromName.Text = shipFromName.Name1;
-                    var shipFromAddress = L1000A.GetSegment<N3>("SHIP FROM PARTY/N3");
+                    var shipFromAddress = stHeaderLoop.GetSegment<N3>("SHIP FROM PARTY/N3");
                     txtShipFromAdd1.Text = shipFromAddress.AddressInformation1;
-                    var shipFromCSZ = L1000A.GetSegment<N4>("SHIP FROM PARTY/N4");
+                    var shipFromCSZ = stHeaderLoop.GetSegment<N4>("SHIP FROM PARTY/N4");
                     txtShipFromAdd2.Text = shipFromCSZ.CityName + @" " + shipFromCSZ.StateOrProvinceCode + @" " + shipFromCSZ.PostalCode;
 
-                    var shipToLoop = L1000A.GetLoop("SHIP TO PARTY");
+                    var shipToLoop = stHeaderLoop.GetLoop("SHIP TO PARTY");
                     var shipToName = shipToLoop.GetSegment<N1>("N1");
                     txtShipToName.Text = shipToName.Name1;
                     var shipToAddress = shipToLoop.GetSegment<N3>("N3");
@@ -147,7 +147,7 @@ namespace NorviZo.UserControls
                     txtShipToAdd2.Text = shipToCSZ.CityName + @" " + shipToCSZ.StateOrProvinceCode + @" " + shipToCSZ.PostalCode;
 
                     var items = new List<ItemData>();
-                    foreach (DocumentLoop LIT1 in L1000A.GetLoops("LOOP IT1"))
+                    foreach (DocumentLoop LIT1 in stHeaderLoop.GetLoops("LOOP IT1"))
                     {
                         IT1 iT1 = LIT1.GetSegment<IT1>();
                         // An IT1 loop with no IT1 segment adds no row, so the grid can hold fewer
