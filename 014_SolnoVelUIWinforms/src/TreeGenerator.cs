@@ -73,14 +73,14 @@ internal static class TreeGenerator
 			var treeNode = new TreeNode(dataSegment.Name);
 			treeNode.BackColor = NodeBackColor2;
 			node.Nodes.Add(treeNode);
-			var count2 = dataSegment.Elements.Count;
-			for (var j = 0; j < count2; j++)
+			var elementCount = dataSegment.Elements.Count;
+			for (var j = 0; j < elementCount; j++)
 			{
 				var dataElement = dataSegment.Elements[j];
 				if (dataElement.Composite)
 				{
-					int count3 = dataElement.Elements.Count;
-					for (int k = 0; k < count3; k++)
+					int componentCount = dataElement.Elements.Count;
+					for (int k = 0; k < componentCount; k++)
 					{
 						_ = dataElement.Elements[k];
 					}
@@ -106,26 +106,26 @@ internal static class TreeGenerator
 		return null;
 	}
 
-	private static void BuildTreeStructure(Loop main, TreeNode parentNode)
+	private static void BuildTreeStructure(Loop loop, TreeNode parentNode)
 	{
 		// Indefinite repetition shows as "Repeat>1". Otherwise the maximum count is shown, e.g.
 		// "LX Repeat=1 [Header]".
-		if (main.RepetitionIndefinite)
+		if (loop.RepetitionIndefinite)
 		{
-			parentNode.Text = main.Name + " Repeat>1 [" + main.Description + "]";
+			parentNode.Text = loop.Name + " Repeat>1 [" + loop.Description + "]";
 		}
 		else
 		{
-			parentNode.Text = main.Name + " Repeat=" + main.MaximumOccurrences + " [" + main.Description + "]";
+			parentNode.Text = loop.Name + " Repeat=" + loop.MaximumOccurrences + " [" + loop.Description + "]";
 		}
 
-		var count = main.Segments.Count;
+		var count = loop.Segments.Count;
 		for (var i = 0; i < count; i++)
 		{
-			var dataSegment = main.Segments[i];
-			var treeNode = new TreeNode();
-			parentNode.Nodes.Add(treeNode);
-			treeNode.Text = string.Concat([
+			var dataSegment = loop.Segments[i];
+			var segmentNode = new TreeNode();
+			parentNode.Nodes.Add(segmentNode);
+			segmentNode.Text = string.Concat([
 				dataSegment.Name,
 				"[",
 				dataSegment.OrdinalNumber.ToString(),
@@ -137,19 +137,19 @@ internal static class TreeGenerator
 				dataSegment.Description,
 				"]"
 			]);
-			// num is the element's one-based position, padded to two digits, so the third element
+			// elementPosition is one-based and padded to two digits, so the third element
 			// of N1 is labelled "[N103]".
-			var num = 1;
+			var elementPosition = 1;
 			// {0,5} right-aligns the label in at least five characters. Longer labels are not cut.
-			var arg = "{0,5}  {1}  {2}  {3}  {4}";
-			var count2 = dataSegment.Elements.Count;
-			for (var j = 0; j < count2; j++)
+			var labelFormat = "{0,5}  {1}  {2}  {3}  {4}";
+			var elementCount = dataSegment.Elements.Count;
+			for (var j = 0; j < elementCount; j++)
 			{
 				var dataElement = dataSegment.Elements[j];
-				var treeNode2 = new TreeNode();
-				treeNode.Nodes.Add(treeNode2);
-				treeNode2.Text = string.Format(arg,
-					"[" + dataSegment.Name + num.ToString("D2") + "]",
+				var elementNode = new TreeNode();
+				segmentNode.Nodes.Add(elementNode);
+				elementNode.Text = string.Format(labelFormat,
+					"[" + dataSegment.Name + elementPosition.ToString("D2") + "]",
 					dataElement.ElementNumber.ToString(),
 					"Min:" + dataElement.MinimumLength,
 					"Max: " + dataElement.MaximumLength,
@@ -157,91 +157,91 @@ internal static class TreeGenerator
 				if (dataElement.Composite)
 				{
 					// The suffix is appended directly after the usage text with no separator.
-					treeNode2.Text += "Composite";
+					elementNode.Text += "Composite";
 					// Component positions restart at 1 for each composite and are not padded, e.g.
 					// "[2]".
-					var num2 = 1;
-					var count3 = dataElement.Elements.Count;
-					for (var k = 0; k < count3; k++)
+					var componentPosition = 1;
+					var componentCount = dataElement.Elements.Count;
+					for (var k = 0; k < componentCount; k++)
 					{
-						var dataElement2 = dataElement.Elements[k];
-						var treeNode3 = new TreeNode();
-						treeNode2.Nodes.Add(treeNode3);
-						treeNode3.Text = string.Format(arg,
-							"[" + num2 + "]",
-							dataElement2.ElementNumber.ToString(),
-							"Min:" + dataElement2.MinimumLength,
-							"Max: " + dataElement2.MaximumLength,
-							"Usage=" + dataElement2.Usage);
-						if (dataElement2.HasAcceptedValues())
+						var component = dataElement.Elements[k];
+						var componentNode = new TreeNode();
+						elementNode.Nodes.Add(componentNode);
+						componentNode.Text = string.Format(labelFormat,
+							"[" + componentPosition + "]",
+							component.ElementNumber.ToString(),
+							"Min:" + component.MinimumLength,
+							"Max: " + component.MaximumLength,
+							"Usage=" + component.Usage);
+						if (component.HasAcceptedValues())
 						{
-							var treeNode4 = new TreeNode();
-							treeNode3.Nodes.Add(treeNode4);
-							treeNode4.Text = "Values: " + dataElement2.GetAcceptedValues();
+							var componentValuesNode = new TreeNode();
+							componentNode.Nodes.Add(componentValuesNode);
+							componentValuesNode.Text = "Values: " + component.GetAcceptedValues();
 						}
 
-						num2++;
+						componentPosition++;
 					}
 				}
 
 				if (dataElement.HasAcceptedValues())
 				{
-					var treeNode5 = new TreeNode();
-					treeNode2.Nodes.Add(treeNode5);
-					treeNode5.Text = "Values: " + dataElement.GetAcceptedValues();
+					var valuesNode = new TreeNode();
+					elementNode.Nodes.Add(valuesNode);
+					valuesNode.Text = "Values: " + dataElement.GetAcceptedValues();
 				}
 
-				num++;
+				elementPosition++;
 			}
 
 			// Constraint and rule nodes come after all element nodes of the segment, in the order
 			// pair, conditional, rules.
-			int count4 = dataSegment.ElementPairConstraints.Count;
-			for (var l = 0; l < count4; l++)
+			int pairCount = dataSegment.ElementPairConstraints.Count;
+			for (var l = 0; l < pairCount; l++)
 			{
 				var elementPairConstraint = dataSegment.ElementPairConstraints[l];
-				var treeNode6 = new TreeNode();
-				treeNode.Nodes.Add(treeNode6);
-				treeNode6.Text = "Pair Contraints:";
+				var pairNode = new TreeNode();
+				segmentNode.Nodes.Add(pairNode);
+				pairNode.Text = "Pair Contraints:";
 				for (var m = 0; m < elementPairConstraint.ElementOrdinals.Count; m++)
 				{
 					// Every ordinal is followed by a comma, so ordinals 1 and 2 read "...:1,2,".
-					treeNode6.Text = treeNode6.Text + elementPairConstraint.ElementOrdinals[m] + ",";
+					pairNode.Text = pairNode.Text + elementPairConstraint.ElementOrdinals[m] + ",";
 				}
 			}
 
-			int count5 = dataSegment.ElementConditionalConstraints.Count;
-			for (var n = 0; n < count5; n++)
+			int conditionalCount = dataSegment.ElementConditionalConstraints.Count;
+			for (var n = 0; n < conditionalCount; n++)
 			{
 				var elementConditionalConstraint = dataSegment.ElementConditionalConstraints[n];
-				var treeNode7 = new TreeNode();
-				treeNode.Nodes.Add(treeNode7);
-				treeNode7.Text = "Conditional Contraints:";
-				for (var num3 = 0; num3 < elementConditionalConstraint.ElementOrdinals.Count; num3++)
+				var conditionalNode = new TreeNode();
+				segmentNode.Nodes.Add(conditionalNode);
+				conditionalNode.Text = "Conditional Contraints:";
+				for (var m = 0; m < elementConditionalConstraint.ElementOrdinals.Count; m++)
 				{
-					treeNode7.Text = treeNode7.Text + elementConditionalConstraint.ElementOrdinals[num3] + ",";
+					conditionalNode.Text = conditionalNode.Text + elementConditionalConstraint.ElementOrdinals[m] + ",";
 				}
 			}
 
-			int count6 = dataSegment.Rules.Count;
-			for (var num4 = 0; num4 < count6; num4++)
+			int ruleCount = dataSegment.Rules.Count;
+			for (var j = 0; j < ruleCount; j++)
 			{
-				var semanticRule = dataSegment.Rules[num4];
-				var treeNode8 = new TreeNode();
-				treeNode.Nodes.Add(treeNode8);
-				treeNode8.Text = "Rule=" + semanticRule;
+				var semanticRule = dataSegment.Rules[j];
+				var ruleNode = new TreeNode();
+				segmentNode.Nodes.Add(ruleNode);
+				ruleNode.Text = "Rule=" + semanticRule;
 			}
 		}
 
 		// Child loops follow the segments. Each gets an empty node whose text the recursive call
 		// sets.
-		var count7 = main.Loops.Count;
-		for (var num5 = 0; num5 < count7; num5++)
+		var loopCount = loop.Loops.Count;
+		for (var i = 0; i < loopCount; i++)
 		{
-			var main2 = main.Loops[num5];
-			var treeNode9 = new TreeNode();
-			parentNode.Nodes.Add(treeNode9);
-			BuildTreeStructure(main2, treeNode9);
+			var childLoop = loop.Loops[i];
+			var childNode = new TreeNode();
+			parentNode.Nodes.Add(childNode);
+			BuildTreeStructure(childLoop, childNode);
 		}
 	}
 
@@ -250,58 +250,58 @@ internal static class TreeGenerator
 	/// value, with composites one level deep. A null Loops list is treated as having no child
 	/// loops.
 	/// </summary>
-	private static void CopyValidatedDataToTree(LightWeightLoop main, TreeNode parentNode)
+	private static void CopyValidatedDataToTree(LightWeightLoop loop, TreeNode parentNode)
 	{
-		parentNode.Text = main.Name;
-		var count = main.Segments.Count;
+		parentNode.Text = loop.Name;
+		var count = loop.Segments.Count;
 		for (var i = 0; i < count; i++)
 		{
-			var lightWeightSegment = main.Segments[i];
-			var treeNode = new TreeNode();
-			parentNode.Nodes.Add(treeNode);
-			treeNode.Text = lightWeightSegment.Name + "[" + lightWeightSegment.OrdinalNumber + "]";
-			var num = 1;
-			var arg = "[{0,5}] Element[{1}] Value[{2}]";
-			var count2 = lightWeightSegment.Elements.Count;
-			for (var j = 0; j < count2; j++)
+			var lightWeightSegment = loop.Segments[i];
+			var segmentNode = new TreeNode();
+			parentNode.Nodes.Add(segmentNode);
+			segmentNode.Text = lightWeightSegment.Name + "[" + lightWeightSegment.OrdinalNumber + "]";
+			var elementPosition = 1;
+			var labelFormat = "[{0,5}] Element[{1}] Value[{2}]";
+			var elementCount = lightWeightSegment.Elements.Count;
+			for (var j = 0; j < elementCount; j++)
 			{
 				var lightWeightElement = lightWeightSegment.Elements[j];
-				var treeNode2 = new TreeNode();
-				treeNode.Nodes.Add(treeNode2);
-				treeNode2.Text = string.Format(arg,
-					lightWeightSegment.Name + num.ToString("D2"),
+				var elementNode = new TreeNode();
+				segmentNode.Nodes.Add(elementNode);
+				elementNode.Text = string.Format(labelFormat,
+					lightWeightSegment.Name + elementPosition.ToString("D2"),
 					lightWeightElement.ElementNumber.ToString(),
 					lightWeightElement.DataValue);
 				if (lightWeightElement.Composite)
 				{
-					treeNode2.Text += "Composite";
-					var num2 = 1;
-					var count3 = lightWeightElement.Elements.Count;
-					for (var k = 0; k < count3; k++)
+					elementNode.Text += "Composite";
+					var componentPosition = 1;
+					var componentCount = lightWeightElement.Elements.Count;
+					for (var k = 0; k < componentCount; k++)
 					{
-						var lightWeightElement2 = lightWeightElement.Elements[k];
-						var treeNode3 = new TreeNode();
-						treeNode2.Nodes.Add(treeNode3);
-						treeNode3.Text = string.Format(arg, num2.ToString(),
-							lightWeightElement2.ElementNumber.ToString(),
-							lightWeightElement2.DataValue);
-						num2++;
+						var component = lightWeightElement.Elements[k];
+						var componentNode = new TreeNode();
+						elementNode.Nodes.Add(componentNode);
+						componentNode.Text = string.Format(labelFormat, componentPosition.ToString(),
+							component.ElementNumber.ToString(),
+							component.DataValue);
+						componentPosition++;
 					}
 				}
 
-				num++;
+				elementPosition++;
 			}
 		}
 
-		if (main.Loops != null)
+		if (loop.Loops != null)
 		{
-			int count4 = main.Loops.Count;
-			for (var l = 0; l < count4; l++)
+			int loopCount = loop.Loops.Count;
+			for (var l = 0; l < loopCount; l++)
 			{
-				var main2 = main.Loops[l];
-				var treeNode4 = new TreeNode();
-				parentNode.Nodes.Add(treeNode4);
-				CopyValidatedDataToTree(main2, treeNode4);
+				var childLoop = loop.Loops[l];
+				var childNode = new TreeNode();
+				parentNode.Nodes.Add(childNode);
+				CopyValidatedDataToTree(childLoop, childNode);
 			}
 		}
 	}
