@@ -7,8 +7,8 @@ namespace SolnoVel.UI.Winforms;
 
 internal static class TreeGenerator
 {
-	private static readonly Color NodeBackColor = Color.FromArgb(255, 224, 192);
-	private static readonly Color NodeBackColor2 = Color.FromArgb(192, 192, 255);
+	private static readonly Color LoopNodeBackColor = Color.FromArgb(255, 224, 192);
+	private static readonly Color SegmentNodeBackColor = Color.FromArgb(192, 192, 255);
 
 	/// <summary>
 	/// Returns null for a null reader. Otherwise BuildTreeStructure overwrites the "Root" text with
@@ -47,7 +47,7 @@ internal static class TreeGenerator
 	private static void PrintDocumentLoopData(Loop loop, TreeNode parentNode, bool expandLoopNode = false)
 	{
 		var treeNode = new TreeNode(loop.Description);
-		treeNode.BackColor = NodeBackColor;
+		treeNode.BackColor = LoopNodeBackColor;
 		parentNode.Nodes.Add(treeNode);
 		if (expandLoopNode)
 		{
@@ -71,7 +71,7 @@ internal static class TreeGenerator
 		{
 			var dataSegment = segments[i];
 			var treeNode = new TreeNode(dataSegment.Name);
-			treeNode.BackColor = NodeBackColor2;
+			treeNode.BackColor = SegmentNodeBackColor;
 			node.Nodes.Add(treeNode);
 			var elementCount = dataSegment.Elements.Count;
 			for (var j = 0; j < elementCount; j++)
