@@ -155,16 +155,16 @@ namespace SolnoVel.UI.Winforms.Controls
 			// and 2, and the next loop starts at 3. TryAdd keeps the first line on a duplicate
 			// key.
 			segmentToLine.TryAdd(loop, line);
-			foreach (LightWeightSegment lsegment in loop.Segments)
+			foreach (LightWeightSegment segment in loop.Segments)
 			{
-				segmentToLine.TryAdd(lsegment, line++);
+				segmentToLine.TryAdd(segment, line++);
 			}
 
 			if (loop.Loops != null)
 			{
-				foreach (LightWeightLoop lloop in loop.Loops)
+				foreach (LightWeightLoop childLoop in loop.Loops)
 				{
-					AssociateLinesToSegmentAndLoops(lloop, ref line);
+					AssociateLinesToSegmentAndLoops(childLoop, ref line);
 				}
 			}
 		}
@@ -230,11 +230,11 @@ namespace SolnoVel.UI.Winforms.Controls
 						if (tn.Nodes.Count == 1 && tn.Nodes[0].Text == "Dummy")
 						{
 							tn.Nodes.Clear();
-							Loop lmain = tn.Tag as Loop;
-							TreeNode[] childrenSegs = new TreeNode[lmain.Segments.Count];
-							for (int i = 0; i < lmain.Segments.Count; i++)
+							Loop loop = tn.Tag as Loop;
+							TreeNode[] childrenSegs = new TreeNode[loop.Segments.Count];
+							for (int i = 0; i < loop.Segments.Count; i++)
 							{
-								DataSegment d = lmain.Segments[i];
+								DataSegment d = loop.Segments[i];
 
 								var tnode = new TreeNode();
 								childrenSegs[i] = tnode;
@@ -255,10 +255,10 @@ namespace SolnoVel.UI.Winforms.Controls
 								tn.Nodes.AddRange(childrenSegs);
 							}
 
-							var childrenloops = new TreeNode[lmain.Loops.Count];
-							for (int i = 0; i < lmain.Loops.Count; i++)
+							var childrenloops = new TreeNode[loop.Loops.Count];
+							for (int i = 0; i < loop.Loops.Count; i++)
 							{
-								Loop l = lmain.Loops[i];
+								Loop l = loop.Loops[i];
 								var treenode = new TreeNode();
 								childrenloops[i] = treenode;
 								CopyStructureToTree(l, treenode);
@@ -331,12 +331,12 @@ namespace SolnoVel.UI.Winforms.Controls
 						if (tn.Nodes.Count == 1 && tn.Nodes[0].Text == "Dummy")
 						{
 							tn.Nodes.Clear();
-							LightWeightLoop lmain = tn.Tag as LightWeightLoop;
-							TreeNode[] childrenSegs = new TreeNode[lmain.Segments.Count];
+							LightWeightLoop loop = tn.Tag as LightWeightLoop;
+							TreeNode[] childrenSegs = new TreeNode[loop.Segments.Count];
 
-							for (int i = 0; i < lmain.Segments.Count; i++)
+							for (int i = 0; i < loop.Segments.Count; i++)
 							{
-								LightWeightSegment d = lmain.Segments[i];
+								LightWeightSegment d = loop.Segments[i];
 								var tnode = new TreeNode();
 								childrenSegs[i] = tnode;
 								if (DocumentCreator == DocumentCreator.EDIFileLoader)
@@ -355,12 +355,12 @@ namespace SolnoVel.UI.Winforms.Controls
 								tn.Nodes.AddRange(childrenSegs);
 							}
 
-							if (lmain.Loops != null)
+							if (loop.Loops != null)
 							{
 								var childrenloops = new List<TreeNode>();
-								for (int i = 0; i < lmain.Loops.Count; i++)
+								for (int i = 0; i < loop.Loops.Count; i++)
 								{
-									LightWeightLoop l = lmain.Loops[i];
+									LightWeightLoop l = loop.Loops[i];
 									// A segment loop that has segments is not given its own node.
 									// Its segments are listed directly under the parent, and each
 									// of them is counted by Goto. A segment loop with no segments
