@@ -372,9 +372,9 @@ namespace EDIValidatorTester
                 seg.Tag = s;
                 parentNode.Nodes.Add(seg);
                 if (s.RepeatIndefinite)
-                    seg.Text = s.Name + "[" + s.OrdinalNumber + "]" + " Repeat=>1 Usage=" + s.Usage.ToString().ToString() + "  " + "[" + s.Description + "]";
+                    seg.Text = s.Name + "[" + s.OrdinalNumber + "]" + " Repeat=>1 Usage=" + s.Usage.ToString() + "  " + "[" + s.Description + "]";
                 else
-                    seg.Text = s.Name + "[" + s.OrdinalNumber + "]" + " Repeat=" + s.MaximumOccurrences + " Usage=" + s.Usage.ToString().ToString() + "  " + "[" + s.Description + "]";
+                    seg.Text = s.Name + "[" + s.OrdinalNumber + "]" + " Repeat=" + s.MaximumOccurrences + " Usage=" + s.Usage.ToString() + "  " + "[" + s.Description + "]";
                 // Element labels are numbered from 1 within each segment and padded to two digits,
                 // so the third element of REF shows as "[REF03]".
                 int i = 1;
