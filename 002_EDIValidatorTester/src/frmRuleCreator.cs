@@ -330,7 +330,7 @@ namespace EDIValidatorTester
             {
                 DataRow parentRow = dtCodeLists.NewRow();
                 parentRow[0] = i;
-                parentRow[1] = cEnumerator.Current.Value.Name.ToString();
+                parentRow[1] = cEnumerator.Current.Value.Name;
                 dtCodeLists.Rows.Add(parentRow);
                 CodeList codeList = cEnumerator.Current.Value;
                 IEnumerator<KeyValuePair<string, Code>> valuesEnumerator = codeList.Codes.GetEnumerator();                
@@ -355,7 +355,7 @@ namespace EDIValidatorTester
             while (cSegEnumerator.MoveNext())
             {
                 DataRow r = dtComSegments.NewRow();
-                r[0] = cSegEnumerator.Current.Value.Name.ToString();
+                r[0] = cSegEnumerator.Current.Value.Name;
                 dtComSegments.Rows.Add(r);
             }
         }
