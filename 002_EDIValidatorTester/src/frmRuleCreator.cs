@@ -221,7 +221,7 @@ namespace EDIValidatorTester
             dgRules.DataSource = dtRules;
             #endregion Rules
 
-            #region Element Equlities
+            #region Element Equalities
             dtElementEq.Columns.Add("Position");
             dtElementEq.Columns.Add("Rule");
             dgElementEq.DataSource = dtElementEq;
