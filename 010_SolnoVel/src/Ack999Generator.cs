@@ -220,7 +220,7 @@ namespace SolnoVel
                 // Errors are matched by segment reference, not by value, so they must come from
                 // this same validator run.
                 List<LightWeightSegment> foundSTWithIssues = ediValidator.Errors.Where(s => s.GSSegment == currentGS).Select(s => s.STSegment).Distinct().ToList();
-                int trasnactionsAccepted = 0;
+                int transactionsAccepted = 0;
                 int transactionsRejected = 0;
                 for (int s = 0; s < foundStSegments.Count; s++)
                 {
@@ -242,7 +242,7 @@ namespace SolnoVel
 
                         stHeaderLoopAcc.CreateLoop("END OF AK2", "Transaction Set Response Trailer").CreateSegment("IK5").Elements.Add("A");
 
-                        trasnactionsAccepted += 1;
+                        transactionsAccepted += 1;
                         continue;
                     }
 
@@ -577,11 +577,11 @@ namespace SolnoVel
                 // A is written when the validator found no errors anywhere, or when every set in
                 // this group was accepted and no error was recorded against this group; otherwise
                 // it is P with at least one accepted set, or R.
-                if (ediValidator.Passed || (trasnactionsAccepted > 0 && trasnactionsAccepted == foundStSegments.Count && !ediValidator.Errors.Any(e => e.GSSegment == currentGS)))
+                if (ediValidator.Passed || (transactionsAccepted > 0 && transactionsAccepted == foundStSegments.Count && !ediValidator.Errors.Any(e => e.GSSegment == currentGS)))
                 {
                     ak9Seg.Elements.Add("A");
                 }
-                else if (trasnactionsAccepted > 0)
+                else if (transactionsAccepted > 0)
                 {
                     ak9Seg.Elements.Add("P"); // partial acceptance
                 }
@@ -610,7 +610,7 @@ namespace SolnoVel
                 // For example, GE claiming 3 sets with 2 ST loops found and 1 clean gives AK9 P,
                 // 3, 2, 1.
                 ak9Seg.Elements.Add(foundStSegments.Count);
-                ak9Seg.Elements.Add(trasnactionsAccepted);
+                ak9Seg.Elements.Add(transactionsAccepted);
                 
                 if (geMissingIssueFound) ak9Seg.Elements.Add(3);
                 if (gsIssueFound) ak9Seg.Elements.Add(4);
