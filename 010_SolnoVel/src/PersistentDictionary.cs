@@ -87,7 +87,7 @@ namespace SolnoVel
 				return result;
 			}
 			Int64 posStr = 0;
-			string strLenghtPadZeoes = "";
+			string value = "";
 
 			Int64 jumpTo = 0;
 			try
@@ -105,18 +105,18 @@ namespace SolnoVel
 				_file.Seek(jumpTo, SeekOrigin.Begin);
 				byte[] dataLengthInBytes = new byte[4];
 				_file.Read(dataLengthInBytes, 0, 4);
-				strLenghtPadZeoes = Encoding.UTF8.GetString(dataLengthInBytes);
+				value = Encoding.UTF8.GetString(dataLengthInBytes);
 				int dataLength = 0;
 				// An unparsable header leaves the header text itself as the returned value.
-				if (Int32.TryParse(strLenghtPadZeoes, out dataLength))
+				if (Int32.TryParse(value, out dataLength))
 				{
 					byte[] readBuffer = new byte[dataLength];
 					_file.Read(readBuffer, 0, dataLength);
-					strLenghtPadZeoes = Encoding.UTF8.GetString(readBuffer);
+					value = Encoding.UTF8.GetString(readBuffer);
 				}
 
 				_file.Position = actualPosition;
-				cache.Add(key, strLenghtPadZeoes);
+				cache.Add(key, value);
 				currentCacheCount++;
 				if (currentCacheCount == cacheLimit)
 				{
@@ -138,7 +138,7 @@ namespace SolnoVel
 				System.Diagnostics.Trace.WriteLine("POS:" + posStr.ToString());
 				throw;
 			}
-			return strLenghtPadZeoes;
+			return value;
 
 		}
 
