@@ -542,27 +542,27 @@ namespace SolnoVel
 
             for (int j = 0; j < numberOfSegmentRules; j++)
             {
-                SemanticRule Rule = segment.Rules[j];
+                SemanticRule rule = segment.Rules[j];
 
                 // It must first check if the dependent segment exists
-                if (Rule.DependentSegmentPosition.IsSegmentPosition())
+                if (rule.DependentSegmentPosition.IsSegmentPosition())
                 {
                     // Get the last occurrence
                     LightWeightSegment lastSeg =
-                        foundSegments.GetLastOccurrence(Rule.BaseSegmentPosition.SegmentOridinalPosition);
+                        foundSegments.GetLastOccurrence(rule.BaseSegmentPosition.SegmentOridinalPosition);
                     int baseSegmentOrdinalPosition =
-                        Rule.BaseSegmentPosition.SegmentOridinalPosition;
+                        rule.BaseSegmentPosition.SegmentOridinalPosition;
                     int baseElementIndexOrPosition =
-                        Rule.BaseSegmentPosition.ElementOrdinalPosition;
+                        rule.BaseSegmentPosition.ElementOrdinalPosition;
                     int baseCompositeIndexOrPosition =
-                        Rule.BaseSegmentPosition.CompositeElementPosition;
+                        rule.BaseSegmentPosition.CompositeElementPosition;
 
                     bool conditionMet = false;
 
                     // Now indicate that the parent segment must exists
-                    if (Rule.BaseSegmentPosition.IsSegmentPosition())
+                    if (rule.BaseSegmentPosition.IsSegmentPosition())
                     {
-                        switch (Rule.RuleOperator)
+                        switch (rule.RuleOperator)
                         {
                             case RuleOperator.EXISTS:
                                 if (lastSeg != null)
@@ -582,16 +582,16 @@ namespace SolnoVel
 
                         if (!conditionMet)
                         {
-                            return Rule.ElseUsage;
+                            return rule.ElseUsage;
                         }
 
-                        return Rule.Usage;
+                        return rule.Usage;
                     }
 
                     // Make sure the base segment was found
                     if (lastSeg != null)
                     {
-                        if (Rule.BaseSegmentPosition.IsCompositeElementPosition())
+                        if (rule.BaseSegmentPosition.IsCompositeElementPosition())
                         {
                             // Element and composite positions are 1-based in the rules and become
                             // 0-based indexes here. For example, element 2, component 3 reads
@@ -603,7 +603,7 @@ namespace SolnoVel
                                 baseCompositeIndexOrPosition - 1)
                             {
                                 // Determine if the condition is met
-                                switch (Rule.RuleOperator)
+                                switch (rule.RuleOperator)
                                 {
                                     case RuleOperator.EXISTS:
 
@@ -622,7 +622,7 @@ namespace SolnoVel
                                             SimpleLogicProcessor.CheckCondition(
                                                 lastSeg.Elements[baseElementIndexOrPosition - 1]
                                                     .Elements[baseCompositeIndexOrPosition - 1].DataValue,
-                                                Rule.ConditionalValues, Rule.RuleOperator);
+                                                rule.ConditionalValues, rule.RuleOperator);
                                         break;
                                 }
                             }
@@ -631,7 +631,7 @@ namespace SolnoVel
                                 // When the referenced component is absent from the found segment,
                                 // only NEXIST is met. Any comparison operator falls through to
                                 // ElseUsage.
-                                if (Rule.RuleOperator == RuleOperator.NEXIST)
+                                if (rule.RuleOperator == RuleOperator.NEXIST)
                                 {
                                     conditionMet = true;
                                 }
@@ -639,18 +639,18 @@ namespace SolnoVel
 
                             if (!conditionMet)
                             {
-                                return Rule.ElseUsage;
+                                return rule.ElseUsage;
                             }
 
-                            return Rule.Usage;
+                            return rule.Usage;
                         }
 
-                        if (Rule.BaseSegmentPosition.IsElementPosition())
+                        if (rule.BaseSegmentPosition.IsElementPosition())
                         {
                             if (lastSeg.Elements.Count > baseElementIndexOrPosition - 1)
                             {
                                 // Determine if the condition is met
-                                switch (Rule.RuleOperator)
+                                switch (rule.RuleOperator)
                                 {
                                     case RuleOperator.EXISTS:
 
@@ -666,18 +666,18 @@ namespace SolnoVel
                                         conditionMet =
                                             SimpleLogicProcessor.CheckCondition(
                                                 lastSeg.Elements[baseElementIndexOrPosition - 1].DataValue,
-                                                Rule.ConditionalValues, Rule.RuleOperator);
+                                                rule.ConditionalValues, rule.RuleOperator);
                                         break;
                                 }
                             }
                             else
                             {
                                 // NExists means Not EXISTS; simply chaning the conditionMet to true;
-                                if (Rule.RuleOperator == RuleOperator.NEXIST)
+                                if (rule.RuleOperator == RuleOperator.NEXIST)
                                 {
                                     conditionMet = true;
                                 }
-                                else if (Rule.RuleOperator == RuleOperator.NE)
+                                else if (rule.RuleOperator == RuleOperator.NE)
                                 {
                                     conditionMet = true;
                                 }
@@ -685,10 +685,10 @@ namespace SolnoVel
 
                             if (!conditionMet)
                             {
-                                return Rule.ElseUsage;
+                                return rule.ElseUsage;
                             }
 
-                            return Rule.Usage;
+                            return rule.Usage;
                         }
                         // They are at the lowest level; do nothing
                     }
@@ -696,7 +696,7 @@ namespace SolnoVel
                     {
                         // If the base segment was never found, ElseUsage is returned whatever the
                         // operator is.
-                        return Rule.ElseUsage;
+                        return rule.ElseUsage;
                     }
                 }
             } // End for loop through each rule
@@ -711,33 +711,33 @@ namespace SolnoVel
 
             for (int j = 0; j < numberOfSegmentRules; j++)
             {
-                SolnoVel.Rules.GeneralRule Rule =
+                SolnoVel.Rules.GeneralRule rule =
                     segment.GeneralRules[j];
-                ElementPosition DepPosition =
-                    Rule.DepSegmentPositionNode.ElementPosition;
-                if (DepPosition.IsSegmentPosition())
+                ElementPosition depPosition =
+                    rule.DepSegmentPositionNode.ElementPosition;
+                if (depPosition.IsSegmentPosition())
                 {
-                    SolnoVel.Rules.Node Result;
-                    if (Rule.IfStatement.Evaluate(this, foundSegments,
-                            Rule.DepSegmentPositionNode))
+                    SolnoVel.Rules.Node result;
+                    if (rule.IfStatement.Evaluate(this, foundSegments,
+                            rule.DepSegmentPositionNode))
                     {
-                        Result = Rule.IfStatement.DerivedTrue;
+                        result = rule.IfStatement.DerivedTrue;
                     }
                     else
                     {
-                        Result = Rule.IfStatement.False;
+                        result = rule.IfStatement.False;
                     }
 
                     // Check whether or not to set the mode
-                    if (Result != null && Result.Name == "USAGE")
+                    if (result != null && result.Name == "USAGE")
                     {
-                        if (((SolnoVel.Rules.UsageNode)Result).Usage == Usage.REQUIRED)
+                        if (((SolnoVel.Rules.UsageNode)result).Usage == Usage.REQUIRED)
                         {
                             return true;
                         }
                     }
-                    else if (Result != null && Result.Name == "ERROR" &&
-                             ((SolnoVel.Rules.ErrorNode)Result).EDIMessage ==
+                    else if (result != null && result.Name == "ERROR" &&
+                             ((SolnoVel.Rules.ErrorNode)result).EDIMessage ==
                              EDIValidationMessage.SegmentMissing)
                     {
                         return true;
@@ -756,103 +756,103 @@ namespace SolnoVel
         /// Because the schema is shared between segments, skipping that restore would carry one
         /// segment's override over to the next.
         /// </summary>
-        private void SetGeneralRules(DataSegment segment, bool throwError = true)
+        private void SetGeneralRules(DataSegment segment, bool logErrors = true)
         {
             int numberOfSegmentRules = segment.GeneralRules.Count;
 
             for (int j = 0; j < numberOfSegmentRules; j++)
             {
-                SolnoVel.Rules.GeneralRule Rule =
+                SolnoVel.Rules.GeneralRule rule =
                     segment.GeneralRules[j];
-                ElementPosition DepPosition =
-                    Rule.DepSegmentPositionNode.ElementPosition;
+                ElementPosition depPosition =
+                    rule.DepSegmentPositionNode.ElementPosition;
 
                 // Make sure to throw errors only when we should
-                if (throwError || Rule.IfStatement.True == null || Rule.IfStatement.True.Name != "ERROR")
+                if (logErrors || rule.IfStatement.True == null || rule.IfStatement.True.Name != "ERROR")
                 {
                     // We don't know the order of the rules; just evaluate for what we expect 
-                    SolnoVel.Rules.Node Result;
-                    if (Rule.IfStatement.Evaluate(this, foundSegments,
-                            Rule.DepSegmentPositionNode))
+                    SolnoVel.Rules.Node result;
+                    if (rule.IfStatement.Evaluate(this, foundSegments,
+                            rule.DepSegmentPositionNode))
                     {
                         // When the condition holds, DerivedTrue is used rather than True. Either
                         // one may be null, and a null result restores the original values in the
                         // branch below.
-                        Result = Rule.IfStatement.DerivedTrue;
+                        result = rule.IfStatement.DerivedTrue;
                     }
                     else
                     {
-                        Result = Rule.IfStatement.False;
+                        result = rule.IfStatement.False;
                     }
 
-                    if (Result == null)
+                    if (result == null)
                     {
                         // The kind of the true branch decides what is restored. A rule without a
                         // true branch has nothing to restore.
-                        if (Rule.IfStatement.DerivedTrue?.Name == "LOCALCODE")
+                        if (rule.IfStatement.DerivedTrue?.Name == "LOCALCODE")
                         {
                             // remove the localCode restriction
-                            if (DepPosition.IsCompositeElementPosition())
+                            if (depPosition.IsCompositeElementPosition())
                             {
-                                if (segment.Elements.Count > DepPosition.ElementOrdinalPosition - 1 &&
-                                    segment.Elements[DepPosition.ElementOrdinalPosition - 1].Elements.Count >
-                                    DepPosition.CompositeElementPosition - 1)
+                                if (segment.Elements.Count > depPosition.ElementOrdinalPosition - 1 &&
+                                    segment.Elements[depPosition.ElementOrdinalPosition - 1].Elements.Count >
+                                    depPosition.CompositeElementPosition - 1)
                                 {
-                                    DataElement Element = segment.Elements[DepPosition.ElementOrdinalPosition - 1]
-                                        .Elements[DepPosition.CompositeElementPosition - 1];
-                                    if (Element.DefaultAcceptedValues != null)
+                                    DataElement element = segment.Elements[depPosition.ElementOrdinalPosition - 1]
+                                        .Elements[depPosition.CompositeElementPosition - 1];
+                                    if (element.DefaultAcceptedValues != null)
                                     {
-                                        Element.AcceptedValues = Element.DefaultAcceptedValues;
-                                        Element.DefaultAcceptedValues = null;
+                                        element.AcceptedValues = element.DefaultAcceptedValues;
+                                        element.DefaultAcceptedValues = null;
                                     }
                                 }
                             }
                             else
                             {
-                                if (Rule.DepSegmentPositionNode.ElementPosition.IsElementPosition() &&
+                                if (rule.DepSegmentPositionNode.ElementPosition.IsElementPosition() &&
                                     segment.Elements.Count >
-                                    DepPosition.ElementOrdinalPosition - 1)
+                                    depPosition.ElementOrdinalPosition - 1)
                                 {
-                                    DataElement Element = segment.Elements[DepPosition.ElementOrdinalPosition - 1];
-                                    if (Element.DefaultAcceptedValues != null)
+                                    DataElement element = segment.Elements[depPosition.ElementOrdinalPosition - 1];
+                                    if (element.DefaultAcceptedValues != null)
                                     {
-                                        Element.AcceptedValues = Element.DefaultAcceptedValues;
-                                        Element.DefaultAcceptedValues = null;
+                                        element.AcceptedValues = element.DefaultAcceptedValues;
+                                        element.DefaultAcceptedValues = null;
                                     }
                                 }
                             }
                         }
-                        else if (Rule.IfStatement.DerivedTrue?.Name == "USAGE")
+                        else if (rule.IfStatement.DerivedTrue?.Name == "USAGE")
                         {
                             // Remove the USAGE restriction
-                            if (DepPosition.IsCompositeElementPosition())
+                            if (depPosition.IsCompositeElementPosition())
                             {
-                                if (segment.Elements.Count > DepPosition.ElementOrdinalPosition - 1 &&
-                                    segment.Elements[DepPosition.ElementOrdinalPosition - 1].Elements.Count >
-                                    DepPosition.CompositeElementPosition - 1)
+                                if (segment.Elements.Count > depPosition.ElementOrdinalPosition - 1 &&
+                                    segment.Elements[depPosition.ElementOrdinalPosition - 1].Elements.Count >
+                                    depPosition.CompositeElementPosition - 1)
                                 {
-                                    DataElement Element = segment.Elements[DepPosition.ElementOrdinalPosition - 1]
-                                        .Elements[DepPosition.CompositeElementPosition - 1];
-                                    if (Element.DefaultUsage != Usage.USE_DEFAULT)
+                                    DataElement element = segment.Elements[depPosition.ElementOrdinalPosition - 1]
+                                        .Elements[depPosition.CompositeElementPosition - 1];
+                                    if (element.DefaultUsage != Usage.USE_DEFAULT)
                                     {
-                                        Element.Usage = Element.DefaultUsage;
-                                        Element.DefaultUsage = Usage.USE_DEFAULT;
+                                        element.Usage = element.DefaultUsage;
+                                        element.DefaultUsage = Usage.USE_DEFAULT;
                                     }
                                 }
                             }
-                            else if (DepPosition.IsElementPosition())
+                            else if (depPosition.IsElementPosition())
                             {
-                                if (segment.Elements.Count > DepPosition.ElementOrdinalPosition - 1)
+                                if (segment.Elements.Count > depPosition.ElementOrdinalPosition - 1)
                                 {
-                                    DataElement Element = segment.Elements[DepPosition.ElementOrdinalPosition - 1];
-                                    if (Element.DefaultUsage != Usage.USE_DEFAULT)
+                                    DataElement element = segment.Elements[depPosition.ElementOrdinalPosition - 1];
+                                    if (element.DefaultUsage != Usage.USE_DEFAULT)
                                     {
-                                        Element.Usage = Element.DefaultUsage;
-                                        Element.DefaultUsage = Usage.USE_DEFAULT;
+                                        element.Usage = element.DefaultUsage;
+                                        element.DefaultUsage = Usage.USE_DEFAULT;
                                     }
                                 }
                             }
-                            else if (DepPosition.IsSegmentPosition())
+                            else if (depPosition.IsSegmentPosition())
                             {
                                 if (segment.DefaultUsage != Usage.USE_DEFAULT)
                                 {
@@ -862,16 +862,16 @@ namespace SolnoVel
                             }
                         }
                     }
-                    else if (Result.Name == "USAGE")
+                    else if (result.Name == "USAGE")
                     {
-                        SolnoVel.Rules.UsageNode UsageResult = (SolnoVel.Rules.UsageNode)Result;
-                        if (DepPosition.IsSegmentPosition())
+                        SolnoVel.Rules.UsageNode usageResult = (SolnoVel.Rules.UsageNode)result;
+                        if (depPosition.IsSegmentPosition())
                         {
                             // The original is saved only when the true branch applies and nothing
                             // has been saved yet. A false branch result overwrites the usage
                             // without keeping the original, so the original cannot be restored
                             // later.
-                            if (Result == Rule.IfStatement.DerivedTrue)
+                            if (result == rule.IfStatement.DerivedTrue)
                             {
                                 if (segment.DefaultUsage == Usage.USE_DEFAULT)
                                 {
@@ -879,42 +879,42 @@ namespace SolnoVel
                                 }
                             }
 
-                            segment.Usage = UsageResult.Usage;
+                            segment.Usage = usageResult.Usage;
                         }
-                        else if (DepPosition.IsCompositeElementPosition())
+                        else if (depPosition.IsCompositeElementPosition())
                         {
-                            if (segment.Elements.Count > DepPosition.ElementOrdinalPosition - 1 &&
-                                segment.Elements[DepPosition.ElementOrdinalPosition - 1].Elements.Count >
-                                DepPosition.CompositeElementPosition - 1)
+                            if (segment.Elements.Count > depPosition.ElementOrdinalPosition - 1 &&
+                                segment.Elements[depPosition.ElementOrdinalPosition - 1].Elements.Count >
+                                depPosition.CompositeElementPosition - 1)
                             {
-                                DataElement Element = segment.Elements[DepPosition.ElementOrdinalPosition - 1]
-                                    .Elements[DepPosition.CompositeElementPosition - 1];
-                                if (Result == Rule.IfStatement.DerivedTrue)
+                                DataElement element = segment.Elements[depPosition.ElementOrdinalPosition - 1]
+                                    .Elements[depPosition.CompositeElementPosition - 1];
+                                if (result == rule.IfStatement.DerivedTrue)
                                 {
-                                    if (Element.DefaultUsage == Usage.USE_DEFAULT)
+                                    if (element.DefaultUsage == Usage.USE_DEFAULT)
                                     {
-                                        Element.DefaultUsage = Element.Usage;
+                                        element.DefaultUsage = element.Usage;
                                     }
                                 }
 
-                                Element.Usage = UsageResult.Usage;
+                                element.Usage = usageResult.Usage;
                             }
                         }
-                        else if (DepPosition.IsElementPosition())
+                        else if (depPosition.IsElementPosition())
                         {
-                            if (segment.Elements.Count > DepPosition.ElementOrdinalPosition - 1)
+                            if (segment.Elements.Count > depPosition.ElementOrdinalPosition - 1)
                             {
-                                DataElement Element = segment.Elements[DepPosition.ElementOrdinalPosition - 1];
+                                DataElement element = segment.Elements[depPosition.ElementOrdinalPosition - 1];
 
-                                if (Result == Rule.IfStatement.DerivedTrue)
+                                if (result == rule.IfStatement.DerivedTrue)
                                 {
-                                    if (Element.DefaultUsage == Usage.USE_DEFAULT)
+                                    if (element.DefaultUsage == Usage.USE_DEFAULT)
                                     {
-                                        Element.DefaultUsage = Element.Usage;
+                                        element.DefaultUsage = element.Usage;
                                     }
                                 }
 
-                                Element.Usage = UsageResult.Usage;
+                                element.Usage = usageResult.Usage;
                             }
                         }
                         else
@@ -922,25 +922,25 @@ namespace SolnoVel
                             // Cant modify usage for other things
                         }
                     }
-                    else if (Result.Name == "LOCALCODE")
+                    else if (result.Name == "LOCALCODE")
                     {
-                        SolnoVel.Rules.LocalCode LocalCodeResult =
-                            (SolnoVel.Rules.LocalCode)Result;
+                        SolnoVel.Rules.LocalCode localCodeResult =
+                            (SolnoVel.Rules.LocalCode)result;
                         // A local code list applies only to elements. A segment-level LOCALCODE
                         // result is ignored.
-                        if (DepPosition.IsSegmentPosition())
+                        if (depPosition.IsSegmentPosition())
                         {
                         }
-                        else if (DepPosition.IsCompositeElementPosition())
+                        else if (depPosition.IsCompositeElementPosition())
                         {
-                            if (segment.Elements.Count > DepPosition.ElementOrdinalPosition - 1 &&
-                                segment.Elements[DepPosition.ElementOrdinalPosition - 1].Elements.Count >
-                                DepPosition.CompositeElementPosition - 1)
+                            if (segment.Elements.Count > depPosition.ElementOrdinalPosition - 1 &&
+                                segment.Elements[depPosition.ElementOrdinalPosition - 1].Elements.Count >
+                                depPosition.CompositeElementPosition - 1)
                             {
-                                DataElement element = segment.Elements[DepPosition.ElementOrdinalPosition - 1]
-                                    .Elements[DepPosition.CompositeElementPosition - 1];
+                                DataElement element = segment.Elements[depPosition.ElementOrdinalPosition - 1]
+                                    .Elements[depPosition.CompositeElementPosition - 1];
 
-                                if (Result == Rule.IfStatement.DerivedTrue)
+                                if (result == rule.IfStatement.DerivedTrue)
                                 {
                                     if (element.DefaultAcceptedValues == null)
                                     {
@@ -948,40 +948,40 @@ namespace SolnoVel
                                     }
                                 }
 
-                                element.AcceptedValues = LocalCodeResult.Values;
+                                element.AcceptedValues = localCodeResult.Values;
                             }
                         }
-                        else if (Rule.DepSegmentPositionNode.ElementPosition.IsElementPosition())
+                        else if (rule.DepSegmentPositionNode.ElementPosition.IsElementPosition())
                         {
-                            if (segment.Elements.Count > DepPosition.ElementOrdinalPosition - 1)
+                            if (segment.Elements.Count > depPosition.ElementOrdinalPosition - 1)
                             {
-                                DataElement Element = segment.Elements[DepPosition.ElementOrdinalPosition - 1];
+                                DataElement element = segment.Elements[depPosition.ElementOrdinalPosition - 1];
 
-                                if (Result == Rule.IfStatement.DerivedTrue)
+                                if (result == rule.IfStatement.DerivedTrue)
                                 {
-                                    if (Element.DefaultAcceptedValues == null)
+                                    if (element.DefaultAcceptedValues == null)
                                     {
-                                        Element.DefaultAcceptedValues = Element.AcceptedValues;
+                                        element.DefaultAcceptedValues = element.AcceptedValues;
                                     }
                                 }
 
-                                Element.AcceptedValues = LocalCodeResult.Values;
+                                element.AcceptedValues = localCodeResult.Values;
                             }
                         }
                     }
-                    else if (Result.Name == "ERROR")
+                    else if (result.Name == "ERROR")
                     {
                         // ERROR results are logged against the current line, loop and segment
                         // position. Logging needs currentLoop to be set.
-                        if (throwError)
+                        if (logErrors)
                         {
-                            if (Result is SolnoVel.Rules.ErrorNode ErrorNode)
+                            if (result is SolnoVel.Rules.ErrorNode errorNode)
                             {
-                                EDIValidationMessage EDIError = ErrorNode.EDIMessage;
+                                EDIValidationMessage message = errorNode.EDIMessage;
 
                                 LogError(lineNumber, currentLoop.Name, segment.Name,
-                                    DepPosition.ElementOrdinalPosition, DepPosition.CompositeElementPosition, EDIError,
-                                    ErrorNode.MessageString,
+                                    depPosition.ElementOrdinalPosition, depPosition.CompositeElementPosition, message,
+                                    errorNode.MessageString,
                                     currentSegmentPosition, segment);
                             }
                         }
@@ -1002,29 +1002,29 @@ namespace SolnoVel
             for (int j = 0; j < numberOfSegmentRules; j++)
             {
                 // Extract the element position of the current index
-                SolnoVel.Rules.GeneralRule Rule = segment.GeneralRules[j];
-                ElementPosition DepPosition = Rule.DepSegmentPositionNode.ElementPosition;
-                if (DepPosition.IsSegmentPosition())
+                SolnoVel.Rules.GeneralRule rule = segment.GeneralRules[j];
+                ElementPosition depPosition = rule.DepSegmentPositionNode.ElementPosition;
+                if (depPosition.IsSegmentPosition())
                 {
-                    SolnoVel.Rules.Node Result;
-                    if (Rule.IfStatement.Evaluate(this, foundSegments, Rule.DepSegmentPositionNode))
+                    SolnoVel.Rules.Node result;
+                    if (rule.IfStatement.Evaluate(this, foundSegments, rule.DepSegmentPositionNode))
                     {
-                        Result = Rule.IfStatement.DerivedTrue;
+                        result = rule.IfStatement.DerivedTrue;
                     }
                     else
                     {
-                        Result = Rule.IfStatement.False;
+                        result = rule.IfStatement.False;
                     }
 
-                    if (Result != null && Result.Name == "ERROR")
+                    if (result != null && result.Name == "ERROR")
                     {
-                        SolnoVel.Rules.ErrorNode ErrorNode = Result as SolnoVel.Rules.ErrorNode;
-                        if (ErrorNode != null && ErrorNode.EDIMessage == EDIValidationMessage.SegmentMissing)
+                        SolnoVel.Rules.ErrorNode errorNode = result as SolnoVel.Rules.ErrorNode;
+                        if (errorNode != null && errorNode.EDIMessage == EDIValidationMessage.SegmentMissing)
                         {
-                            EDIValidationMessage EDIError = ErrorNode.EDIMessage;
+                            EDIValidationMessage message = errorNode.EDIMessage;
 
-                            LogError(lineNumber, currentLoop.Name, segment.Name, DepPosition.ElementOrdinalPosition,
-                                DepPosition.CompositeElementPosition, EDIError, ErrorNode.MessageString,
+                            LogError(lineNumber, currentLoop.Name, segment.Name, depPosition.ElementOrdinalPosition,
+                                depPosition.CompositeElementPosition, message, errorNode.MessageString,
                                 currentSegmentPosition, segment);
                         }
                     }
