@@ -87,10 +87,10 @@ namespace SolnoVel
             for (int sr = 0, selfCount = selfRules.Count; sr < selfCount; sr++)
             {
                 SelfRule selfRule = selfRules[sr];
-                int ElId = selfRule.ElementNumber;
+                int elementNumber = selfRule.ElementNumber;
 
-                if (foundElements.ContainsKey(ElId) &&
-                    SimpleLogicProcessor.CheckCondition(ElId, selfRule.ElementValues, foundElements, selfRule.RuleOperator))
+                if (foundElements.ContainsKey(elementNumber) &&
+                    SimpleLogicProcessor.CheckCondition(elementNumber, selfRule.ElementValues, foundElements, selfRule.RuleOperator))
                 {
                     // apply rules				
                     for (int i = 0, count = selfRule.UsedElementCollection.Count; i < count; i++)
@@ -136,13 +136,13 @@ namespace SolnoVel
                 GeneralSelfRule selfRule = selfRules[sr];
                 if (selfRule.IfStatement.Evaluate(this, foundElements))
                 {
-                    Node True = selfRule.IfStatement.DerivedTrue;
-                    Node False = selfRule.IfStatement.False;
+                    Node trueNode = selfRule.IfStatement.DerivedTrue;
+                    Node falseNode = selfRule.IfStatement.False;
                     // Only an ELEMENTLIST branch is applied. A missing branch, or any other node
                     // kind in either branch, is ignored.
-                    if (True != null && True.Name == "ELEMENTLIST")
+                    if (trueNode != null && trueNode.Name == "ELEMENTLIST")
                     {
-                        ElementListNode lstNode = (ElementListNode)True;
+                        ElementListNode lstNode = (ElementListNode)trueNode;
                         // apply rules				
                         for (int i = 0; i < lstNode.Values.Count; i++)
                         {
@@ -157,9 +157,9 @@ namespace SolnoVel
                             }
                         }
                     }
-                    if (False != null && False.Name == "ELEMENTLIST")
+                    if (falseNode != null && falseNode.Name == "ELEMENTLIST")
                     {
-                        ElementListNode lstNode = (ElementListNode)False;
+                        ElementListNode lstNode = (ElementListNode)falseNode;
                         for (int i = 0; i < lstNode.Values.Count; i++)
                         {
                             int val = lstNode.Values[i];
@@ -187,11 +187,11 @@ namespace SolnoVel
                 GeneralSelfRule selfRule = selfRules[sr];
                 if (selfRule.IfStatement.Evaluate(this, foundElements))
                 {
-                    Node True = selfRule.IfStatement.DerivedTrue;
-                    Node False = selfRule.IfStatement.False;
-                    if (True != null && True.Name == "ELEMENTLIST")
+                    Node trueNode = selfRule.IfStatement.DerivedTrue;
+                    Node falseNode = selfRule.IfStatement.False;
+                    if (trueNode != null && trueNode.Name == "ELEMENTLIST")
                     {
-                        ElementListNode lstNode = (ElementListNode)True;
+                        ElementListNode lstNode = (ElementListNode)trueNode;
                         // apply rules				
                         for (int i = 0; i < lstNode.Values.Count; i++)
                         {
@@ -210,9 +210,9 @@ namespace SolnoVel
                             }
                         }
                     }
-                    if (False != null && False.Name == "ELEMENTLIST")
+                    if (falseNode != null && falseNode.Name == "ELEMENTLIST")
                     {
-                        ElementListNode lstNode = (ElementListNode)False;
+                        ElementListNode lstNode = (ElementListNode)falseNode;
                         for (int i = 0; i < lstNode.Values.Count; i++)
                         {
                             int val = lstNode.Values[i];
@@ -238,10 +238,10 @@ namespace SolnoVel
             for (int sr = 0, selfCount = selfRules.Count; sr < selfCount; sr++)
             {
                 SelfRule selfRule = selfRules[sr];
-                int ElId = selfRule.ElementNumber;
+                int elementNumber = selfRule.ElementNumber;
 
-                if (foundElements.ContainsKey(ElId) &&
-                    SimpleLogicProcessor.CheckCondition(ElId, selfRule.ElementValues, foundElements, selfRule.RuleOperator))
+                if (foundElements.ContainsKey(elementNumber) &&
+                    SimpleLogicProcessor.CheckCondition(elementNumber, selfRule.ElementValues, foundElements, selfRule.RuleOperator))
                 {
                     // apply rules				
                     for (int i = 0, count = selfRule.UsedElementCollection.Count; i < count; i++)
@@ -416,11 +416,11 @@ namespace SolnoVel
                         int ordinal = ecc.ElementOrdinals[q];
                         if (!foundElements.ContainsKey(ordinal))
                         {
-                            string mess = "If any of element(s)[" + ecc.GetElementOrdinalsString()
+                            string message = "If any of element(s)[" + ecc.GetElementOrdinalsString()
                                         + "] is used then the rest are required";
                             LogError(lineNumber, currentLoop.Name, curr_Seg.Name, ordinal, 0,
                                 EDIValidationMessage.ElementMissing,
-                                "[Pair Constraint] " + mess,
+                                "[Pair Constraint] " + message,
                                 currentSegmentPosition, sch_seg);
                         }
                     }
@@ -461,11 +461,11 @@ namespace SolnoVel
         /// At least one listed element must be present. An empty ordinal list always logs an error.
         /// Element number 0 in the error means the segment as a whole.
         /// </summary>
-        private void CheckRequirementsConstraints(Dictionary<int, string> foundElements, DataSegment sch_seg, List<ElementRequiredConstraint> elementRequirmentConstraints, LightWeightSegment curr_seg)
+        private void CheckRequirementsConstraints(Dictionary<int, string> foundElements, DataSegment sch_seg, List<ElementRequiredConstraint> elementRequiredConstraints, LightWeightSegment curr_seg)
         {
-            for (int k = 0, count = elementRequirmentConstraints.Count; k < count; k++)
+            for (int k = 0, count = elementRequiredConstraints.Count; k < count; k++)
             {
-                ElementRequiredConstraint erc = elementRequirmentConstraints[k];
+                ElementRequiredConstraint erc = elementRequiredConstraints[k];
 
                 bool passes = false;
                 for (int q = 0, oCount = erc.ElementOrdinals.Count; q < oCount; q++)
@@ -610,18 +610,18 @@ namespace SolnoVel
                     segmentsToAdvance = 0;
                     for (int i = idSeg_loc; i < currentLoop.Segments.Count; i++)
                     {
-                        DataSegment tmpSeg = currentLoop.Segments[i];
+                        DataSegment loopSegment = currentLoop.Segments[i];
                         // General rules of every segment passed over are set up before the name
                         // test, including the segments skipped on the way to a match.
-                        if (tmpSeg.GeneralRules.Count > 0)
+                        if (loopSegment.GeneralRules.Count > 0)
                         {
-                            SetGeneralRules(tmpSeg, false);
+                            SetGeneralRules(loopSegment, false);
                         }
-                        if (tmpSeg != null && tmpSeg.Name == sch_seg.Name)
+                        if (loopSegment != null && loopSegment.Name == sch_seg.Name)
                         {
-                            if (tmpSeg.Elements[0].InAcceptedValues(curr_Seg.Elements[0].DataValue)
-                                || (tmpSeg.Elements[0].Composite && curr_seg.Elements[0].Composite
-                                    && tmpSeg.Elements[0].Elements[0].InAcceptedValues(curr_seg.Elements[0].Elements[0].DataValue)))
+                            if (loopSegment.Elements[0].InAcceptedValues(curr_Seg.Elements[0].DataValue)
+                                || (loopSegment.Elements[0].Composite && curr_seg.Elements[0].Composite
+                                    && loopSegment.Elements[0].Elements[0].InAcceptedValues(curr_seg.Elements[0].Elements[0].DataValue)))
                             {
                                 getNew = false;
                                 result = true;
@@ -631,7 +631,7 @@ namespace SolnoVel
                         }
                         // The forward search stops at the first required segment that did not
                         // match. Skipping a required segment would hide a missing segment.
-                        if (tmpSeg.Usage == Usage.REQUIRED)
+                        if (loopSegment.Usage == Usage.REQUIRED)
                         {
                             result = false;
                             break;
@@ -669,13 +669,13 @@ namespace SolnoVel
                 // 0 if sch_seg matches.
                 for (int i = idSeg_loc; i > 0; i--)
                 {
-                    DataSegment tmpSeg = currentLoop.Segments[i];
+                    DataSegment loopSegment = currentLoop.Segments[i];
 
-                    if (tmpSeg.Name == curr_seg.Name)
+                    if (loopSegment.Name == curr_seg.Name)
                     {
-                        if (tmpSeg.Elements[0].InAcceptedValues(curr_Seg.Elements[0].DataValue)
-                            || (tmpSeg.Elements[0].Composite && curr_seg.Elements[0].Composite
-                                && tmpSeg.Elements[0].Elements[0].InAcceptedValues(curr_seg.Elements[0].Elements[0].DataValue)))
+                        if (loopSegment.Elements[0].InAcceptedValues(curr_Seg.Elements[0].DataValue)
+                            || (loopSegment.Elements[0].Composite && curr_seg.Elements[0].Composite
+                                && loopSegment.Elements[0].Elements[0].InAcceptedValues(curr_seg.Elements[0].Elements[0].DataValue)))
                         {
                             getNew = false;
                             result = true;
@@ -684,7 +684,7 @@ namespace SolnoVel
                     }
                     // As in the forward search, a required segment that did not match ends the
                     // search. This includes sch_seg itself when it is required.
-                    if (tmpSeg.Usage == Usage.REQUIRED)
+                    if (loopSegment.Usage == Usage.REQUIRED)
                     {
                         result = false;
                         break;
@@ -715,13 +715,13 @@ namespace SolnoVel
                 segmentsToAdvance = 0;
                 for (int i = idSeg_loc; i > 0; i--)
                 {
-                    DataSegment tmpSeg = currentLoop.Segments[i];
+                    DataSegment loopSegment = currentLoop.Segments[i];
 
-                    if (tmpSeg.Name == curr_seg.Name)
+                    if (loopSegment.Name == curr_seg.Name)
                     {
-                        if (tmpSeg.Elements[0].InAcceptedValues(curr_Seg.Elements[0].DataValue)
-                            || (tmpSeg.Elements[0].Composite && curr_seg.Elements[0].Composite
-                                && tmpSeg.Elements[0].Elements[0].InAcceptedValues(curr_seg.Elements[0].Elements[0].DataValue)))
+                        if (loopSegment.Elements[0].InAcceptedValues(curr_Seg.Elements[0].DataValue)
+                            || (loopSegment.Elements[0].Composite && curr_seg.Elements[0].Composite
+                                && loopSegment.Elements[0].Elements[0].InAcceptedValues(curr_seg.Elements[0].Elements[0].DataValue)))
                         {
                             getNew = false;
                             result = true;
@@ -777,8 +777,8 @@ namespace SolnoVel
                         {
                             for (int i = 0; i < procedureErrors.Count; i++)
                             {
-                                EDIError edie = procedureErrors[i];
-                                LogError(edie, true);
+                                EDIError procedureError = procedureErrors[i];
+                                LogError(procedureError, true);
                             }
                             return true;
                         }
@@ -796,8 +796,8 @@ namespace SolnoVel
                     {
                         for (int i = 0; i < procedureErrors.Count; i++)
                         {
-                            EDIError edie = procedureErrors[i];
-                            LogError(edie, true);
+                            EDIError procedureError = procedureErrors[i];
+                            LogError(procedureError, true);
                         }
                         return true;
                     }
@@ -885,8 +885,8 @@ namespace SolnoVel
             {
                 for (int i = 0; i < procedureErrors.Count; i++)
                 {
-                    EDIError edie = procedureErrors[i];
-                    LogError(edie, true);
+                    EDIError procedureError = procedureErrors[i];
+                    LogError(procedureError, true);
                 }
                 return true;
             }
