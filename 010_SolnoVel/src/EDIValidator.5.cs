@@ -705,7 +705,7 @@ namespace SolnoVel
         /// not stop at required segments. A match one position back gives segmentsToAdvance -1 only
         /// after the decrement, so the count is one less than in the other method.
         /// </summary>
-        private bool IsAPreviousSegmentWithSameName_CurentSegAndSchemaSegNameAreNotEqual(LightWeightSegment curr_seg, DataSegment sch_seg)
+        private bool IsAPreviousSegmentWithSameName_CurrentSegAndSchemaSegNameAreNotEqual(LightWeightSegment curr_seg, DataSegment sch_seg)
         {
             bool result = false;
 

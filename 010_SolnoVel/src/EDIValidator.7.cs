@@ -1025,7 +1025,7 @@ namespace SolnoVel
                 }
 
                 // Duplicate NTEs at the end where the first NTE is required
-                if ( IsAPreviousSegmentWithSameName_CurentSegAndSchemaSegNameAreNotEqual( curr_Seg, schemaSegment ) )
+                if ( IsAPreviousSegmentWithSameName_CurrentSegAndSchemaSegNameAreNotEqual( curr_Seg, schemaSegment ) )
                 {
                   if ( segmentsToAdvance < 0 )
                   {
