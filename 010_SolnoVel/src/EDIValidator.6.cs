@@ -300,7 +300,7 @@ namespace SolnoVel
         /// </summary>
         private bool IsAllOptionalAfterSegment(DataSegment sch_seg)
         {
-            bool itis = true;
+            bool allOptional = true;
             int index = 0;
             for (int k = 0, totalCount = currentLoop.Segments.Count; k < totalCount; k++)
             {
@@ -316,10 +316,10 @@ namespace SolnoVel
             {
                 if (currentLoop.Segments[k].Usage != Usage.OPTIONAL)
                 {
-                    itis = false;
+                    allOptional = false;
                 }
             }
-            return itis;
+            return allOptional;
         }
 
         /// <summary>
@@ -328,10 +328,10 @@ namespace SolnoVel
         /// <param name="loop"></param>
         /// <param name="segmentNumber"></param>
         /// <param name="segment"></param>
-        /// <param name="ggg"></param>
+        /// <param name="nameAndFirstValueOnly"></param>
         /// <param name="previousSegment"></param>
         /// <returns></returns>
-		private bool IsDuplicateSegmentInLoop(Loop loop, int segmentNumber, LightWeightSegment segment, bool ggg, ref DataSegment previousSegment)
+		private bool IsDuplicateSegmentInLoop(Loop loop, int segmentNumber, LightWeightSegment segment, bool nameAndFirstValueOnly, ref DataSegment previousSegment)
         {
             bool returnValue = false;
 
@@ -878,7 +878,7 @@ namespace SolnoVel
         /// </summary>
         private bool IsAParentLoop(Loop schemaLoop, LightWeightSegment cs)
         {
-            bool yes = false;
+            bool isParentLoop = false;
 
             Loop p = schemaLoop.Parent;
             while (p != null)
@@ -893,7 +893,7 @@ namespace SolnoVel
                         {
                             if (IsLoopSegmentDataCorrectDontLogError(cs, firstSegment))
                             {
-                                yes = true;
+                                isParentLoop = true;
                                 break;
                             }
                             else
@@ -917,7 +917,7 @@ namespace SolnoVel
                 }
             }
 
-            return yes;
+            return isParentLoop;
         }
 
         /// <summary>
