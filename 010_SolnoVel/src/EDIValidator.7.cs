@@ -989,12 +989,12 @@ namespace SolnoVel
               }
               else
               {
-                DataSegment _matchingSegment = null;
+                DataSegment matchingSegment = null;
                 // A failed data check is first tested as a repeat of an earlier matched instance,
                 // and otherwise downgraded to a warning for recommended segments. Either way the
                 // segment is consumed.
-                if ( IsDuplicateSegmentInLoop( schemaLoop, i, curr_Seg, true, ref _matchingSegment ) )
-                  LogError( lineNumber, schemaLoop.Name, curr_Seg.Name, 1, 0, EDIValidationMessage.DuplicateSegment, "Duplicate Segment " + curr_Seg + " Value" + curr_Seg.Elements[ 0 ].DataValue, _matchingSegment.Position, _matchingSegment );
+                if ( IsDuplicateSegmentInLoop( schemaLoop, i, curr_Seg, true, ref matchingSegment ) )
+                  LogError( lineNumber, schemaLoop.Name, curr_Seg.Name, 1, 0, EDIValidationMessage.DuplicateSegment, "Duplicate Segment " + curr_Seg + " Value" + curr_Seg.Elements[ 0 ].DataValue, matchingSegment.Position, matchingSegment );
                 else if ( schemaSegment.Usage == Usage.RECOMMENDED )
                 {
                   if ( treatWarningsAsErrors )
