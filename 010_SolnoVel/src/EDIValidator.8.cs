@@ -17,7 +17,7 @@ namespace SolnoVel
         #region Validation
 
         /// <summary>
-        /// Logs the error that occurs when there are multiple occurances of a segment
+        /// Logs the error that occurs when there are multiple occurrences of a segment
         /// </summary>
         /// <param name="prev">Prev.</param>
         private void CheckAndLogDuplicateError(DataSegment prev)
@@ -26,11 +26,11 @@ namespace SolnoVel
             // not in foundSegments yet, so one is added before comparing. For example, with
             // MaximumOccurrences 2 and two already found, 2 + 1 = 3 > 2 and the duplicate is
             // logged.
-            int occurances = foundSegments.CountOccurrancesOfPreviousSegment(prev);
+            int occurrences = foundSegments.CountOccurrancesOfPreviousSegment(prev);
 
             // Segments marked RepeatIndefinite are never reported as duplicates, whatever their
             // count.
-            if (!prev.RepeatIndefinite && occurances + 1 > prev.MaximumOccurrences)
+            if (!prev.RepeatIndefinite && occurrences + 1 > prev.MaximumOccurrences)
             {
                 LogError(
                     new EDIError(lineNumber, currentLoop.Name, curr_Seg.Name, 0, 0,
@@ -199,14 +199,14 @@ namespace SolnoVel
                     // component after at least one other can be reported.
                     for (int i = 0, count = curr_Seg.Elements.Count; i < count; i++)
                     {
-                        LightWeightElement DataElement= curr_Seg.Elements[i];
+                        LightWeightElement element= curr_Seg.Elements[i];
                         //This logs an error if the last component of a composite element is empty.
-                        if (DataElement.Composite == true && DataElement.Elements.Count > 1 && DataElement.Elements[DataElement.Elements.Count - 1].ContainsNoData() == true)
+                        if (element.Composite == true && element.Elements.Count > 1 && element.Elements[element.Elements.Count - 1].ContainsNoData() == true)
                         {
                             // elementNumber + 1 is the 1-based element position. The component
                             // position reported is the component count, which is the last
                             // component.
-                            LogError(new EDIError(lineNumber, schemaLoop.Name, curr_Seg.Name, elementNumber + 1, DataElement.Elements.Count, EDIValidationMessage.EmptyTrailingCompositeElement, "Empty trailing composite element(s)", currentSTSegment, currentGSSegment, currentSegmentPosition, numSegments, seg_Schema), true);
+                            LogError(new EDIError(lineNumber, schemaLoop.Name, curr_Seg.Name, elementNumber + 1, element.Elements.Count, EDIValidationMessage.EmptyTrailingCompositeElement, "Empty trailing composite element(s)", currentSTSegment, currentGSSegment, currentSegmentPosition, numSegments, seg_Schema), true);
                         }
 
                         elementNumber++;
