@@ -439,55 +439,53 @@ namespace SolnoVel
 						{
                             if (hasData)
 							{
-								string dataValue = data;
-
-								if (CheckTrailingString(schemaElement, dataValue))
+								if (CheckTrailingString(schemaElement, data))
 								{
-									LogError(lineNumber, currentLoop.Name, schemaSegment.Name, elementIterator + 1, 0, EDIValidationMessage.InvalidTextValue, dataValue + " contains trailing spaces", schemaSegment.Position, schemaSegment);
+									LogError(lineNumber, currentLoop.Name, schemaSegment.Name, elementIterator + 1, 0, EDIValidationMessage.InvalidTextValue, data + " contains trailing spaces", schemaSegment.Position, schemaSegment);
 								}
 
 								switch (schemaElement.DataType)
 								{
 									case ElementDataType.NUMERIC:
-										if (!DataTypeChecker.IsInteger(dataValue))
+										if (!DataTypeChecker.IsInteger(data))
 										{
-											LogError(lineNumber, currentLoop.Name, schemaSegment.Name, elementIterator + 1, 0, EDIValidationMessage.InvalidIntegerValue, dataValue + " is not a valid integer", schemaSegment.Position, schemaSegment);
+											LogError(lineNumber, currentLoop.Name, schemaSegment.Name, elementIterator + 1, 0, EDIValidationMessage.InvalidIntegerValue, data + " is not a valid integer", schemaSegment.Position, schemaSegment);
 										}
 										break;
 									case ElementDataType.DECIMAL:
-										if (!DataTypeChecker.IsRealNumber(dataValue))
+										if (!DataTypeChecker.IsRealNumber(data))
 										{
-											LogError(lineNumber, currentLoop.Name, schemaSegment.Name, elementIterator + 1, 0, EDIValidationMessage.InvalidDecimalValue, dataValue + " is not a valid decimal", schemaSegment.Position, schemaSegment);
+											LogError(lineNumber, currentLoop.Name, schemaSegment.Name, elementIterator + 1, 0, EDIValidationMessage.InvalidDecimalValue, data + " is not a valid decimal", schemaSegment.Position, schemaSegment);
 										}
 										break;
 									case ElementDataType.ALPHABETIC:
-										if (!DataTypeChecker.IsAlpha(dataValue))
+										if (!DataTypeChecker.IsAlpha(data))
 										{
-											LogError(lineNumber, currentLoop.Name, schemaSegment.Name, elementIterator + 1, 0, EDIValidationMessage.InvalidAlphabeticValue, dataValue + " is not a valid alphabetic character", schemaSegment.Position, schemaSegment);
+											LogError(lineNumber, currentLoop.Name, schemaSegment.Name, elementIterator + 1, 0, EDIValidationMessage.InvalidAlphabeticValue, data + " is not a valid alphabetic character", schemaSegment.Position, schemaSegment);
 										}
 										break;
 									case ElementDataType.POSITIVE_NUMERIC:
-										if (!DataTypeChecker.IsWholeNumber(dataValue))
+										if (!DataTypeChecker.IsWholeNumber(data))
 										{
-											LogError(lineNumber, currentLoop.Name, schemaSegment.Name, elementIterator + 1, 0, EDIValidationMessage.InvalidPositiveNumberValue, dataValue + " is not a valid positive number", schemaSegment.Position, schemaSegment);
+											LogError(lineNumber, currentLoop.Name, schemaSegment.Name, elementIterator + 1, 0, EDIValidationMessage.InvalidPositiveNumberValue, data + " is not a valid positive number", schemaSegment.Position, schemaSegment);
 										}
 										break;
 									case ElementDataType.NEGATIVE_NUMERIC:
-										if (!DataTypeChecker.IsNegativeWholeNumber(dataValue))
+										if (!DataTypeChecker.IsNegativeWholeNumber(data))
 										{
-											LogError(lineNumber, currentLoop.Name, schemaSegment.Name, elementIterator + 1, 0, EDIValidationMessage.InvalidNegativeNumberValue, dataValue + " is not a valid negative number", schemaSegment.Position, schemaSegment);
+											LogError(lineNumber, currentLoop.Name, schemaSegment.Name, elementIterator + 1, 0, EDIValidationMessage.InvalidNegativeNumberValue, data + " is not a valid negative number", schemaSegment.Position, schemaSegment);
 										}
 										break;
 									case ElementDataType.DATETIME:
-										if (!DataTypeChecker.IsValidDate(dataValue))
+										if (!DataTypeChecker.IsValidDate(data))
 										{
-											LogError(lineNumber, currentLoop.Name, schemaSegment.Name, elementIterator + 1, 0, EDIValidationMessage.InvalidDateValue, dataValue + " is not a valid date (YYMMDD)", schemaSegment.Position, schemaSegment);
+											LogError(lineNumber, currentLoop.Name, schemaSegment.Name, elementIterator + 1, 0, EDIValidationMessage.InvalidDateValue, data + " is not a valid date (YYMMDD)", schemaSegment.Position, schemaSegment);
 										}
 										break;
 									case ElementDataType.TIME:
-										if (!DataTypeChecker.IsValidTime(dataValue))
+										if (!DataTypeChecker.IsValidTime(data))
 										{
-											LogError(lineNumber, currentLoop.Name, schemaSegment.Name, elementIterator + 1, 0, EDIValidationMessage.InvalidTimeValue, dataValue + " is not a valid time (HHMM)", schemaSegment.Position, schemaSegment);
+											LogError(lineNumber, currentLoop.Name, schemaSegment.Name, elementIterator + 1, 0, EDIValidationMessage.InvalidTimeValue, data + " is not a valid time (HHMM)", schemaSegment.Position, schemaSegment);
 										}
 										break;
 								}
