@@ -808,16 +808,16 @@ namespace SolnoVel.Rules
                     else if (operandNodes[0].Name == "CALC")
                     {
                         //the value to left side of the operator is a CALC node
-                        var encount = operandNodes[0] as CalcNode;
+                        var calcNode = operandNodes[0] as CalcNode;
 
-                        if (encount == null)
+                        if (calcNode == null)
                         {
                             return false;
                         }
                         try
                         {
                             //try and evaluate the calc node
-                            strCalcVal = encount.Evaluate(foundSegments).ToString();
+                            strCalcVal = calcNode.Evaluate(foundSegments).ToString();
                         }
                         catch (Exception)
                         {
