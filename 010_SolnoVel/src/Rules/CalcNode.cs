@@ -87,20 +87,20 @@ namespace SolnoVel.Rules
             // Replace all segment positions to the actual values and ensure that these all exists
             // otherwise thrown appropriate exceptions
             //
-            foreach (ElementPosition finsPos in ElementPositions)
+            foreach (ElementPosition position in ElementPositions)
             {
-                int segmentPos = finsPos.SegmentOridinalPosition;
-                int elementPos = finsPos.ElementOrdinalPosition;
-                int compositePos = finsPos.CompositeElementPosition;
+                int segmentPos = position.SegmentOridinalPosition;
+                int elementPos = position.ElementOrdinalPosition;
+                int compositePos = position.CompositeElementPosition;
                 decimal result = 0;
 
                 // Only the last occurrence of the segment is read. A missing segment, or a
                 // position that names a whole segment, throws ArgumentException.
-                if (infix.Contains(finsPos.ToString()))
+                if (infix.Contains(position.ToString()))
                 {
                     LightWeightSegment segment = foundSegments.GetLastOccurrence(segmentPos);
                     
-                    if (segment == null || finsPos.IsSegmentPosition())
+                    if (segment == null || position.IsSegmentPosition())
                     {
                         // throws exception only if it is segment position in in between, because
                         // it does not exist, and also it does not make any sense for a position of segment alone to exists.
@@ -108,7 +108,7 @@ namespace SolnoVel.Rules
                         throw new ArgumentException();
                     }
 
-                    if (finsPos.IsCompositeElementPosition())
+                    if (position.IsCompositeElementPosition())
                     {
                         // A missing or empty element or composite is not an error. The result
                         // stays 0, so it counts as zero in the expression.
@@ -118,7 +118,7 @@ namespace SolnoVel.Rules
                             && !Decimal.TryParse(segment.Elements[elementPos-1].Elements[compositePos-1].DataValue, System.Globalization.NumberStyles.Any, null, out result))
                             throw new ArgumentException();
                     }
-                    else if(finsPos.IsElementPosition()
+                    else if(position.IsElementPosition()
                         && (segment.Elements.Count > (elementPos - 1)) // It must exist if it does contain the date.
                         && !String.IsNullOrEmpty(segment.Elements[elementPos - 1].DataValue)
                         && !Decimal.TryParse(segment.Elements[elementPos - 1].DataValue, System.Globalization.NumberStyles.Any, null, out result))
@@ -126,7 +126,7 @@ namespace SolnoVel.Rules
 
                     // A negative value becomes "-5" after the spaces were added, which
                     // ComputeInfix cannot parse as an operator or a number.
-                    infix = infix.Replace(@"SegPos[" + finsPos.ToString() + "]", result.ToString());
+                    infix = infix.Replace(@"SegPos[" + position.ToString() + "]", result.ToString());
                 }
             }
             return ComputeInfix(infix);
@@ -162,11 +162,11 @@ namespace SolnoVel.Rules
                 decimal val;
                 if (precedence.ContainsKey(cur))  // if it is an operator
                 {
-                    bool calcible = true;
+                    bool canReduce = true;
 
                     // Pending operators with a precedence number less than or equal to the current
                     // one are reduced first. This gives left-to-right order, so 8 - 2 - 1 = 5.
-                    while (calcible && (operatorStack.Count > 0 && precedence[cur] >= precedence[operatorStack.Peek()]))
+                    while (canReduce && (operatorStack.Count > 0 && precedence[cur] >= precedence[operatorStack.Peek()]))
                     {
                         string op = operatorStack.Peek();
                         
@@ -193,11 +193,11 @@ namespace SolnoVel.Rules
                                 break;
                                 
                             case "(":
-                                calcible = false;
+                                canReduce = false;
                                 break;
                         }
 
-                        if (calcible)
+                        if (canReduce)
                         {
                             operatorStack.Pop();  // only pops if its not (
                         }
