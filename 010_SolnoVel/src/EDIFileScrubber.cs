@@ -535,20 +535,20 @@ namespace SolnoVel
 
           if (delimiters.UseRepetitionCharacter && sub.IndexOf(delimiters.RepetitionCharacter) != -1)
           {
-            var subelems0 = sub.Split(delimiters.RepetitionCharacter);
+            var repetitions = sub.Split(delimiters.RepetitionCharacter);
 
-            for (var t = 0; t < subelems0.Length; t++)
+            for (var t = 0; t < repetitions.Length; t++)
             {
-              var subelems1 = subelems0[t].Split(delimiters.CompositeTerminatorCharacter);
+              var components = repetitions[t].Split(delimiters.CompositeTerminatorCharacter);
 
               // The first repetition fills Elements, and later repetitions go into
               // RepeatingCompositeElements[t - 1]. For example, "A:B^C:D" gives Elements [A,B] and
               // one repeat [C,D].
               if (t == 0)
               {
-                for (int c = 0, max = subelems1.Length; c < max; c++)
+                for (int c = 0, max = components.Length; c < max; c++)
                 {
-                  element.Elements.Add(subelems1[c]);
+                  element.Elements.Add(components[c]);
                 }
               }
               else
@@ -561,10 +561,10 @@ namespace SolnoVel
                 if (element.RepeatingCompositeElements.Count < t)
                 {
                   element.RepeatingCompositeElements.Add(new List<LightWeightElement>());
-                  var subelems2 = element.RepeatingCompositeElements[t - 1];
-                  for (int c = 0, max = subelems1.Length; c < max; c++)
+                  var repeatComponents = element.RepeatingCompositeElements[t - 1];
+                  for (int c = 0, max = components.Length; c < max; c++)
                   {
-                    subelems2.Add(subelems1[c]);
+                    repeatComponents.Add(components[c]);
                   }
                 }
               }
@@ -574,18 +574,18 @@ namespace SolnoVel
           }
           else
           {
-            var subelems1 = sub.Split(delimiters.CompositeTerminatorCharacter);
+            var components = sub.Split(delimiters.CompositeTerminatorCharacter);
 
             splitter.buffer[i] = null;
 
-            for (int c = 0, max = subelems1.Length; c < max; c++)
+            for (int c = 0, max = components.Length; c < max; c++)
             {
-              element.Elements.Add(subelems1[c]);
+              element.Elements.Add(components[c]);
             }
 
             segment.Elements.Add(element);
 
-            subelems1 = null;
+            components = null;
           }
         }
         else if (delimiters.UseRepetitionCharacter && sub.IndexOf(delimiters.RepetitionCharacter) != -1 && segment.Name!= "ISA")
