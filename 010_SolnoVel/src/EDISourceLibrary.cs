@@ -76,7 +76,7 @@ namespace SolnoVel
 			// Without a handler, a certificate passes only when the platform reports no policy
 			// errors. With a handler, its Cancel value alone decides, even when errors were
 			// reported.
-			bool flag = sslPolicyErrors == SslPolicyErrors.None;
+			bool accepted = sslPolicyErrors == SslPolicyErrors.None;
 			if (this.CertificateValidation != null) {
 				var e = new CertificationEventArgs();
 				e.Certificate = certificate;
@@ -84,9 +84,9 @@ namespace SolnoVel
 				e.SslPolicyErrors = sslPolicyErrors;
 				e.Cancel = false;
 				this.CertificateValidation(this, e);
-				flag = !e.Cancel;
+				accepted = !e.Cancel;
 			}
-			return flag;
+			return accepted;
 		}
 
 
