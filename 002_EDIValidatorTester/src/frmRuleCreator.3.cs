@@ -192,53 +192,53 @@ namespace EDIValidatorTester
                 string frmt = "{0,5}  {1}  {2}  {3}  {4} {5}";
                 foreach (DataElement ele in seg.Elements)
                 {
-                    var elementCHildNode = new UltraTreeNode();
-                    elementCHildNode.Override.NodeAppearance.Image = Resources.Element;
+                    var elementChildNode = new UltraTreeNode();
+                    elementChildNode.Override.NodeAppearance.Image = Resources.Element;
                     // Element nodes are tagged here, which lets cmLoop_Opening recognise them.
                     // CreateNodeForSegment does not tag them.
-                    elementCHildNode.Tag = ele;
-                    childNode.Nodes.Add(elementCHildNode);
+                    elementChildNode.Tag = ele;
+                    childNode.Nodes.Add(elementChildNode);
 
-                    elementCHildNode.Text = String.Format(frmt, "[" + seg.Name + i.ToString("D2") + "]", ele.ElementNumber, "Min:" + ele.MinimumLength, "Max: " + ele.MaximumLength, "DataType=" + ele.DataType, "Usage=" + ele.Usage);
+                    elementChildNode.Text = String.Format(frmt, "[" + seg.Name + i.ToString("D2") + "]", ele.ElementNumber, "Min:" + ele.MinimumLength, "Max: " + ele.MaximumLength, "DataType=" + ele.DataType, "Usage=" + ele.Usage);
 
                     if (ele.Usage == Usage.NOTUSED)
                     {
-                        elementCHildNode.Override.NodeAppearance.Image = Resources.Element_NotUsed;
-                        elementCHildNode.Override.NodeAppearance.ForeColor = Color.Gray;
+                        elementChildNode.Override.NodeAppearance.Image = Resources.Element_NotUsed;
+                        elementChildNode.Override.NodeAppearance.ForeColor = Color.Gray;
                     }
                     else if (ele.Usage == Usage.OPTIONAL)
-                        elementCHildNode.Override.NodeAppearance.Image = Resources.Element_Selection;
+                        elementChildNode.Override.NodeAppearance.Image = Resources.Element_Selection;
 
                     if (ele.Composite)
                     {
-                        elementCHildNode.Override.NodeAppearance.Image = Resources.CompositeElement;
+                        elementChildNode.Override.NodeAppearance.Image = Resources.CompositeElement;
                     }
 
                     if (ele.Composite)
                     {
-                        elementCHildNode.Text += " Composite";
+                        elementChildNode.Text += " Composite";
                         int j = 1;
                         foreach (DataElement celem in ele.Elements)
                         {
-                            var celementCChildNode = new UltraTreeNode();
-                            celementCChildNode.Override.NodeAppearance.Image = Resources.Element;
+                            var componentChildNode = new UltraTreeNode();
+                            componentChildNode.Override.NodeAppearance.Image = Resources.Element;
                             if (celem.Usage == Usage.NOTUSED)
                             {
-                                celementCChildNode.Override.NodeAppearance.Image = Resources.Element_NotUsed;
-                                celementCChildNode.Override.NodeAppearance.ForeColor = Color.Gray;
+                                componentChildNode.Override.NodeAppearance.Image = Resources.Element_NotUsed;
+                                componentChildNode.Override.NodeAppearance.ForeColor = Color.Gray;
                             }
                             else if (celem.Usage == Usage.OPTIONAL)
-                                celementCChildNode.Override.NodeAppearance.Image = Resources.Element_Selection;
+                                componentChildNode.Override.NodeAppearance.Image = Resources.Element_Selection;
 
-                            elementCHildNode.Nodes.Add(celementCChildNode);
+                            elementChildNode.Nodes.Add(componentChildNode);
 
-                            celementCChildNode.Text = String.Format(frmt, "[" + j + "]", celem.ElementNumber, "Min:" + celem.MinimumLength, "Max: " + celem.MaximumLength, "DataType=" + celem.DataType, "Usage=" + celem.Usage);
+                            componentChildNode.Text = String.Format(frmt, "[" + j + "]", celem.ElementNumber, "Min:" + celem.MinimumLength, "Max: " + celem.MaximumLength, "DataType=" + celem.DataType, "Usage=" + celem.Usage);
 
                             if (celem.HasAcceptedValues())
                             {
                                 var vnode = new UltraTreeNode();
                                 vnode.Override.NodeAppearance.Image = Resources.ElementValue;
-                                celementCChildNode.Nodes.Add(vnode);
+                                componentChildNode.Nodes.Add(vnode);
                                 if (String.IsNullOrWhiteSpace(celem.CodeListName))
                                     vnode.Text = "Accepted Values";
                                 else
@@ -265,7 +265,7 @@ namespace EDIValidatorTester
                     {
                         var vnode = new UltraTreeNode();
                         vnode.Override.NodeAppearance.Image = Resources.ElementValue;
-                        elementCHildNode.Nodes.Add(vnode);
+                        elementChildNode.Nodes.Add(vnode);
 
                         if (String.IsNullOrWhiteSpace(ele.CodeListName))
                             vnode.Text = "Accepted Values";
@@ -303,57 +303,57 @@ namespace EDIValidatorTester
                     constraintNode.Text = "Constraints";
                     foreach (var elementPairConstraint in seg.ElementPairConstraints)
                     {
-                        var pairnode = new UltraTreeNode();
-                        pairnode.Override.NodeAppearance.Image = Resources.Pair_Constraint;
-                        constraintNode.Nodes.Add(pairnode);
-                        pairnode.Text = "Pair Contraints:";
+                        var constraintItemNode = new UltraTreeNode();
+                        constraintItemNode.Override.NodeAppearance.Image = Resources.Pair_Constraint;
+                        constraintNode.Nodes.Add(constraintItemNode);
+                        constraintItemNode.Text = "Pair Contraints:";
                         // Ordinals are joined with a trailing comma, e.g. "Pair Contraints:1,3,".
-                        foreach (int o in elementPairConstraint.ElementOrdinals)
-                            pairnode.Text += o + ",";
+                        foreach (int ordinal in elementPairConstraint.ElementOrdinals)
+                            constraintItemNode.Text += ordinal + ",";
 
                     }
 
-                    foreach (var elementconditionContraint in seg.ElementConditionalConstraints)
+                    foreach (var elementConditionalConstraint in seg.ElementConditionalConstraints)
                     {
-                        var pairnode = new UltraTreeNode();
-                        pairnode.Override.NodeAppearance.Image = Resources.Condition_Constraint;
-                        constraintNode.Nodes.Add(pairnode);
-                        pairnode.Text = "Conditional Contraints:";
-                        foreach (int o in elementconditionContraint.ElementOrdinals)
-                            pairnode.Text += o + ",";
+                        var constraintItemNode = new UltraTreeNode();
+                        constraintItemNode.Override.NodeAppearance.Image = Resources.Condition_Constraint;
+                        constraintNode.Nodes.Add(constraintItemNode);
+                        constraintItemNode.Text = "Conditional Contraints:";
+                        foreach (int ordinal in elementConditionalConstraint.ElementOrdinals)
+                            constraintItemNode.Text += ordinal + ",";
 
                     }
 
                     foreach (var elementRequiredConstraint in seg.ElementRequiredConstraint)
                     {
-                        var pairnode = new UltraTreeNode();
-                        pairnode.Override.NodeAppearance.Image = Resources.Required_Constraint;
-                        constraintNode.Nodes.Add(pairnode);
-                        pairnode.Text = "Required Contraints: At least one element required:";
-                        foreach (int o in elementRequiredConstraint.ElementOrdinals)
-                            pairnode.Text += o + ",";
+                        var constraintItemNode = new UltraTreeNode();
+                        constraintItemNode.Override.NodeAppearance.Image = Resources.Required_Constraint;
+                        constraintNode.Nodes.Add(constraintItemNode);
+                        constraintItemNode.Text = "Required Contraints: At least one element required:";
+                        foreach (int ordinal in elementRequiredConstraint.ElementOrdinals)
+                            constraintItemNode.Text += ordinal + ",";
 
                     }
 
                     foreach (ElementListConditionalConstraint elementListConditionalConstraint in seg.ElementListConditionConstraints)
                     {
-                        var pairnode = new UltraTreeNode();
-                        pairnode.Override.NodeAppearance.Image = Resources.Required_Constraint;
-                        constraintNode.Nodes.Add(pairnode);
-                        pairnode.Text = "List Contraints:";
-                        foreach (int o in elementListConditionalConstraint.ElementOrdinals)
-                            pairnode.Text += o + ",";
+                        var constraintItemNode = new UltraTreeNode();
+                        constraintItemNode.Override.NodeAppearance.Image = Resources.Required_Constraint;
+                        constraintNode.Nodes.Add(constraintItemNode);
+                        constraintItemNode.Text = "List Contraints:";
+                        foreach (int ordinal in elementListConditionalConstraint.ElementOrdinals)
+                            constraintItemNode.Text += ordinal + ",";
 
                     }
 
-                    foreach (ElementExclusionConstraint ElementExclusionConstraint in seg.ElementExclusionConstraints)
+                    foreach (ElementExclusionConstraint elementExclusionConstraint in seg.ElementExclusionConstraints)
                     {
-                        var pairnode = new UltraTreeNode();
-                        pairnode.Override.NodeAppearance.Image = Resources.Required_Constraint;
-                        constraintNode.Nodes.Add(pairnode);
-                        pairnode.Text = "Exclusion Contraints:";
-                        foreach (int o in ElementExclusionConstraint.ElementOrdinals)
-                            pairnode.Text += o + ",";
+                        var constraintItemNode = new UltraTreeNode();
+                        constraintItemNode.Override.NodeAppearance.Image = Resources.Required_Constraint;
+                        constraintNode.Nodes.Add(constraintItemNode);
+                        constraintItemNode.Text = "Exclusion Contraints:";
+                        foreach (int ordinal in elementExclusionConstraint.ElementOrdinals)
+                            constraintItemNode.Text += ordinal + ",";
 
                     }
                 }
@@ -363,9 +363,9 @@ namespace EDIValidatorTester
                 // text.
                 foreach (SemanticRule rule in seg.Rules)
                 {
-                    var pairnode = new UltraTreeNode();
-                    childNode.Nodes.Add(pairnode);
-                    pairnode.Text = "Rule=" + rule;
+                    var ruleNode = new UltraTreeNode();
+                    childNode.Nodes.Add(ruleNode);
+                    ruleNode.Text = "Rule=" + rule;
                 }
             }
             catch (Exception)
@@ -415,11 +415,11 @@ namespace EDIValidatorTester
                     int count = ParentLoop.Segments.Count;
                     // The node that showed the dissolved segment loop is retagged with the moved
                     // segment.
-                    foreach (UltraTreeNode o in parentNode.Nodes)
+                    foreach (UltraTreeNode node in parentNode.Nodes)
                     {
-                        if (o.Tag == (object)s || o.Tag == (object)l)
+                        if (node.Tag == (object)s || node.Tag == (object)l)
                         {
-                            o.Tag = s;
+                            node.Tag = s;
                             break;
                         }
                     }
