@@ -412,12 +412,11 @@ namespace EDIValidatorTester
                     var s = l.Segments[0];
                     s.SegmentLoop = null;
                     ParentLoop.Segments.Add(s);
-                    int count = ParentLoop.Segments.Count;
                     // The node that showed the dissolved segment loop is retagged with the moved
                     // segment.
                     foreach (UltraTreeNode node in parentNode.Nodes)
                     {
-                        if (node.Tag == (object)s || node.Tag == (object)l)
+                        if (node.Tag == s || node.Tag == l)
                         {
                             node.Tag = s;
                             break;
