@@ -361,10 +361,10 @@ namespace NorviZo.UserControls
 					 cms.Box18B = DateTime.ParseExact(dtp.DateTimePeriod, "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
 				}
 		  }
-		  DocumentLoop referingProvLoop = clmLoop.GetLoop("2310A");
-		  if (referingProvLoop != null)
+		  DocumentLoop referringProviderLoop = clmLoop.GetLoop("2310A");
+		  if (referringProviderLoop != null)
 		  {
-				NM1 nm1 = referingProvLoop.GetSegment<NM1>();
+				NM1 nm1 = referringProviderLoop.GetSegment<NM1>();
 				cms.Box17 = nm1.NameLastOrOrganizationName + " " + nm1.FirstName + " " + nm1.MiddleName;
 				cms.Box17B = nm1.IdentificationCode;
 		  }
@@ -413,15 +413,15 @@ namespace NorviZo.UserControls
 		  }
 		  // When the claim has other-payer information, the other insured fills Box 9. A
 		  // D-qualified AMT fills Box 29, and the last match wins.
-		  DocumentLoop payerResposbility = clmLoop.GetLoop("2320");
-		  if (payerResposbility != null)
+		  DocumentLoop otherSubscriberLoop = clmLoop.GetLoop("2320");
+		  if (otherSubscriberLoop != null)
 		  {
-				NM1 _nm1 = payerResposbility.GetSegment<NM1>("2330A/NM1");
+				NM1 _nm1 = otherSubscriberLoop.GetSegment<NM1>("2330A/NM1");
 				cms.Box9 = _nm1.NameLastOrOrganizationName + " " + _nm1.FirstName + " " + _nm1.MiddleName;
-				SBR pSBR = payerResposbility.GetSegment<SBR>();
+				SBR pSBR = otherSubscriberLoop.GetSegment<SBR>();
 				cms.Box9A = pSBR.ReferenceIdentification;
 				cms.Box9D = pSBR.Name1;
-				List<AMT> aAMT = payerResposbility.GetSegments<AMT>("AMT");
+				List<AMT> aAMT = otherSubscriberLoop.GetSegments<AMT>("AMT");
 				foreach (AMT amt in aAMT)
 				{
 					 if (amt.AmountQualifierCode == "D")
