@@ -371,18 +371,17 @@ namespace NorviZo.UserControls
 		  List<REF> aREF = clmLoop.GetSegments<REF>("REF");
 		  foreach (REF _ref in aREF)
 		  {
-				REF r = _ref;
-				if (r.ReferenceIdentificationQualifier == "9F")
+				if (_ref.ReferenceIdentificationQualifier == "9F")
 				{
-					 cms.Box17A = r.ReferenceIdentification;
+					 cms.Box17A = _ref.ReferenceIdentification;
 				}
-				else if (r.ReferenceIdentificationQualifier == "F8")
+				else if (_ref.ReferenceIdentificationQualifier == "F8")
 				{
-					 cms.Box22B = r.ReferenceIdentification;
+					 cms.Box22B = _ref.ReferenceIdentification;
 				}
-				else if (r.ReferenceIdentificationQualifier == "G1")
+				else if (_ref.ReferenceIdentificationQualifier == "G1")
 				{
-					 cms.Box23 = r.ReferenceIdentification;
+					 cms.Box23 = _ref.ReferenceIdentification;
 				}
 		  }
 		  //19
@@ -467,11 +466,10 @@ namespace NorviZo.UserControls
 				aREF = renderingLoop.GetSegments<REF>("REF");
 				foreach (REF _ref in aREF)
 				{
-					 REF r = _ref;
-					 if (r.ReferenceIdentificationQualifier == "G2" || r.ReferenceIdentificationQualifier == "0B" || r.ReferenceIdentificationQualifier == "IG")
+					 if (_ref.ReferenceIdentificationQualifier == "G2" || _ref.ReferenceIdentificationQualifier == "0B" || _ref.ReferenceIdentificationQualifier == "IG")
 					 {
-						  otherID = r.ReferenceIdentification;
-						  otherIDQualifier = r.ReferenceIdentificationQualifier;
+						  otherID = _ref.ReferenceIdentification;
+						  otherIDQualifier = _ref.ReferenceIdentificationQualifier;
 					 }
 				}
 		  }
