@@ -213,15 +213,15 @@ namespace NorviZo.UserControls
 		  {
 				// In this branch 2010BA holds the insured, so it fills Box 1a, 4, 7 and 11A, while
 				// the patient boxes come from 2000C below.
-				NM1 patientNM1 = subscriberLoop.GetSegment<NM1>("2010BA/NM1");
-				cms.Box1Aa = patientNM1.IdentificationCode;
-				cms.Box4 = patientNM1.NameLastOrOrganizationName + " " + patientNM1.FirstName + " " + patientNM1.MiddleName;
-				N3 N3 = subscriberLoop.GetSegment<N3>("2010BA/N3");
-				cms.Box7A = N3.AddressInformation1 + " " + N3.AddressInformation2;
-				N4 N4 = subscriberLoop.GetSegment<N4>("2010BA/N4");
-				cms.Box7B = N4.CityName;
-				cms.Box7C = N4.StateOrProvinceCode;
-				cms.Box7D = N4.PostalCode;
+				NM1 subscriberNM1 = subscriberLoop.GetSegment<NM1>("2010BA/NM1");
+				cms.Box1Aa = subscriberNM1.IdentificationCode;
+				cms.Box4 = subscriberNM1.NameLastOrOrganizationName + " " + subscriberNM1.FirstName + " " + subscriberNM1.MiddleName;
+				N3 subscriberN3 = subscriberLoop.GetSegment<N3>("2010BA/N3");
+				cms.Box7A = subscriberN3.AddressInformation1 + " " + subscriberN3.AddressInformation2;
+				N4 subscriberN4 = subscriberLoop.GetSegment<N4>("2010BA/N4");
+				cms.Box7B = subscriberN4.CityName;
+				cms.Box7C = subscriberN4.StateOrProvinceCode;
+				cms.Box7D = subscriberN4.PostalCode;
 				DMG subscriberDMG = subscriberLoop.GetSegment<DMG>("2010BA/DMG");
 				cms.Box11A = DateTime.ParseExact(subscriberDMG.DateTimePeriod, "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
 				switch (subscriberDMG.GenderCode)
@@ -233,16 +233,16 @@ namespace NorviZo.UserControls
 						  cms.Box11Ac = true;
 						  break;
 				}
-				DocumentLoop subscriberLoop2 = subscriberLoop.GetLoop("2000C");
-				NM1 subscriberNM1 = subscriberLoop2.GetSegment<NM1>("2010CA/NM1");
-				cms.Box2 = subscriberNM1.NameLastOrOrganizationName + " " + subscriberNM1.FirstName + " " + subscriberNM1.MiddleName;
-				N3 subscriberN3 = subscriberLoop2.GetSegment<N3>("2010CA/N3");
-				cms.Box5A = subscriberN3.AddressInformation1 + " " + subscriberN3.AddressInformation2;
-				N4 subscriberN4 = subscriberLoop2.GetSegment<N4>("2010CA/N4");
-				cms.Box5B = subscriberN4.CityName;
-				cms.Box5C = subscriberN4.StateOrProvinceCode;
-				cms.Box5D = subscriberN4.PostalCode;
-				PAT pat = subscriberLoop2.GetSegment<PAT>("PAT");
+				DocumentLoop patientLoop = subscriberLoop.GetLoop("2000C");
+				NM1 patientNM1 = patientLoop.GetSegment<NM1>("2010CA/NM1");
+				cms.Box2 = patientNM1.NameLastOrOrganizationName + " " + patientNM1.FirstName + " " + patientNM1.MiddleName;
+				N3 patientN3 = patientLoop.GetSegment<N3>("2010CA/N3");
+				cms.Box5A = patientN3.AddressInformation1 + " " + patientN3.AddressInformation2;
+				N4 patientN4 = patientLoop.GetSegment<N4>("2010CA/N4");
+				cms.Box5B = patientN4.CityName;
+				cms.Box5C = patientN4.StateOrProvinceCode;
+				cms.Box5D = patientN4.PostalCode;
+				PAT pat = patientLoop.GetSegment<PAT>("PAT");
 				// Codes 01 and 19 map to the 6B and 6C checkboxes; every other relationship code
 				// falls into 6D.
 				switch (pat.IndividualRelationshipCode)
@@ -257,7 +257,7 @@ namespace NorviZo.UserControls
 						  cms.Box6D = true;
 						  break;
 				}
-				DMG patientDMG = subscriberLoop2.GetSegment<DMG>("2010CA/DMG");
+				DMG patientDMG = patientLoop.GetSegment<DMG>("2010CA/DMG");
 				//3
 				cms.Box3A = DateTime.ParseExact(patientDMG.DateTimePeriod, "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
 				switch (patientDMG.GenderCode)
@@ -269,7 +269,7 @@ namespace NorviZo.UserControls
 						  cms.Box3C = true;
 						  break;
 				}
-				ProcessClaim(subscriberLoop2.GetLoop("2300"));
+				ProcessClaim(patientLoop.GetLoop("2300"));
 		  }
 		  //11
 		  cms.Box11 = sbr.ReferenceIdentification;
