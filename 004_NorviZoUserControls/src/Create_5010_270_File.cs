@@ -160,10 +160,10 @@ namespace NorviZo.UserControls
                 // level would need this changed to 1.
                 subscriberLevelSourceLevel.HierarchicalChildCode = "0";
 
-                TRN eligibilityInquiryTraceingNumber = subscriberLevelLoop.CreateSegment<TRN>();
-                eligibilityInquiryTraceingNumber.TraceTypeCode = "1";
-                eligibilityInquiryTraceingNumber.ReferenceIdentification1 = "93175-012547";
-                eligibilityInquiryTraceingNumber.OriginatingCompanyIdentifier = "9877281234";
+                TRN eligibilityInquiryTraceNumber = subscriberLevelLoop.CreateSegment<TRN>();
+                eligibilityInquiryTraceNumber.TraceTypeCode = "1";
+                eligibilityInquiryTraceNumber.ReferenceIdentification1 = "93175-012547";
+                eligibilityInquiryTraceNumber.OriginatingCompanyIdentifier = "9877281234";
 
                 DocumentLoop subscriberNameLoop = subscriberLevelLoop.CreateLoop("SUBSCRIBER NAME");
 
