@@ -160,11 +160,11 @@ namespace Create270EDIFile
             dtpSubscriberName.DateTimePeriod = "20060501";
 
             // Create the subscriber elegibility or benefit inquiry loop.
-            DocumentLoop subscriberEligibilityOrBenefitInquery = subscriberName.CreateLoop("SUBSCRIBER ELIGIBILITY OR BENEFIT INQUIRY");
-            X12.IG5010.Segments.EQ eqBenefitInquery = subscriberEligibilityOrBenefitInquery.CreateSegment<X12.IG5010.Segments.EQ>();
+            DocumentLoop subscriberEligibilityOrBenefitInquiry = subscriberName.CreateLoop("SUBSCRIBER ELIGIBILITY OR BENEFIT INQUIRY");
+            X12.IG5010.Segments.EQ eqBenefitInquiry = subscriberEligibilityOrBenefitInquiry.CreateSegment<X12.IG5010.Segments.EQ>();
             // EQ asks about one service type. Additional service types would need further EQ
             // segments or repetitions.
-            eqBenefitInquery.ServiceTypeCode = "30";
+            eqBenefitInquiry.ServiceTypeCode = "30";
 
             // Create the end of transaction loop.
             DocumentLoop endOfTransaction = transactionHeader.CreateLoop("End Of Transaction");
