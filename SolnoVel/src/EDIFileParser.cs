@@ -72,7 +72,7 @@ namespace SolnoVel
 			{
 				using (var fs = new FileStream(path, FileMode.Open, FileAccess.Read))
 				{
-					var bytes = new byte[256];
+					var bytes = new byte[Constants.FileStartingBytes];
 					fs.Read(bytes, 0, bytes.Length);
 					var header = Encoding.ASCII.GetString(bytes);
 

@@ -88,7 +88,7 @@ namespace SolnoVel
             using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read))
             {
                 long fileLength = fs.Length;
-                byte[] buf = new byte[256];
+                byte[] buf = new byte[Constants.FileStartingBytes];
                 // An empty file gives null, not a specification.
                 if (fileLength > 0)
                 {
@@ -139,7 +139,7 @@ namespace SolnoVel
             using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read))
             {
                 long fileLength = fs.Length;
-                byte[] buf = new byte[256];
+                byte[] buf = new byte[Constants.FileStartingBytes];
                 if (fileLength > 0)
                 {
                     if (fileLength < buf.Length)
@@ -181,7 +181,7 @@ namespace SolnoVel
             using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read))
             {
                 long fileLength = fs.Length;
-                byte[] buf = new byte[256];
+                byte[] buf = new byte[Constants.FileStartingBytes];
                 if (fileLength > 0)
                 {
                     if (fileLength < buf.Length)
