@@ -515,7 +515,7 @@ namespace SolnoVel
                                     // A child counts only when its summary rule applies, or when
                                     // it has none, and its value parses as a decimal. Non-numeric
                                     // children leave the total and ChildValueExist unchanged.
-                                    if ((summaryParent.SummaryRule == null || SummaryRule.CheckIfSummaryShouldApply(foundSegments, summaryParent.SummaryRule, segSchema, curr_Seg)) && Decimal.TryParse(currElement.DataValue, NumberStyles.Any, null as IFormatProvider, out dataValue)) {
+                                    if ((summaryParent.SummaryRule == null || SummaryRule.CheckIfSummaryShouldApply(foundSegments, summaryParent.SummaryRule, segSchema, curr_Seg)) && Decimal.TryParse(currElement.DataValue, NumberStyles.Any, CultureInfo.InvariantCulture, out dataValue)) {
                                         switch(summaryParent.Operator) {
                                             case SummaryOperator.Addition:
                                                 summaryValidationInfo.SummaryElementAggregateValue += dataValue;
@@ -544,7 +544,7 @@ namespace SolnoVel
                                         tempSummaryAggregateValue[summaryParent.ElementPosition.SegmentOridinalPosition] = SummaryInfo;
                                     }
                                     decimal dataValue;
-                                    if(Decimal.TryParse(currElement.DataValue, NumberStyles.Any, null as IFormatProvider, out dataValue)) {
+                                    if(Decimal.TryParse(currElement.DataValue, NumberStyles.Any, CultureInfo.InvariantCulture, out dataValue)) {
                                         switch(summaryParent.Operator) {
                                             case SummaryOperator.Addition:
                                                 tempSummaryAggregateVal += dataValue;
@@ -601,7 +601,7 @@ namespace SolnoVel
                             decimal summaryElementValue = 0.0M;
                             // A parent value that does not parse leaves SummaryElementValue at its
                             // default. Any non-zero child total is then reported as a mismatch.
-                            if (Decimal.TryParse(currElement.DataValue, out summaryElementValue))
+                            if (Decimal.TryParse(currElement.DataValue, NumberStyles.Number, CultureInfo.InvariantCulture, out summaryElementValue))
                             {
                                 summaryValidationInfo.SummaryElementValue = summaryElementValue;
                             }
@@ -623,7 +623,7 @@ namespace SolnoVel
                             summaryValidationInfo.SegmentSchema = segSchema;
                             isParentValueElementProcessed = true;
                             decimal summaryElementValue = 0.0M;
-                            if (Decimal.TryParse(currElement.DataValue, out summaryElementValue))
+                            if (Decimal.TryParse(currElement.DataValue, NumberStyles.Number, CultureInfo.InvariantCulture, out summaryElementValue))
                             {
                                 summaryValidationInfo.SummaryElementValue = summaryElementValue;
                             }
@@ -677,7 +677,7 @@ namespace SolnoVel
                                         {
                                             SummaryValidationInfo summaryValidationInfo = summaryElementValidationInfo[key];
                                             decimal dataValue;
-                                            if (Decimal.TryParse(childElement.DataValue, NumberStyles.Any, null as IFormatProvider, out dataValue))
+                                            if (Decimal.TryParse(childElement.DataValue, NumberStyles.Any, CultureInfo.InvariantCulture, out dataValue))
                                             {
                                                 switch (summaryParent.Operator)
                                                 {
@@ -707,7 +707,7 @@ namespace SolnoVel
                                             tempSummaryAggregateValue[summaryParent.ElementPosition.SegmentOridinalPosition] = SummaryInfo;
                                         }
                                         decimal dataValue;
-                                        if(Decimal.TryParse(childElement.DataValue, NumberStyles.Any, null as IFormatProvider, out dataValue)) {
+                                        if(Decimal.TryParse(childElement.DataValue, NumberStyles.Any, CultureInfo.InvariantCulture, out dataValue)) {
                                             switch(summaryParent.Operator) {
                                                 case SummaryOperator.Addition:
                                                     tempSummaryAggregateVal += dataValue;
@@ -768,7 +768,7 @@ namespace SolnoVel
                                 decimal summaryElementValue = 0.0M;
                                 // Here a component that does not parse explicitly sets the parent
                                 // value to 0, which matches the default used for simple parents.
-                                if (Decimal.TryParse(childElement.DataValue, NumberStyles.Any, null as IFormatProvider, out summaryElementValue))
+                                if (Decimal.TryParse(childElement.DataValue, NumberStyles.Any, CultureInfo.InvariantCulture, out summaryElementValue))
                                 {
                                     summaryValidationInfo.SummaryElementValue = summaryElementValue;
                                 } else {
@@ -784,7 +784,7 @@ namespace SolnoVel
                                 summaryValidationInfo.LineNumber = this.lineNumber;
                                 summaryValidationInfo.SegmentSchema = segSchema;
                                 decimal summaryElementValue = 0.0M;
-                                if (Decimal.TryParse(childElement.DataValue, out summaryElementValue))
+                                if (Decimal.TryParse(childElement.DataValue, NumberStyles.Number, CultureInfo.InvariantCulture, out summaryElementValue))
                                 {
                                     summaryValidationInfo.SummaryElementValue = summaryElementValue;
                                 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 
 namespace SolnoVel
 {
@@ -33,14 +34,14 @@ namespace SolnoVel
                     decimal elementDecVal;
                     // An element value that does not parse as a decimal fails every numeric
                     // operator.
-                    if (decimal.TryParse(elementValue, out elementDecVal))
+                    if (decimal.TryParse(elementValue, NumberStyles.Number, CultureInfo.InvariantCulture, out elementDecVal))
                     {
                         foreach (string cVal in conditionalValues)
                         {
                             decimal cDecVal;
                             // A set member that does not parse as a decimal fails the whole check,
                             // as if the comparison had been false.
-                            if (decimal.TryParse(cVal, out cDecVal))
+                            if (decimal.TryParse(cVal, NumberStyles.Number, CultureInfo.InvariantCulture, out cDecVal))
                             {
                                 if (elementDecVal > cDecVal)
                                     continue;
@@ -56,12 +57,12 @@ namespace SolnoVel
                     break;
                 // Same as GT, but with an inclusive bound. For example, 3 GE {3} is true.
                 case RuleOperator.GE:
-                    if (decimal.TryParse(elementValue, out elementDecVal))
+                    if (decimal.TryParse(elementValue, NumberStyles.Number, CultureInfo.InvariantCulture, out elementDecVal))
                     {
                         foreach (string cVal in conditionalValues)
                         {
                             decimal cDecVal;
-                            if (decimal.TryParse(cVal, out cDecVal))
+                            if (decimal.TryParse(cVal, NumberStyles.Number, CultureInfo.InvariantCulture, out cDecVal))
                             {
                                 if (elementDecVal >= cDecVal)
                                     continue;
@@ -75,12 +76,12 @@ namespace SolnoVel
                     break;
                 // Every set member must be strictly greater than the element value.
                 case RuleOperator.LT:
-                    if (decimal.TryParse(elementValue, out elementDecVal))
+                    if (decimal.TryParse(elementValue, NumberStyles.Number, CultureInfo.InvariantCulture, out elementDecVal))
                     {
                         foreach (string cVal in conditionalValues)
                         {
                             decimal cDecVal;
-                            if (decimal.TryParse(cVal, out cDecVal))
+                            if (decimal.TryParse(cVal, NumberStyles.Number, CultureInfo.InvariantCulture, out cDecVal))
                             {
                                 if (elementDecVal < cDecVal)
                                     continue;
@@ -94,12 +95,12 @@ namespace SolnoVel
                     break;
                 // Every set member must be greater than or equal to the element value.
                 case RuleOperator.LE:
-                    if (decimal.TryParse(elementValue, out elementDecVal))
+                    if (decimal.TryParse(elementValue, NumberStyles.Number, CultureInfo.InvariantCulture, out elementDecVal))
                     {
                         foreach (string cVal in conditionalValues)
                         {
                             decimal cDecVal;
-                            if (decimal.TryParse(cVal, out cDecVal))
+                            if (decimal.TryParse(cVal, NumberStyles.Number, CultureInfo.InvariantCulture, out cDecVal))
                             {
                                 if (elementDecVal <= cDecVal)
                                     continue;
@@ -168,10 +169,10 @@ namespace SolnoVel
                     decimal elementDecVal;
                     // For example, "10" GT "9" is true here, although it would be false if the
                     // strings were compared in order.
-                    if (decimal.TryParse(elementValue, out elementDecVal))
+                    if (decimal.TryParse(elementValue, NumberStyles.Number, CultureInfo.InvariantCulture, out elementDecVal))
                     {
                         decimal conditionalDecVal;
-                        if(decimal.TryParse(conditionalValue, out conditionalDecVal))
+                        if(decimal.TryParse(conditionalValue, NumberStyles.Number, CultureInfo.InvariantCulture, out conditionalDecVal))
                         {
                             if (!(elementDecVal > conditionalDecVal))
                                 ret = false;
@@ -184,10 +185,10 @@ namespace SolnoVel
                    
                     break;
                 case RuleOperator.GE:
-                    if (decimal.TryParse(elementValue, out elementDecVal))
+                    if (decimal.TryParse(elementValue, NumberStyles.Number, CultureInfo.InvariantCulture, out elementDecVal))
                     {
                         decimal conditionalDecVal;
-                        if (decimal.TryParse(conditionalValue, out conditionalDecVal))
+                        if (decimal.TryParse(conditionalValue, NumberStyles.Number, CultureInfo.InvariantCulture, out conditionalDecVal))
                         {
                             if (!(elementDecVal >= conditionalDecVal))
                                 ret = false;
@@ -200,10 +201,10 @@ namespace SolnoVel
                    
                     break;
                 case RuleOperator.LT:
-                    if (decimal.TryParse(elementValue, out elementDecVal))
+                    if (decimal.TryParse(elementValue, NumberStyles.Number, CultureInfo.InvariantCulture, out elementDecVal))
                     {
                         decimal conditionalDecVal;
-                        if (decimal.TryParse(conditionalValue, out conditionalDecVal))
+                        if (decimal.TryParse(conditionalValue, NumberStyles.Number, CultureInfo.InvariantCulture, out conditionalDecVal))
                         {
                             if (!(elementDecVal < conditionalDecVal))
                                 ret = false;
@@ -216,10 +217,10 @@ namespace SolnoVel
                     
                     break;
                 case RuleOperator.LE:
-                    if (decimal.TryParse(elementValue, out elementDecVal))
+                    if (decimal.TryParse(elementValue, NumberStyles.Number, CultureInfo.InvariantCulture, out elementDecVal))
                     {
                         decimal conditionalDecVal;
-                        if (decimal.TryParse(conditionalValue, out conditionalDecVal))
+                        if (decimal.TryParse(conditionalValue, NumberStyles.Number, CultureInfo.InvariantCulture, out conditionalDecVal))
                         {
                             if (!(elementDecVal <= conditionalDecVal))
                                 ret = false;
@@ -353,12 +354,12 @@ namespace SolnoVel
                     if (foundElements.ContainsKey(elementNumber))
                     {
                         decimal elementDecVal;
-                        if (decimal.TryParse(foundElements[elementNumber], out elementDecVal))
+                        if (decimal.TryParse(foundElements[elementNumber], NumberStyles.Number, CultureInfo.InvariantCulture, out elementDecVal))
                         {
                             foreach (string cVal in elementValues)
                             {
                                 decimal cDecVal;
-                                if (decimal.TryParse(cVal, out cDecVal))
+                                if (decimal.TryParse(cVal, NumberStyles.Number, CultureInfo.InvariantCulture, out cDecVal))
                                 {
                                     if (elementDecVal > cDecVal)
                                         continue;
@@ -375,12 +376,12 @@ namespace SolnoVel
                     if (foundElements.ContainsKey(elementNumber))
                     {
                         decimal elementDecVal;
-                        if (decimal.TryParse(foundElements[elementNumber], out elementDecVal))
+                        if (decimal.TryParse(foundElements[elementNumber], NumberStyles.Number, CultureInfo.InvariantCulture, out elementDecVal))
                         {
                             foreach (string cVal in elementValues)
                             {
                                 decimal cDecVal;
-                                if (decimal.TryParse(cVal, out cDecVal))
+                                if (decimal.TryParse(cVal, NumberStyles.Number, CultureInfo.InvariantCulture, out cDecVal))
                                 {
                                     if (elementDecVal >= cDecVal)
                                         continue;
@@ -397,12 +398,12 @@ namespace SolnoVel
                     if (foundElements.ContainsKey(elementNumber))
                     {
                         decimal elementDecVal;
-                        if (decimal.TryParse(foundElements[elementNumber], out elementDecVal))
+                        if (decimal.TryParse(foundElements[elementNumber], NumberStyles.Number, CultureInfo.InvariantCulture, out elementDecVal))
                         {
                             foreach (string cVal in elementValues)
                             {
                                 decimal cDecVal;
-                                if (decimal.TryParse(cVal, out cDecVal))
+                                if (decimal.TryParse(cVal, NumberStyles.Number, CultureInfo.InvariantCulture, out cDecVal))
                                 {
                                     if (elementDecVal < cDecVal)
                                         continue;
@@ -419,12 +420,12 @@ namespace SolnoVel
                     if (foundElements.ContainsKey(elementNumber))
                     {
                         decimal elementDecVal;
-                        if (decimal.TryParse(foundElements[elementNumber], out elementDecVal))
+                        if (decimal.TryParse(foundElements[elementNumber], NumberStyles.Number, CultureInfo.InvariantCulture, out elementDecVal))
                         {
                             foreach (string cVal in elementValues)
                             {
                                 decimal cDecVal;
-                                if (decimal.TryParse(cVal, out cDecVal))
+                                if (decimal.TryParse(cVal, NumberStyles.Number, CultureInfo.InvariantCulture, out cDecVal))
                                 {
                                     if (elementDecVal <= cDecVal)
                                         continue;

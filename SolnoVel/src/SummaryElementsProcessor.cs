@@ -107,7 +107,7 @@ namespace SolnoVel
                     }
                     // Decimal.Parse uses the current culture and throws FormatException on text
                     // that is not a number.
-                    rule.ConditionalValue = Decimal.Parse(pieces[2]);
+                    rule.ConditionalValue = Decimal.Parse(pieces[2], System.Globalization.CultureInfo.InvariantCulture);
                 }
             }
             return rule;

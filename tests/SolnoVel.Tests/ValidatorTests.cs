@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using SolnoVel;
@@ -145,11 +146,16 @@ namespace SolnoVel.Tests
         [Theory]
         [InlineData("CLM~2~[GT]1000~~6~", "")]
         [InlineData("CLM~2~[GT]100~~6~", "2300 CLM ElementNotUsed Element [6] is not used (Self Rule)")]
-        public void GreaterThanSelfRuleAppliesOnlyAboveItsValue(string selfRule, string expected)
+        [InlineData("CLM~2~[GT]499.5~~6~", "2300 CLM ElementNotUsed Element [6] is not used (Self Rule)", "de-DE")]
+        public void GreaterThanSelfRuleAppliesOnlyAboveItsValue(string selfRule, string expected, string culture = "")
         {
             string rules = File.ReadAllText(RulesTests.RulesFile).Replace("SEGMENT SELF RULES\n", "SEGMENT SELF RULES\n" + selfRule + "\n");
             var validator = new EDIValidator { EDIRulesFileData = rules, EDIDataString = Sample837 };
-            validator.Validate();
+            CultureInfo saved = CultureInfo.CurrentCulture;
+            // EDI amounts use a dot whatever the machine's decimal separator is.
+            CultureInfo.CurrentCulture = culture == "" ? saved : new CultureInfo(culture);
+            try { validator.Validate(); }
+            finally { CultureInfo.CurrentCulture = saved; }
 
             Assert.Equal(expected, Report(validator));
         }

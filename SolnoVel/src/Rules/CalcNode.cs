@@ -115,13 +115,13 @@ namespace SolnoVel.Rules
                         if ((segment.Elements.Count > (elementPos - 1)) // It must exist if it does contain the data, this check is to avoid exception if above condition is true by default
                             && (segment.Elements[elementPos - 1].Elements.Count > (compositePos - 1))
                             && segment.Elements[elementPos - 1].Elements[compositePos - 1].ContainsData()
-                            && !Decimal.TryParse(segment.Elements[elementPos-1].Elements[compositePos-1].DataValue, System.Globalization.NumberStyles.Any, null, out result))
+                            && !Decimal.TryParse(segment.Elements[elementPos-1].Elements[compositePos-1].DataValue, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out result))
                             throw new ArgumentException();
                     }
                     else if(position.IsElementPosition()
                         && (segment.Elements.Count > (elementPos - 1)) // It must exist if it does contain the date.
                         && !String.IsNullOrEmpty(segment.Elements[elementPos - 1].DataValue)
-                        && !Decimal.TryParse(segment.Elements[elementPos - 1].DataValue, System.Globalization.NumberStyles.Any, null, out result))
+                        && !Decimal.TryParse(segment.Elements[elementPos - 1].DataValue, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out result))
                             throw new ArgumentException();
 
                     // A negative value becomes "-5" after the spaces were added, which
@@ -214,7 +214,7 @@ namespace SolnoVel.Rules
                         operatorStack.Push(cur);
                     }
                 }
-                else if (Decimal.TryParse(cur, System.Globalization.NumberStyles.Any, null ,out val))
+                else if (Decimal.TryParse(cur, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture,out val))
                 {
                     // numbers are space delimited
                     numberStack.Push(val);
