@@ -752,8 +752,8 @@ namespace EDIValidatorTester
                         frmRuleCreator.ediRuleCreator.Segments.Remove(segment.Name);
                         segment.Name = txtSegmentName.Text;
                     }
-                    // Constraints and self rules are checked on a scratch segment before the
-                    // edited segment is changed.
+                    // Constraints are checked on a scratch segment, and the self rules read, before
+                    // the edited segment is changed.
                     if (!SetConstraints(new Segment(segment.Name)))
                     {
                         throw new Exception("Element Constraints");
@@ -828,11 +828,6 @@ namespace EDIValidatorTester
                     if (!SetConstraints(segment))
                     {
                         throw new Exception("Element Constraints");
-                    }
-
-                    if (!SetSelfRules())
-                    {
-                        throw new Exception("Self Rules");
                     }
                     segment.SelfRules = selfRules;                   
                     this.Close();
