@@ -169,17 +169,17 @@ namespace Create270EDIFile
             // Create the end of transaction loop.
             DocumentLoop endOfTransaction = transactionHeader.CreateLoop("End Of Transaction");
             X12.IG5010.Segments.SE seSeg = endOfTransaction.CreateSegment<X12.IG5010.Segments.SE>();
-            seSeg.TransactionSetControlNumber = "000";
+            seSeg.TransactionSetControlNumber = stSeg.TransactionSetControlNumber;
 
             // Create the end of functional group loop
             DocumentLoop endFunctionalGroup = functionalGroupHeader.CreateLoop("End Functional Group");
             X12.IG5010.Segments.GE geSeg = endFunctionalGroup.CreateSegment<X12.IG5010.Segments.GE>();
-            geSeg.GroupControlNumber = "1234";
+            geSeg.GroupControlNumber = gsSeg.GroupControlNumber;
 
             // Create the end of interchange loop
             DocumentLoop endOfInterchange = interchangeHeader.CreateLoop("End Interchange");
             X12.IG5010.Segments.IEA ieaSeg = endOfInterchange.CreateSegment<X12.IG5010.Segments.IEA>();
-            ieaSeg.InterchangeControlNumber = "000000905";
+            ieaSeg.InterchangeControlNumber = isaSeg.InterchangeControlNumber;
 
 
             // The text is rebuilt on every click from a new document, so repeated clicks show the

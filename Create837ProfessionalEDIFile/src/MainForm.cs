@@ -129,17 +129,17 @@ namespace Create837ProfessionalEDIFile
             // Add loop - Ending
             DocumentLoop endOfTransactionSetLoop = transactionHeader.CreateLoop("End Of Transaction");
             SE se1 = endOfTransactionSetLoop.CreateSegment<SE>();
-            se1.TransactionSetControlNumber = "0021";
+            se1.TransactionSetControlNumber = st1.TransactionSetControlNumber;
 
             //  Add loop - End Functional Group
             DocumentLoop endOfGroupLoop1 = functionalHeader.CreateLoop("End Functional Group");
             GE ge1 = endOfGroupLoop1.CreateSegment<GE>();
-            ge1.GroupControlNumber = "1234";
+            ge1.GroupControlNumber = gs1.GroupControlNumber;
 
             //  Add loop - End Interchange (ISA/IEA)
             DocumentLoop endOfGroupLoop2 = interchangeHeader.CreateLoop("End Interchange");
             IEA iea1 = endOfGroupLoop2.CreateSegment<IEA>();
-            iea1.InterchangeControlNumber = "000000905";
+            iea1.InterchangeControlNumber = isa1.InterchangeControlNumber;
 
             // A new document is built on every click, so repeated clicks replace the text rather
             // than appending to it.

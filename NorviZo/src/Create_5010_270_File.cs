@@ -197,19 +197,19 @@ namespace NorviZo.UserControls
                 // The end-of-transaction loop is created under the transaction header only after
                 // all content loops.
                 SE transactionEnd = transactionLoopEnd.CreateSegment<SE>();
-                transactionEnd.TransactionSetControlNumber = "1234";
+                transactionEnd.TransactionSetControlNumber = transactionHeaderSegment.TransactionSetControlNumber;
 
                 // Functional Group Loop End
                 DocumentLoop functionalGroupEnd = functionalGroupHeaderLoop.CreateLoop("End Functional Group");
 
                 GE functionalGroupEndSeg = functionalGroupEnd.CreateSegment<GE>();
-                functionalGroupEndSeg.GroupControlNumber = "1234";
+                functionalGroupEndSeg.GroupControlNumber = functionGroupHeaderSegment.GroupControlNumber;
 
                 // ISA Loop End
                 DocumentLoop isaLoopEnd = isaLoop.CreateLoop("End Interchange");
 
                 IEA isaLoopEndSeg = isaLoopEnd.CreateSegment<IEA>();
-                isaLoopEndSeg.InterchangeControlNumber = "000000905";
+                isaLoopEndSeg.InterchangeControlNumber = isa.InterchangeControlNumber;
 
                 // Load Document into a string
                 txtFile.Text = document.ToEDIString(new Delimiters());

@@ -105,17 +105,17 @@ namespace NorviZo.UserControls
                 //Transaction Trailer--------------
                 SolnoVel.DocumentLoop transLoopStop = transactionHeader.CreateLoop("End Of Transaction");
                 SolnoVel.Documents.X12.IG5010.Segments.SE se = transLoopStop.CreateSegment<SolnoVel.Documents.X12.IG5010.Segments.SE>();               
-                se.TransactionSetControlNumber = "0021";
+                se.TransactionSetControlNumber = st.TransactionSetControlNumber;
 
                 //Functional Group Trailer---------------
                 SolnoVel.DocumentLoop ediFunctionStop = ediFunctionHeader.CreateLoop("End Functional Group");
 				SolnoVel.Documents.X12.IG5010.Segments.GE ge = ediFunctionStop.CreateSegment<SolnoVel.Documents.X12.IG5010.Segments.GE>();
-				ge.GroupControlNumber = "1234";
+				ge.GroupControlNumber = gs.GroupControlNumber;
 
                 //Interchange Trailer--------------------
                 SolnoVel.DocumentLoop interchangeStop = loop.CreateLoop("End Interchange");
 				SolnoVel.Documents.X12.IG5010.Segments.IEA  iea = interchangeStop.CreateSegment<SolnoVel.Documents.X12.IG5010.Segments.IEA>();
-				iea.InterchangeControlNumber = "000000905";
+				iea.InterchangeControlNumber = isa.InterchangeControlNumber;
 				
                 // The document is written out only after every loop has been added, so the text
                 // holds the whole tree built above, using the delimiters from a freshly
