@@ -463,6 +463,13 @@ namespace SolnoVel
             // the last entry is whatever follows it, often an empty string or the trim characters.
             ediFileLines =
                 ediDataString.Split(delimiters.SegmentTerminatorCharacter);
+            // Blank entries after the last segment (doubled terminators at the end) are dropped, so
+            // only the one entry after the final terminator lies past the data.
+            char[] trimChars = TrimString.ToCharArray();
+            int count = ediFileLines.Length;
+            while (count > 1 && ediFileLines[count - 2].Trim(trimChars).Length == 0)
+                count--;
+            Array.Resize(ref ediFileLines, count);
         }
 
         /// <summary>

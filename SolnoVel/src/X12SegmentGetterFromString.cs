@@ -87,10 +87,6 @@ namespace SolnoVel
                 }
                 line = null;
             } while (splitLen == 0 || splitLen == 1);
-            // Empty pieces left after the last segment (doubled terminators at the end) are passed
-            // over, so the validator reaches the end of the data instead of reading past it.
-            if (Array.FindIndex(validator.ediFileLines, validator.lineNumber, l => l.Trim(trimChars).Length > 0) == -1)
-                validator.lineNumber = validator.ediFileLines.Length - 1;
             // Piece 0 is the segment name, so the data elements start at 1. Element i is schema
             // position i - 1.
             for (int i = 1, sl = splitLen; i < sl; i++)

@@ -49,10 +49,6 @@ namespace SolnoVel
                 }
                 line = null;
             } while (splitLen == 0 || splitLen == 1);
-            // Empty pieces left after the last segment (doubled terminators at the end) are passed
-            // over, so the validator reaches the end of the data instead of reading past it.
-            if (Array.FindIndex(validator.ediFileLines, validator.lineNumber, l => l.Trim(trimChars).Length > 0) == -1)
-                validator.lineNumber = validator.ediFileLines.Length - 1;
             for (int i = 1, sl = splitLen; i < sl; i++)
             {
                 string element = splitter.buffer[i];
