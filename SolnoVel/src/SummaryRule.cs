@@ -70,15 +70,13 @@ namespace SolnoVel
             int elementOrdinalPosition = sr.BaseSegmentPosition.ElementOrdinalPosition;
             int compositeElementPosition = sr.BaseSegmentPosition.CompositeElementPosition;
             
-            LightWeightSegment tempSeg = foundSegments.GetLastOccurrence(segmentOrdinalPostion);            
             // The current segment is checked when it is the base segment, since an earlier
             // occurrence of it may still be among the found segments; otherwise the last found
             // occurrence of the base segment is checked, and none found returns false.
-            if (segmentOrdinalPostion == segSchema.OrdinalNumber && segSchema.Name == currSeg.Name)
-            {
-                tempSeg = currSeg;
-            }
-            else if (tempSeg == null)
+            LightWeightSegment tempSeg = segmentOrdinalPostion == segSchema.OrdinalNumber && segSchema.Name == currSeg.Name
+                ? currSeg
+                : foundSegments.GetLastOccurrence(segmentOrdinalPostion);
+            if (tempSeg == null)
             {
                 return false;
             }
