@@ -48,6 +48,15 @@ namespace NorviZo.Tests
         /// <summary>
         /// The document's segments as written, with SE01, GE01 and IEA01 checked against the counts.
         /// </summary>
+        /// <summary>
+        /// SE02, GE02 and IEA02 repeat the control numbers of ST02, GS06 and ISA13.
+        /// </summary>
+        private static void AssertTrailersRepeatTheHeaders(string[] segs)
+        {
+            Func<string, string[]> seg = id => segs.Single(s => s.StartsWith(id + "*")).Split('*');
+            Assert.Equal(new[] { seg("ST")[2], seg("GS")[6], seg("ISA")[13] }, new[] { seg("SE")[2], seg("GE")[2], seg("IEA")[2] });
+        }
+
         private static string[] CreateDocument<T>() where T : Control, new()
         {
             T screen = Click<T>("btnCreateEDIFile");
@@ -100,19 +109,7 @@ namespace NorviZo.Tests
             Assert.Contains("NM1*PR*2*ABC COMPANY*****PI*842610001", segs);
             Assert.Contains("NM1*IL*1*SMITH*ROBERT****MI*11122333301", segs);
             Assert.Contains("EQ*30", segs);
-        }
-
-        /// <summary>
-        /// SE02, GE02 and IEA02 repeat the control numbers of ST02, GS06 and ISA13.
-        /// </summary>
-        [Fact]
-        public void Create270And837PTrailersRepeatTheHeaderControlNumbers()
-        {
-            foreach (string[] segs in new[] { CreateDocument<Create_5010_270_File>(), CreateDocument<Create_5010_837P_File>() })
-            {
-                Func<string, string[]> seg = id => segs.Single(s => s.StartsWith(id + "*")).Split('*');
-                Assert.Equal(new[] { seg("ST")[2], seg("GS")[6], seg("ISA")[13] }, new[] { seg("SE")[2], seg("GE")[2], seg("IEA")[2] });
-            }
+            AssertTrailersRepeatTheHeaders(segs);
         }
 
         [Fact]
@@ -131,6 +128,7 @@ namespace NorviZo.Tests
             Assert.Contains("PRV*BI*PXC*203BF0100Y", segs);
             Assert.Contains("PER*IC*JERRY*TE*3055552222*EX*231", segs);
             Assert.Equal(2, segs.Count(s => s.StartsWith("SV1*")));
+            AssertTrailersRepeatTheHeaders(segs);
         }
 
         [Fact]

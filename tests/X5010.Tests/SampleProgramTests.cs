@@ -36,6 +36,9 @@ namespace X5010.Tests
             Assert.Equal((se - st + 1).ToString(), segments[se].Split('*')[1]);
             Assert.Equal("1", segments[segments.Length - 2].Split('*')[1]);
             Assert.Equal("1", segments[segments.Length - 1].Split('*')[1]);
+            // SE02, GE02 and IEA02 repeat the control numbers of ST02, GS06 and ISA13.
+            Func<string, string[]> seg = id => segments.Single(s => s.StartsWith(id + "*")).Split('*');
+            Assert.Equal(new[] { seg("ST")[2], seg("GS")[6], seg("ISA")[13] }, new[] { seg("SE")[2], seg("GE")[2], seg("IEA")[2] });
         }
 
         [Fact]
@@ -69,22 +72,6 @@ namespace X5010.Tests
             Assert.Equal("SE*13*000", segs[segs.Length - 3]);
             Assert.Equal(new[] { "HL*1**20*1", "HL*2*1*21*1", "HL*3*2*22*0" }, segs.Where(s => s.StartsWith("HL*")));
             Assert.Equal("EQ*30", segs[13]);
-        }
-
-        /// <summary>
-        /// SE02, GE02 and IEA02 repeat the control numbers of ST02, GS06 and ISA13.
-        /// </summary>
-        [Theory]
-        [InlineData(typeof(Create837ProfessionalEDIFile.Form1))]
-        [InlineData(typeof(Create270EDIFile.Form1))]
-        public void Create_TrailersRepeatTheHeaderControlNumbers(Type formType)
-        {
-            string[] segs;
-            using (var form = (Form)Activator.CreateInstance(formType))
-                segs = ClickCreate(form);
-
-            Func<string, string[]> seg = id => segs.Single(s => s.StartsWith(id + "*")).Split('*');
-            Assert.Equal(new[] { seg("ST")[2], seg("GS")[6], seg("ISA")[13] }, new[] { seg("SE")[2], seg("GE")[2], seg("IEA")[2] });
         }
 
         [Fact]
