@@ -616,8 +616,8 @@ namespace NorviZo.UserControls
             pbValidator.Value = 0;
             // Child tables are cleared before their parents. Otherwise removing subscriber or
             // claim rows would meet the relation constraints while dependent rows still exist.
-            claimsTable.Rows.Clear();
             serviceLineTable.Rows.Clear();
+            claimsTable.Rows.Clear();
             subscriberTable.Rows.Clear();
             interchangeHeaderTable.Rows.Clear();
             functionalGroupTable.Rows.Clear();

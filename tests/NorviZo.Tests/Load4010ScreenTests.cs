@@ -67,6 +67,11 @@ namespace NorviZo.Tests
                 DataRow[] lines = subscribers.Rows[0].GetChildRows("Claim Information")[0].GetChildRows("Service Line Info");
                 Assert.Equal(new[] { "87086", "87086", "87086", "87086" }, lines.Select(l => (string)l["Procedure"]));
                 Assert.Equal(11, Field<DataTable>(screen, "serviceLineTable").Rows.Count);
+
+                // A second Load empties the tables and fills them again.
+                ((Button)screen.Controls.Find("btnLoad", true).Single()).PerformClick();
+                Assert.Equal(8, claims.Rows.Count);
+                Assert.Equal(11, Field<DataTable>(screen, "serviceLineTable").Rows.Count);
             }
         }
     }
