@@ -250,7 +250,7 @@ namespace Create837ProfessionalEDIFile
             clm.ClaimSubmitterIdentifier = "26463774";
             // This is a claim-level amount set directly; nothing here derives it from the service
             // line amounts.
-            clm.MonetaryAmount = "100";
+            clm.MonetaryAmount = "80";
             clm.HealthCareServiceLocation.FacilityCodeValue = "11";
             clm.HealthCareServiceLocation.FacilityCodeQualifier = "B";
             clm.HealthCareServiceLocation.ClaimFrequencyTypeCode = "1";

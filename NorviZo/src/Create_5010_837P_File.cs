@@ -269,10 +269,10 @@ namespace NorviZo.UserControls
             //CLM
             SolnoVel.Docs.x5010.CLM clm = loop2300.CreateSegment<SolnoVel.Docs.x5010.CLM>();
             clm.ClaimSubmitterIdentifier = "26463774";
-            // The claim total of "100" is a literal. It is not computed from the service lines,
+            // The claim total of "80" is a literal. It is not computed from the service lines,
             // which add up to 2 × 40 = 80, so changing a line charge or the number of lines does
             // not change it.
-            clm.MonetaryAmount = "100";
+            clm.MonetaryAmount = "80";
             clm.HealthCareServiceLocation.FacilityCodeValue = "11";
             clm.HealthCareServiceLocation.FacilityCodeQualifier = "B";
             clm.HealthCareServiceLocation.ClaimFrequencyTypeCode = "1";

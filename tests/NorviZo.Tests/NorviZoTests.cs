@@ -128,6 +128,8 @@ namespace NorviZo.Tests
             Assert.Contains("PRV*BI*PXC*203BF0100Y", segs);
             Assert.Contains("PER*IC*JERRY*TE*3055552222*EX*231", segs);
             Assert.Equal(2, segs.Count(s => s.StartsWith("SV1*")));
+            // CLM02, the claim total, is the sum of the two lines' charges.
+            Assert.Contains("CLM*26463774*80***11:B:1*Y*A*Y*I", segs);
             AssertTrailersRepeatTheHeaders(segs);
         }
 

@@ -56,7 +56,7 @@ namespace X5010.Tests
             Assert.Contains("PER*IC*JERRY*TE*3055552222*EX*231", segs);
             Assert.Contains("PRV*BI*PXC*203BF0100Y", segs);
             Assert.Contains("SBR*P**2222-SJ******CI", segs);
-            Assert.Contains("CLM*26463774*100***11:B:1*Y*A*Y*I", segs);
+            Assert.Contains("CLM*26463774*80***11:B:1*Y*A*Y*I", segs);
             Assert.Equal(2, segs.Count(s => s == "SV1*HC:99213*40*UN*1***1"));
         }
 
