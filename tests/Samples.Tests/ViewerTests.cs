@@ -39,6 +39,28 @@ namespace Samples.Tests
         }
 
         [Fact]
+        public void GotoLineCountsSegmentsInDocumentOrder()
+        {
+            var document = new EDILightWeightDocument();
+            var main = new LightWeightLoop("Main");
+            document.Loops.Add(main);
+            main.CreateSegment("ST");
+            main.CreateLoop("2000").CreateSegment("HL");
+            main.Loops[0].CreateSegment("NM1");
+            // A segment loop's segments are listed inline under the parent, after the loop before it.
+            main.CreateSegmentLoop("SE");
+            using (var viewer = new EDIDocumentViewer())
+            {
+                viewer.LoadDocument(document);
+                TreeView tree = (TreeView)viewer.Controls[0];
+                viewer.GotoLine(2);
+                Assert.Equal("HL", tree.SelectedNode.Text);
+                viewer.GotoLine(4);
+                Assert.Equal("SE", tree.SelectedNode.Text);
+            }
+        }
+
+        [Fact]
         public void ViewerShowsValidatedDocumentLoopsAndSegments()
         {
             const string claim =

@@ -98,9 +98,17 @@ namespace SolnoVel.UI.Winforms.Controls
 			while (q.Count > 0)
 			{
 				TreeNode current = q.Pop();
+				// A segment listed inline under a loop after a child loop (a segment loop's
+				// segment) is pushed with the loops, so it is counted here in document order.
+				if (current != null && current.Tag is LightWeightSegment && ++count == segmentNumber)
+				{
+					current.EnsureVisible();
+					tvLoadedDocument.SelectedNode = current;
+					return;
+				}
 				// This is a depth-first walk over loop nodes. Expanding runs BeforeExpand, which
-				// builds the children so that segment nodes exist to be counted. Only segment
-				// children directly under a loop add to the count.
+				// builds the children so that segment nodes exist to be counted. A loop's own
+				// segments come first among its children and are counted directly here.
 				if (current != null && current.Tag != null && current.Tag is LightWeightLoop)
 				{
 					bool wasExpanded = current.IsExpanded;
@@ -109,9 +117,10 @@ namespace SolnoVel.UI.Winforms.Controls
 					{
 						current.Expand();
 					}
+					int ownSegments = ((LightWeightLoop)current.Tag).Segments.Count;
 					foreach (TreeNode tn in current.Nodes)
 					{
-						if (tn.Tag is LightWeightSegment)
+						if (tn.Tag is LightWeightSegment && tn.Index < ownSegments)
 						{
 							count++;
 							if (count == segmentNumber)
@@ -125,13 +134,13 @@ namespace SolnoVel.UI.Winforms.Controls
 
 
 					// The children are copied to an array so they can be reversed. Pushing them in
-					// reverse makes the stack pop loops in document order, which keeps the segment
-					// numbering in order.
+					// reverse makes the stack pop loops and inline segments in document order, which
+					// keeps the segment numbering in order.
 					var copy = new TreeNode[current.Nodes.Count];
 					current.Nodes.CopyTo(copy, 0);
 					foreach (TreeNode child in Enumerable.Reverse(copy))
 					{
-						if (child.Tag is LightWeightLoop)
+						if (child.Tag is LightWeightLoop || child.Tag is LightWeightSegment && child.Index >= ownSegments)
 						{
 							q.Push(child);
 						}
