@@ -354,9 +354,9 @@ namespace NorviZo.UserControls
             //CLM Segment
             CLM CLM = loop2300.CreateSegment<SolnoVel.Docs.x5010.CLM>();
             CLM.ClaimSubmitterIdentifier = "Patient Account Number";
-            // This is the claim total. It is kept as a string and is not computed from the service
-            // line charges.
-            CLM.MonetaryAmount = "100";
+            // This is the claim total, the sum of the two service lines of 40. It is kept as a
+            // string and is not computed from the service line charges.
+            CLM.MonetaryAmount = "80";
             CLM.HealthCareServiceLocation.FacilityCodeValue = "11";
             CLM.HealthCareServiceLocation.FacilityCodeQualifier = "B";
             CLM.HealthCareServiceLocation.ClaimFrequencyTypeCode = "1";

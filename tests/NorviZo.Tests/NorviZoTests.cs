@@ -139,6 +139,7 @@ namespace NorviZo.Tests
             string[] segs = CreateDocument<Create_5010_837P_From_HCFA_Fields>();
             Assert.Contains("PRV*BI*PXC*203BF0100Y", segs);
             Assert.Contains(segs, s => s.StartsWith("PS1*"));
+            Assert.Contains(segs, s => s.StartsWith("CLM*Patient Account Number*80*"));
         }
 
         [Fact]
