@@ -5,8 +5,8 @@ using System.Net.Security;
 namespace SolnoVel
 {
     /// <summary>
-    /// Carries the certificate, chain and policy errors of one TLS check. Cancel starts false, so a
-    /// handler has to set it to true to ask for the check to be stopped.
+    /// Carries the certificate, chain and policy errors of one TLS check. HTTPS starts Cancel true
+    /// when policy errors were reported, so a handler has to clear it to accept such a certificate.
     /// </summary>
     public class CertificationEventArgs : EventArgs
     {

@@ -74,15 +74,15 @@ namespace SolnoVel
 		private bool RemoteCertificateValidationCallback (object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
 		{
 			// Without a handler, a certificate passes only when the platform reports no policy
-			// errors. With a handler, its Cancel value alone decides, even when errors were
-			// reported.
+			// errors. With a handler, its Cancel value decides; Cancel starts true when errors were
+			// reported, so the handler must clear it to accept such a certificate.
 			bool accepted = sslPolicyErrors == SslPolicyErrors.None;
 			if (this.CertificateValidation != null) {
 				var e = new CertificationEventArgs();
 				e.Certificate = certificate;
 				e.Chain = chain;
 				e.SslPolicyErrors = sslPolicyErrors;
-				e.Cancel = false;
+				e.Cancel = sslPolicyErrors != SslPolicyErrors.None;
 				this.CertificateValidation(this, e);
 				accepted = !e.Cancel;
 			}

@@ -149,6 +149,12 @@ namespace SolnoVel.Tests
                 refusing.Hostname = https.Hostname;
                 refusing.CertificateValidation += (s, e) => e.Cancel = true;
                 Assert.Throws<WebException>(() => refusing.DownloadFile(Path.Combine(dir, "refused.edi")));
+
+                // A handler that leaves Cancel alone does not accept a certificate with policy errors.
+                var silent = new HTTPS();
+                silent.Hostname = https.Hostname;
+                silent.CertificateValidation += (s, e) => { };
+                Assert.Throws<WebException>(() => silent.DownloadFile(Path.Combine(dir, "silent.edi")));
             }
             finally
             {
