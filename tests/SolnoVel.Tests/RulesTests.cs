@@ -66,6 +66,12 @@ namespace SolnoVel.Tests
         }
 
         [Fact]
+        public void StringListKeepsDecimalNumbersWhole()
+        {
+            Assert.Equal(new[] { "A", "1.5", "2" }, new SolnoVel.Rules.StringList("[\"A\",1.5,2]", 0).Values);
+        }
+
+        [Fact]
         public void CreatorRoundTripGivesTheSameTree()
         {
             var creator = new EDIRulesCreator();

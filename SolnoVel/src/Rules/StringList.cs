@@ -44,8 +44,8 @@ namespace SolnoVel.Rules {
         private void InitializeDef() {
             Defs.Add(Tokens.LEFTBRACKET);
             Defs.Add(Tokens.SPACE);
-            Defs.Add(Tokens.INT);
             Defs.Add(Tokens.FLOAT);
+            Defs.Add(Tokens.INT);
             Defs.Add(Tokens.STRING);
             Defs.Add(Tokens.COMMA);
             Defs.Add(Tokens.RIGHTBRACKET);
