@@ -27,7 +27,7 @@ namespace SolnoVel
 		public event EventHandler<FileOperationCompletedEventArgs> OnFileOperationCompleted;
 		/// <summary>
 		/// This holds the characters stripped from the start of each segment, such as line breaks
-		/// left between segments. JoinStrings can shrink it permanently.
+		/// left between segments.
 		/// </summary>
 		private string trimString = "\r\n";
 		private int readBlockSize = 4096;
@@ -141,12 +141,10 @@ namespace SolnoVel
 				{
 					delims = SolnoVel.Delimiters.Parse(ediDataStrings[i], trimString);
 				}
-				// This changes the field itself, so the reduced trim set carries over to every
-				// later input, later calls and JoinFiles. Removing the segment terminator keeps
-				// TrimStart from eating a character that separates segments when the terminator is
-				// also a line-break character.
-				trimString = trimString.Replace(delims.SegmentTerminatorCharacter.ToString(), "");
-				char[] chars = trimString.ToCharArray();
+				// The trim set for this input only; the field is left as it is. Removing the segment
+				// terminator keeps TrimStart from eating a character that separates segments when
+				// the terminator is also a line-break character.
+				char[] chars = trimString.Replace(delims.SegmentTerminatorCharacter.ToString(), "").ToCharArray();
 				string[] lines = ediDataStrings[i].Split(delims.SegmentTerminatorCharacter);
 				// This branch matches the one below except for AppendLine versus Append. Any
 				// change to the numbering or envelope logic has to be made in both.

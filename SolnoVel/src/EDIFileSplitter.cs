@@ -178,10 +178,9 @@ namespace SolnoVel
             Delimiters delimiters = Delimiters.Parse(file, this.TrimString);
 
             string[] segments = file.Split(new char[] { delimiters.SegmentTerminatorCharacter });
-            // This changes the instance's TrimString for all later calls. The segment terminator
-            // is dropped from the trim set because the data was already split on it.
-            this.trimString = this.trimString.Replace(delimiters.SegmentTerminatorCharacter.ToString(), "");
-            char[] trimChars = this.trimString.ToCharArray();
+            // The segment terminator is dropped from this call's trim set because the data was
+            // already split on it; the instance's TrimString is left as it is.
+            char[] trimChars = this.trimString.Replace(delimiters.SegmentTerminatorCharacter.ToString(), "").ToCharArray();
 
             List<string> beginnerMatchingStrings = null;
             List<string> closingMatchingSegmentNames = null;

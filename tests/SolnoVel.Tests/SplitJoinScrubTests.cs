@@ -39,6 +39,10 @@ namespace SolnoVel.Tests
             Assert.EndsWith(firstPartEnd, split[0].Replace("\r", "").Replace("\n", ""));
             Assert.All(split, part => Assert.Matches("^ISA,GS,ST,.*,GE,IEA$", Names(part)));
             Assert.Equal(4, split.Sum(part => Names(part).Split(',').Count(n => n == "ST")));
+
+            // A split of data whose segment terminator is a line break leaves later splits alone.
+            splitter.SplitString(FileJobTests.Multi().Replace('~', '\n'));
+            Assert.Equal(split, splitter.SplitString(FileJobTests.Multi().Replace("~", "~\r\n")));
         }
 
         [Fact]
@@ -70,6 +74,8 @@ namespace SolnoVel.Tests
             List<string> parts = splitter.SplitString(FileJobTests.Multi());
             var joiner = new EDIFileJoiner();
             joiner.AutoGenerateSTControlNumber = true;
+            // A join of data whose segment terminator is a line break comes first.
+            joiner.JoinStrings(new List<string> { FileJobTests.Multi().Replace('~', '\n') });
             string joined = joiner.JoinStrings(parts);
             Assert.Equal("ISA,GS,ST,BHT,SE,ST,BHT,SE,ST,BHT,SE,ST,BHT,SE,GE,IEA", Names(joined));
             Assert.Contains("GE*4*", joined);
