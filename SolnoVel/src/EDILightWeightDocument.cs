@@ -322,8 +322,9 @@ namespace SolnoVel
                     for (int x = 0, count = Loops.Count; x < count; x++)
                     {
                         LightWeightLoop loop = Loops[x];
-                        // Segments are written straight to the stream as they are visited, so the
-                        // control counts are filled in during this single pass.
+                        // Segments are written straight to the stream as they are visited, and
+                        // copied into sbEDIData for EDIFileString, so the control counts are filled
+                        // in during this single pass.
                         PrintBasicLoop(loop, streamWriter);
                     }
                     streamWriter.Flush();
@@ -469,6 +470,7 @@ namespace SolnoVel
                 // The name is written with no leading separator; every element, including an empty
                 // one, is preceded by the element terminator.
                 stream.Write(segment.Name);
+                sbEDIData.Append(segment.Name);
                 int numOfElements = segment.Elements.Count;
                 for (int y = 0; y < numOfElements; y++)
                 {
@@ -480,10 +482,12 @@ namespace SolnoVel
                         // children A,B with one repeat C,D are written as eA:B style, giving
                         // "eAcBrCcD".
                         stream.Write(Delimiters.ElementTerminatorCharacter);
+                        sbEDIData.Append(Delimiters.ElementTerminatorCharacter);
                         for (int z = 0, compositeCount = element.Elements.Count; z < compositeCount; z++)
                         {
                             LightWeightElement compositeChild = element.Elements[z];
                             stream.Write(compositeChild.DataValue);
+                            sbEDIData.Append(compositeChild.DataValue);
                             // if not the last element:
                             if (z + 1 < compositeCount)
                             {
@@ -491,6 +495,7 @@ namespace SolnoVel
                                 // the last one. An empty Elements list writes just the element
                                 // terminator.
                                 stream.Write(Delimiters.CompositeTerminatorCharacter);
+                                sbEDIData.Append(Delimiters.CompositeTerminatorCharacter);
                             }
                         }
                         if (element.HasRepeatingCompositeElements)
@@ -500,12 +505,15 @@ namespace SolnoVel
                                 // Each repetition is introduced by the repetition character, with
                                 // no trailing one after the last.
                                 stream.Write(Delimiters.RepetitionCharacter);
+                                sbEDIData.Append(Delimiters.RepetitionCharacter);
                                 for (int z = 0; z < repCompElement.Count; z++)
                                 {
                                     stream.Write(repCompElement[z].DataValue);
+                                    sbEDIData.Append(repCompElement[z].DataValue);
                                     if (z + 1 < repCompElement.Count)
                                     {
                                         stream.Write(Delimiters.CompositeTerminatorCharacter);
+                                        sbEDIData.Append(Delimiters.CompositeTerminatorCharacter);
                                     }
                                 }
                             }
@@ -514,24 +522,30 @@ namespace SolnoVel
                     else
                     {
                         stream.Write(Delimiters.ElementTerminatorCharacter);
+                        sbEDIData.Append(Delimiters.ElementTerminatorCharacter);
                         stream.Write(element.DataValue);
+                        sbEDIData.Append(element.DataValue);
                         if (element.HasRepeatingElements)
                         {
                             for (int z = 0; z < element.RepeatingElementsValues.Count; z++)
                             {
                                 // A value X with repeats Y,Z is written as eXrYrZ.
                                 stream.Write(Delimiters.RepetitionCharacter);
+                                sbEDIData.Append(Delimiters.RepetitionCharacter);
                                 stream.Write(element.RepeatingElementsValues[z]);
+                                sbEDIData.Append(element.RepeatingElementsValues[z]);
                             }
                         }
                     }
                 }
                 stream.Write(Delimiters.SegmentTerminatorCharacter);
+                sbEDIData.Append(Delimiters.SegmentTerminatorCharacter);
                 // The newline comes after the segment terminator and is not counted in any control
                 // segment.
                 if (NewLineAfterSegment)
                 {
                     stream.WriteLine();
+                    sbEDIData.Append(Environment.NewLine);
                 }
             }
         }

@@ -79,6 +79,7 @@ namespace SolnoVel.Tests
             File.WriteAllText(second, new string('x', 5000));
             doc.GenerateEDIFile(second);
             Assert.Equal(File.ReadAllText(first), File.ReadAllText(second));
+            Assert.Equal(File.ReadAllText(second), doc.EDIFileString);
 
             File.WriteAllText(second, new string('x', 5000));
             doc.GenerateEDIFileWithBatchWrite();
