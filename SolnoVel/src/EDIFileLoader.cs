@@ -278,7 +278,9 @@ namespace SolnoVel
 
 					while (!EndOfFile())
 					{
-						loopNode.Segments.Add(GetEDIFACTSegment());
+						LightWeightSegment seg = GetEDIFACTSegment();
+						if (seg != null)
+							loopNode.Segments.Add(seg);
 						numSegs += 1;
 					}
 				}
@@ -330,13 +332,15 @@ namespace SolnoVel
 				return fileReader.NextLineInternal();
 			}
 
-			// Reads up to the next segment terminator. The release loop below rejoins a segment
-			// whose terminator was escaped: "A?'B'" yields "A'B" with position after the second
-			// terminator.
+			// Reads up to the next segment terminator, or to the end of the data after the last
+			// one. The release loop below rejoins a segment whose terminator was escaped: "A?'B'"
+			// yields "A'B" with position after the second terminator.
 			if (position + 1 < edifactFileLines.Length)
 			{		
 				var start = position;
 				var end = edifactFileLines.IndexOf(delimiters.SegmentTerminatorCharacter, start);
+				if (end == -1)
+					end = edifactFileLines.Length;
 				currentLine = edifactFileLines.Substring(start, end - start);
 				position = end + 1;
 
@@ -372,6 +376,10 @@ namespace SolnoVel
 				do
 				{
 					string toParse = GetEDIFACTLine();
+					// Blank text at the end of the data ends reading with null, as in the X12 path;
+					// Load then adds no segment.
+					if (toParse == "" && EndOfFile())
+						return null;
 
                     // A UNA service string advice line is skipped here, since its delimiter
                     // characters would otherwise be split as elements.

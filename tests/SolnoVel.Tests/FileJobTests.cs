@@ -77,6 +77,12 @@ namespace SolnoVel.Tests
             EDILightWeightDocument doc = loader.Load(Edifact);
             Assert.Equal(new[] { "UNB", "UNH", "BGM", "UNT", "UNZ" }, Names(doc.Loops[0]));
             Assert.Equal("A+B", doc.Loops[0].Segments[2][1]);
+            // No terminator after the last segment, and blank lines after it.
+            foreach (string data in new[] { Edifact.TrimEnd('\''), Edifact + "\r\n\r\n" })
+            {
+                Assert.Equal(Names(doc.Loops[0]), Names(loader.Load(data).Loops[0]));
+                Assert.Null(loader.ErrorString);
+            }
             loader = new EDIFileLoader();
             loader.EDIFileType = FileType.EDIFACT;
             EDILightWeightDocument fromFile = loader.LoadFile(file);
