@@ -84,8 +84,8 @@ namespace SolnoVel
 
                     }
                 }
+                FixSegmentForCompositeElements(seg);
             }
-            FixSegmentForCompositeElements(seg);
             return seg;
         }
 
