@@ -287,14 +287,14 @@ namespace SolnoVel
                         {
                             if (this.FileSplitLevel == FileSplitLevel.HEADER)
                             {
-                                if (line.StartsWith("SE"))
+                                if (line.StartsWith("SE") || line.StartsWith("UNT"))
                                 {
                                     Write(writer, line + segDelim.ToString());
                                     // SECount counts the transaction trailers written into the
                                     // current part. It is used later as the GE count.
                                     segmentCounts.SECount += 1;
                                 }
-                                else if (line.StartsWith("GE"))
+                                else if (line.StartsWith("GE") || line.StartsWith("UNE"))
                                 {
                                     // In transaction mode the first GE closes the group in every
                                     // part. Each part gets its own GE, whose first element is that
@@ -304,7 +304,7 @@ namespace SolnoVel
                                     // "GE*1*17".
                                     if (segmentCounts.GECount == 0)
                                     {
-                                        var correctLine = "GE" + delimiters.ElementTerminatorCharacter.ToString() +
+                                        var correctLine = GetSegmentName(line, delimiters.ElementTerminatorCharacter) + delimiters.ElementTerminatorCharacter.ToString() +
                                                           segmentCounts.SECount.ToString() +
                                                           FormatGEorIEA(line, delimiters.ElementTerminatorCharacter);
                                         Write(writer, correctLine + segDelim.ToString());
@@ -316,7 +316,7 @@ namespace SolnoVel
                                             FileSegmentCounts loopSegmentCnt = segCounts[segGroupCnt];
                                             if (loopSegmentCnt.GECount == 0)
                                             {
-                                                correctLine = "GE" + delimiters.ElementTerminatorCharacter.ToString() +
+                                                correctLine = GetSegmentName(line, delimiters.ElementTerminatorCharacter) + delimiters.ElementTerminatorCharacter.ToString() +
                                                               loopSegmentCnt.SECount.ToString() +
                                                               FormatGEorIEA(line, delimiters.ElementTerminatorCharacter);
                                                 Write(fileWriters[segGroupCnt], correctLine + segDelim.ToString());
@@ -328,15 +328,17 @@ namespace SolnoVel
                                         trailerWritten = true;
                                     }
                                 }
-                                else if (line.StartsWith("IEA"))
+                                else if (line.StartsWith("IEA") || line.StartsWith("UNZ"))
                                 {
                                     // The IEA count is the part's GECount. In transaction mode
                                     // this is always 1, because each part gets exactly one rebuilt
                                     // GE. The original control number is kept by FormatGEorIEA.
+                                    // An EDIFACT interchange without groups has no UNE, so its UNZ
+                                    // counts the part's messages instead.
                                     if (segmentCounts.IECount == 0)
                                     {
-                                        var correctLine = "IEA" + delimiters.ElementTerminatorCharacter.ToString() +
-                                                          segmentCounts.GECount.ToString() +
+                                        var correctLine = GetSegmentName(line, delimiters.ElementTerminatorCharacter) + delimiters.ElementTerminatorCharacter.ToString() +
+                                                          (segmentCounts.GECount > 0 ? segmentCounts.GECount : segmentCounts.SECount).ToString() +
                                                           FormatGEorIEA(line, delimiters.ElementTerminatorCharacter);
                                         Write(writer, correctLine + segDelim.ToString());
                                         segmentCounts.IECount = 1;
@@ -347,8 +349,8 @@ namespace SolnoVel
                                             FileSegmentCounts loopSegmentCnt = segCounts[segGroupCnt];
                                             if (loopSegmentCnt.IECount == 0)
                                             {
-                                                correctLine = "IEA" + delimiters.ElementTerminatorCharacter.ToString() +
-                                                              loopSegmentCnt.GECount.ToString() +
+                                                correctLine = GetSegmentName(line, delimiters.ElementTerminatorCharacter) + delimiters.ElementTerminatorCharacter.ToString() +
+                                                              (loopSegmentCnt.GECount > 0 ? loopSegmentCnt.GECount : loopSegmentCnt.SECount).ToString() +
                                                               FormatGEorIEA(line, delimiters.ElementTerminatorCharacter);
                                                 Write(fileWriters[segGroupCnt], correctLine + segDelim.ToString());
                                                 loopSegmentCnt.IECount = 1;
@@ -364,19 +366,20 @@ namespace SolnoVel
                             {
                                 // In group mode GE segments are copied unchanged and counted per
                                 // part. That count then becomes the element of the rebuilt IEA.
-                                if (line.StartsWith("GE"))
+                                if (line.StartsWith("GE") || line.StartsWith("UNE"))
                                 {
                                     Write(writer, line + segDelim.ToString());
                                     segmentCounts.GECount += 1;
                                 }
-                                else if (line.StartsWith("IEA"))
+                                else if (line.StartsWith("IEA") || line.StartsWith("UNZ"))
                                 {
                                     // A single IEA is rebuilt for every part, using each part's
                                     // own GE count. For example, parts with 2 and 1 groups get
-                                    // "IEA*2*..." and "IEA*1*...".
+                                    // "IEA*2*..." and "IEA*1*...". A part with no group, as an
+                                    // EDIFACT interchange without UNG, keeps its UNZ as read.
                                     if (segmentCounts.IECount == 0)
                                     {
-                                        var correctLine = "IEA" + delimiters.ElementTerminatorCharacter.ToString() +
+                                        var correctLine = segmentCounts.GECount == 0 ? line : GetSegmentName(line, delimiters.ElementTerminatorCharacter) + delimiters.ElementTerminatorCharacter.ToString() +
                                                           segmentCounts.GECount.ToString() +
                                                           FormatGEorIEA(line, delimiters.ElementTerminatorCharacter);
                                         Write(writer, correctLine + segDelim.ToString());
@@ -388,7 +391,7 @@ namespace SolnoVel
                                             FileSegmentCounts loopSegmentCnt = segCounts[segGroupCnt];
                                             if (loopSegmentCnt.IECount == 0)
                                             {
-                                                correctLine = "IEA" + delimiters.ElementTerminatorCharacter.ToString() +
+                                                correctLine = GetSegmentName(line, delimiters.ElementTerminatorCharacter) + delimiters.ElementTerminatorCharacter.ToString() +
                                                               loopSegmentCnt.GECount.ToString() +
                                                               FormatGEorIEA(line, delimiters.ElementTerminatorCharacter);
                                                 Write(fileWriters[segGroupCnt], correctLine + segDelim.ToString());
@@ -616,16 +619,16 @@ namespace SolnoVel
                         {
                             if (this.FileSplitLevel == FileSplitLevel.HEADER)
                             {
-                                if (line.StartsWith("SE"))
+                                if (line.StartsWith("SE") || line.StartsWith("UNT"))
                                 {
                                     Write(writer, line + segDelim.ToString());
                                     segmentCounts.SECount += 1;
                                 }
-                                else if (line.StartsWith("GE"))
+                                else if (line.StartsWith("GE") || line.StartsWith("UNE"))
                                 {
                                     if (segmentCounts.GECount == 0)
                                     {
-                                        var correctLine = "GE" + delimiters.ElementTerminatorCharacter.ToString() +
+                                        var correctLine = this.GetSegmentName(line, delimiters.ElementTerminatorCharacter) + delimiters.ElementTerminatorCharacter.ToString() +
                                                           segmentCounts.SECount.ToString() +
                                                           FormatGEorIEA(line, delimiters.ElementTerminatorCharacter);
                                         Write(writer, correctLine + segDelim.ToString());
@@ -637,7 +640,7 @@ namespace SolnoVel
                                             FileSegmentCounts loopSegmentCnt = segCounts[segGroupCnt];
                                             if (loopSegmentCnt.GECount == 0)
                                             {
-                                                correctLine = "GE" + delimiters.ElementTerminatorCharacter.ToString() +
+                                                correctLine = this.GetSegmentName(line, delimiters.ElementTerminatorCharacter) + delimiters.ElementTerminatorCharacter.ToString() +
                                                               loopSegmentCnt.SECount.ToString() +
                                                               FormatGEorIEA(line, delimiters.ElementTerminatorCharacter);
                                                 Write(fileWriters[segGroupCnt], correctLine + segDelim.ToString());
@@ -649,12 +652,12 @@ namespace SolnoVel
                                         trailerWritten = true;
                                     }
                                 }
-                                else if (line.StartsWith("IEA"))
+                                else if (line.StartsWith("IEA") || line.StartsWith("UNZ"))
                                 {
                                     if (segmentCounts.IECount == 0)
                                     {
-                                        var correctLine = "IEA" + delimiters.ElementTerminatorCharacter.ToString() +
-                                                          segmentCounts.GECount.ToString() +
+                                        var correctLine = this.GetSegmentName(line, delimiters.ElementTerminatorCharacter) + delimiters.ElementTerminatorCharacter.ToString() +
+                                                          (segmentCounts.GECount > 0 ? segmentCounts.GECount : segmentCounts.SECount).ToString() +
                                                           FormatGEorIEA(line, delimiters.ElementTerminatorCharacter);
                                         Write(writer, correctLine + segDelim.ToString());
                                         segmentCounts.IECount = 1;
@@ -665,8 +668,8 @@ namespace SolnoVel
                                             FileSegmentCounts loopSegmentCnt = segCounts[segGroupCnt];
                                             if (loopSegmentCnt.IECount == 0)
                                             {
-                                                correctLine = "IEA" + delimiters.ElementTerminatorCharacter.ToString() +
-                                                              loopSegmentCnt.GECount.ToString() +
+                                                correctLine = this.GetSegmentName(line, delimiters.ElementTerminatorCharacter) + delimiters.ElementTerminatorCharacter.ToString() +
+                                                              (loopSegmentCnt.GECount > 0 ? loopSegmentCnt.GECount : loopSegmentCnt.SECount).ToString() +
                                                               FormatGEorIEA(line, delimiters.ElementTerminatorCharacter);
                                                 Write(fileWriters[segGroupCnt], correctLine + segDelim.ToString());
                                                 loopSegmentCnt.IECount = 1;
@@ -680,16 +683,16 @@ namespace SolnoVel
                             }
                             else if (this.FileSplitLevel == FileSplitLevel.FUNCTIONALGROUP)
                             {
-                                if (line.StartsWith("GE"))
+                                if (line.StartsWith("GE") || line.StartsWith("UNE"))
                                 {
                                     Write(writer, line + segDelim.ToString());
                                     segmentCounts.GECount += 1;
                                 }
-                                else if (line.StartsWith("IEA"))
+                                else if (line.StartsWith("IEA") || line.StartsWith("UNZ"))
                                 {
                                     if (segmentCounts.IECount == 0)
                                     {
-                                        var correctLine = "IEA" + delimiters.ElementTerminatorCharacter.ToString() +
+                                        var correctLine = segmentCounts.GECount == 0 ? line : this.GetSegmentName(line, delimiters.ElementTerminatorCharacter) + delimiters.ElementTerminatorCharacter.ToString() +
                                                           segmentCounts.GECount.ToString() +
                                                           FormatGEorIEA(line, delimiters.ElementTerminatorCharacter);
                                         Write(writer, correctLine + segDelim.ToString());
@@ -701,7 +704,7 @@ namespace SolnoVel
                                             FileSegmentCounts loopSegmentCnt = segCounts[segGroupCnt];
                                             if (loopSegmentCnt.IECount == 0)
                                             {
-                                                correctLine = "IEA" + delimiters.ElementTerminatorCharacter.ToString() +
+                                                correctLine = this.GetSegmentName(line, delimiters.ElementTerminatorCharacter) + delimiters.ElementTerminatorCharacter.ToString() +
                                                               loopSegmentCnt.GECount.ToString() +
                                                               FormatGEorIEA(line, delimiters.ElementTerminatorCharacter);
                                                 Write(fileWriters[segGroupCnt], correctLine + segDelim.ToString());

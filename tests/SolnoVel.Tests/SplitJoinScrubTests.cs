@@ -67,6 +67,26 @@ namespace SolnoVel.Tests
             Assert.Equal(2, results.Single(r => (string)r.State == "string").SplitStrings.Count);
         }
 
+        [Theory]
+        [InlineData(FileSplitLevel.HEADER, "UNT+5+2'UNZ+1+1'")]
+        [InlineData(FileSplitLevel.FUNCTIONALGROUP, "UNT+5+2'UNE+1+8'UNZ+1+1'")]
+        public void SplitterKeepsEdifactTrailers(FileSplitLevel level, string secondPartEnd)
+        {
+            // Two messages; the group level puts each in a group of its own.
+            string data = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "ORDERS.edi"));
+            if (level == FileSplitLevel.FUNCTIONALGROUP)
+                data = data.Replace("'UNH+1", "'UNG+ORDERS+S+R+030101:1253+7'UNH+1").Replace("'UNH+2", "'UNE+1+7'UNG+ORDERS+S+R+030101:1253+8'UNH+2")
+                    .Replace("UNZ+2+1", "UNE+1+8'UNZ+2+1");
+            var splitter = new EDIFileSplitter { EDIFileType = FileType.EDIFACT, FileSplitLevel = level };
+            List<string> split = splitter.SplitString(data);
+            Assert.Equal(2, split.Count);
+            Assert.EndsWith(secondPartEnd, split[1].Replace("\r", "").Replace("\n", ""));
+
+            File.WriteAllText(Path.Combine(dir, "orders.edi"), data);
+            splitter.Split(Path.Combine(dir, "orders.edi"), dir);
+            Assert.Equal(split[1], File.ReadAllText(Path.Combine(dir, "orders2.txt")));
+        }
+
         [Fact]
         public void JoinerJoinsStringsIntoOneEnvelope()
         {
