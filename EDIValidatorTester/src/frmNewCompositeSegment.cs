@@ -296,26 +296,17 @@ namespace EDIValidatorTester
             else
             {
                 ds.AcceptChanges();
-                // The self rules are checked before the composite is changed.
+                // The self rules are checked, and the elements and masks read into a scratch
+                // composite, before the composite is changed.
                 if (!SetSelfRules())
                     throw new Exception();
-                // A renamed composite is kept under its new name only (Add throws if the name is
-                // taken, before anything changes).
-                if (txtSegmentName.Text != segment.Name)
-                {
-                    frmRuleCreator.ediRuleCreator.CompositeSegments.Add(txtSegmentName.Text, segment);
-                    frmRuleCreator.ediRuleCreator.CompositeSegments.Remove(segment.Name);
-                }
-                segment.ElementSchema.Clear();
-                segment.Masks.Clear();
-                segment.Name = string.Empty;
-                segment.Name = txtSegmentName.Text;
+                Segment edited = new Segment(txtSegmentName.Text);
                 foreach (DataRow dr in dt.Rows)
                 {
                     ElementSchema element = new ElementSchema();
                     element.ElementNumber = Convert.ToInt32(dr[0].ToString());
                     element.Usage = (Usage)Convert.ToInt32(dr[1].ToString());
-                    segment.ElementSchema.Add(element);
+                    edited.ElementSchema.Add(element);
                 }
                 if (dt.Columns.Count > 2)
                 {
@@ -327,9 +318,22 @@ namespace EDIValidatorTester
                             Usage usage = (Usage)Convert.ToInt32(dt.Rows[j][i].ToString());
                             mask.Usages.Add(usage);
                         }
-                        segment.Masks.Add(mask);
+                        edited.Masks.Add(mask);
                     }
                 }
+                // A renamed composite is kept under its new name only (Add throws if the name is
+                // taken, before anything changes).
+                if (txtSegmentName.Text != segment.Name)
+                {
+                    frmRuleCreator.ediRuleCreator.CompositeSegments.Add(txtSegmentName.Text, segment);
+                    frmRuleCreator.ediRuleCreator.CompositeSegments.Remove(segment.Name);
+                }
+                segment.ElementSchema.Clear();
+                segment.Masks.Clear();
+                segment.Name = string.Empty;
+                segment.Name = txtSegmentName.Text;
+                segment.ElementSchema.AddRange(edited.ElementSchema);
+                segment.Masks.AddRange(edited.Masks);
                 segment.SelfRules = selfRules;
                 Close();
             }

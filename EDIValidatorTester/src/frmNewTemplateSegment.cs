@@ -764,11 +764,10 @@ namespace EDIValidatorTester
                         throw new Exception("Self Rules");
                     }
 
-                    // Element schema and masks are rebuilt from the grid, replacing the edited
-                    // segment's previous lists.
+                    // Element schema and masks are read from the grid into a scratch segment, then
+                    // replace the edited segment's previous lists.
                     segment.LoopValidationIndex = Convert.ToInt32(neLoopValidationIndex.Value);
-                    segment.ElementSchema.Clear();
-                    segment.Masks.Clear();
+                    Segment edited = new Segment(segment.Name);
                     foreach (DataRow rw in dt.Rows)
                     {
                         ElementSchema es = new ElementSchema();
@@ -786,7 +785,7 @@ namespace EDIValidatorTester
                             es.ElementNumber = Convert.ToInt32(rw[1].ToString());                                                    
                             es.Usage = (Usage)Convert.ToInt32(rw[4].ToString());
                         }
-                        segment.ElementSchema.Add(es);
+                        edited.ElementSchema.Add(es);
                     }
 
                     if (dt.Columns.Count > 5)
@@ -820,10 +819,14 @@ namespace EDIValidatorTester
                                     mask.MaskData.Add(string.Empty);
                                 }
                             }
-                            segment.Masks.Add(mask);
+                            edited.Masks.Add(mask);
                             s++;
                         }
                     }
+                    segment.ElementSchema.Clear();
+                    segment.Masks.Clear();
+                    segment.ElementSchema.AddRange(edited.ElementSchema);
+                    segment.Masks.AddRange(edited.Masks);
 
                     if (!SetConstraints(segment))
                     {

@@ -192,6 +192,37 @@ namespace RulesCreator.Tests
             Assert.Same(pair, Assert.Single(segment.ElementPairConstraints));
         }
 
+        /// <summary>Adds element 98 as a new row, whose mask cells stay empty, presses Save, accepts the refusal and closes.</summary>
+        private static void SaveWithANewRow<T>(T dialog, int column) where T : Form
+        {
+            Ui.OnDialog<T>(d =>
+            {
+                Ui.Click(d, "btnAddElement");
+                Ui.Get<UltraGrid>(d, "dgSegment").ActiveRow.Cells[column].Value = "98";
+                Ui.Answer("OK");
+                Ui.Click(d, "btnSave");
+                Ui.Click(d, "btnClose");
+            });
+            dialog.ShowDialog();
+            dialog.Dispose();
+        }
+
+        [Fact]
+        public void UpdateRefusedForAnElementAddedAfterTheMasksKeepsTheSegment()
+        {
+            Segment composite = frmRuleCreator.ediRuleCreator.CompositeSegments["C023"];
+            frmNewCompositeSegment compositeDialog = new frmNewCompositeSegment();
+            compositeDialog.DisplayCompositeElement(composite);
+            SaveWithANewRow(compositeDialog, 0);
+            Segment segment = frmRuleCreator.ediRuleCreator.Segments["CLM"];
+            frmNewTemplateSegment segmentDialog = new frmNewTemplateSegment();
+            segmentDialog.DisplaySegment(segment);
+            SaveWithANewRow(segmentDialog, 1);
+
+            Assert.Equal(new[] { 3, 2 }, new[] { composite.ElementSchema.Count, composite.Masks.Count });
+            Assert.Equal(new[] { 6, 1 }, new[] { segment.ElementSchema.Count, segment.Masks.Count });
+        }
+
         [Fact]
         public void SetFormatSaveRefusedForABlankFormatKeepsTheElementsFormats()
         {
