@@ -43,7 +43,7 @@ namespace EDIValidatorTester
 
         /// <summary>
         /// Fills the copy list from the shared loop collection. Each item's Tag holds the Loop
-        /// object that a copy save adds.
+        /// object that a copy save copies.
         /// </summary>
         private void frmNewLoop_Load(object sender, EventArgs e)
         {
@@ -217,9 +217,9 @@ namespace EDIValidatorTester
                     SolnoVel.Loop loop = null;
                     if (this.chkUseExistingLoop.Checked)
                     {
-                        // The list item's own Loop object is used. The description and repeat
-                        // values below are written onto that object, and its name is not taken
-                        // from the text box.
+                        // A new Loop takes the list item's loop name, segments and child loops (the
+                        // same objects). The description and repeat values below are written onto
+                        // the new loop, and its name is not taken from the text box.
                         loop = this.lvLoops.FocusedItem.Tag as SolnoVel.Loop;
                         if (loop == this.ParentLoop)
                         {
@@ -231,6 +231,11 @@ namespace EDIValidatorTester
                             Utility.ShowExclamation("Cannot add a parent loop to child loop", "Invalid Action");
                             return;
                         }
+                        SolnoVel.Loop source = loop;
+                        loop = new SolnoVel.Loop(source.Name);
+                        loop.IsSegmentLoop = source.IsSegmentLoop;
+                        loop.Segments.AddRange(source.Segments);
+                        loop.Loops.AddRange(source.Loops);
                     }
                     else
                         loop = new SolnoVel.Loop(txtLoopID.Text);

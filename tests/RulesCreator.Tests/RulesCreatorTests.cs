@@ -334,6 +334,32 @@ namespace RulesCreator.Tests
         }
 
         [Fact]
+        public void TreeMenuCopiesAnExistingLoopWithoutChangingIt()
+        {
+            Loop st = StHeader(frmRuleCreator.ediRuleCreator.MainLoop);
+            Loop source = st.GetLoop("1000A");
+            Loop target = st.GetLoop("2000A");
+            Ui.OnDialog<frmNewLoop>(d =>
+            {
+                Ui.Get<CheckBox>(d, "chkUseExistingLoop").Checked = true;
+                ListView loops = Ui.Get<ListView>(d, "lvLoops");
+                ListViewItem item = loops.Items.Cast<ListViewItem>().First(i => i.Tag == source);
+                loops.FocusedItem = item;
+                item.Selected = true;
+                Ui.Get<TextBox>(d, "txtDescription").Text = "Copy";
+                Ui.Click(d, "btnSave");
+            });
+            TreeMenu(target, "tiNewLoop");
+
+            Loop copy = target.Loops.Last();
+            Assert.NotSame(source, copy);
+            Assert.Equal(source.Segments, copy.Segments);
+            Assert.Equal("Copy", copy.Description);
+            Assert.Equal("Submitter Name", source.Description);
+            Assert.Same(st, source.Parent);
+        }
+
+        [Fact]
         public void RefusedSegmentIsNotSaved()
         {
             Loop st = StHeader(frmRuleCreator.ediRuleCreator.MainLoop);
