@@ -461,9 +461,11 @@ namespace EDIValidatorTester
                 else if (sender == this.mnSave || sender == this.tsSave)
                 {
                     Utility.WaitCursor();
-                    // canSave is reset to true before deciding. Nothing in these branches clears
-                    // it, so the checks on canSave below always pass at this point.
+                    // canSave is reset to true, then cleared (with a warning) for each loop under
+                    // the main loop that has no segments, before deciding.
                     canSave = true;
+                    foreach (Loop loop in ediRuleCreator.MainLoop.Loops)
+                        CheckEmptyLoop(loop);
                     // An empty SaveFilename means the file has not been saved yet, so the user is
                     // asked for a path. Cancelling the dialog leaves SaveFilename empty and writes
                     // nothing.
@@ -523,6 +525,9 @@ namespace EDIValidatorTester
                     sf.FileName = ediRuleCreator.SaveFilename;
                     if (ediRuleCreator.MainLoop.Loops.Count != 0)
                     {
+                        canSave = true;
+                        foreach (Loop loop in ediRuleCreator.MainLoop.Loops)
+                            CheckEmptyLoop(loop);
                         if (canSave)
                         {
                             sf.FileName = ediRuleCreator.SaveFilename;

@@ -420,6 +420,23 @@ namespace RulesCreator.Tests
         }
 
         [Fact]
+        public void SaveRefusedForALoopWithNoSegments()
+        {
+            Ui.OnDialog<frmNewLoop>(d =>
+            {
+                Ui.Get<UltraTextEditor>(d, "txtLoopID").Text = "2000B";
+                Ui.Click(d, "btnSave");
+            });
+            TreeMenu(StHeader(frmRuleCreator.ediRuleCreator.MainLoop), "tiNewLoop");
+            string before = File.ReadAllText(file);
+
+            frmRuleCreator.ediRuleCreator.SaveFilename = file;
+            Ui.Answer("OK");
+            Ui.Click(form, "mnSave");
+            Assert.Equal(before, File.ReadAllText(file));
+        }
+
+        [Fact]
         public void ToolbarOpenOfTheSameFileKeepsTheLoopList()
         {
             int loops = frmRuleCreator.LoopCollection.Count;
