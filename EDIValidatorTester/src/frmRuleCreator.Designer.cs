@@ -8,8 +8,8 @@ namespace EDIValidatorTester
         private System.ComponentModel.IContainer components;
 
         /// <summary>
-        /// This field is static, so every frmRuleCreator shares it, and each call to Init replaces
-        /// it for all of them.
+        /// This field is static, so the dialogs can read it. It holds the rules of the window last
+        /// set up by Init or last activated; each window keeps its own in ownRuleCreator.
         /// </summary>
         public static SolnoVel.EDIRulesCreator ediRuleCreator;
         private Infragistics.Win.UltraWinTree.UltraTree tvSEF;

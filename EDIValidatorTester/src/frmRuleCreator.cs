@@ -68,6 +68,8 @@ namespace EDIValidatorTester
 
         string mainLoopName = "EDI Rules File";
 
+        SolnoVel.EDIRulesCreator ownRuleCreator; // this window's rules, put back in ediRuleCreator on activation
+
         public frmRuleCreator()
         {
             InitializeComponent();          
@@ -84,6 +86,14 @@ namespace EDIValidatorTester
             // LoadRulesFile runs.
             ediRuleCreator.EDIRuleFilename = file;
             LoadRulesFile();
+        }
+
+        protected override void OnActivated(System.EventArgs e)
+        {
+            // A second window's Init replaced the shared creator, so the window the user turns to
+            // puts its own back before its commands or dialogs read it.
+            ediRuleCreator = ownRuleCreator;
+            base.OnActivated(e);
         }
 
         /// <summary>
@@ -106,7 +116,7 @@ namespace EDIValidatorTester
             dgElemCounters.DrawFilter = dgCodeList.DrawFilter;
 
             // instantiate an EDI Rule Creator Object.
-            ediRuleCreator = new EDIRulesCreator();
+            ediRuleCreator = ownRuleCreator = new EDIRulesCreator();
             // set the main loop name for the file.
             ediRuleCreator.MainLoop = new Loop(mainLoopName);
       

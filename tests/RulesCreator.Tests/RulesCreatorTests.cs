@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using EDIValidatorTester;
 using Infragistics.Win.UltraWinEditors;
@@ -434,6 +435,27 @@ namespace RulesCreator.Tests
             Ui.Answer("OK");
             Ui.Click(form, "mnSave");
             Assert.Equal(before, File.ReadAllText(file));
+        }
+
+        [Fact]
+        public void SaveWritesTheWindowsOwnRulesWhileASecondWindowIsOpen()
+        {
+            AddFileData("Sender", "ACME");
+            frmRuleCreator.ediRuleCreator.SaveFilename = file;
+            frmRuleCreator second = new frmRuleCreator();
+            frmRuleCreator.ediRuleCreator.SaveFilename = file + ".second";
+            second.Show();
+            Application.DoEvents();
+            // The user clicks the first window (Xvfb has no window manager to activate it) and saves.
+            typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { EventArgs.Empty });
+            Ui.Click(form, "mnSave");
+            second.Hide();
+            second.Dispose();
+            File.Delete(file + ".second");
+
+            EDIRulesReader reader = new EDIRulesReader(file);
+            reader.Parse();
+            Assert.Equal("ACME", reader.FileData["Sender"]);
         }
 
         [Fact]
