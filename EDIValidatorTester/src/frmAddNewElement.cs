@@ -347,7 +347,7 @@ namespace EDIValidatorTester
             // cbxElementDataType
             // 
             this.cbxElementDataType.AutoSize = true;
-            this.cbxElementDataType.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
+            this.cbxElementDataType.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
             valueListItem1.DataValue = "ValueListItem7";
             valueListItem1.DisplayText = "Alphabetic Characters";
             valueListItem2.DataValue = "ValueListItem1";
