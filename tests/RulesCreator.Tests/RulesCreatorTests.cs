@@ -167,18 +167,24 @@ namespace RulesCreator.Tests
             Assert.Contains(Ui.Get<UltraGrid>(form, "dgSegments").Rows, r => r.Cells[0].Value.ToString() == "ZZZ");
         }
 
-        /// <summary>Blanks a cell of the grid's first row, presses Save, accepts the refusal and closes.</summary>
-        private static void SaveWithABlankCell<T>(T dialog, string grid, int column) where T : Form
+        /// <summary>Makes the edit, presses Save, accepts the refusal and closes.</summary>
+        private static void SaveRefused<T>(T dialog, Action<T> edit) where T : Form
         {
             Ui.OnDialog<T>(d =>
             {
-                Ui.Get<UltraGrid>(d, grid).Rows[0].Cells[column].Value = "";
+                edit(d);
                 Ui.Answer("OK");
                 Ui.Click(d, "btnSave");
                 Ui.Click(d, "btnClose");
             });
             dialog.ShowDialog();
             dialog.Dispose();
+        }
+
+        /// <summary>Blanks a cell of the grid's first row, presses Save, accepts the refusal and closes.</summary>
+        private static void SaveWithABlankCell<T>(T dialog, string grid, int column) where T : Form
+        {
+            SaveRefused(dialog, d => Ui.Get<UltraGrid>(d, grid).Rows[0].Cells[column].Value = "");
         }
 
         [Fact]
@@ -196,16 +202,11 @@ namespace RulesCreator.Tests
         /// <summary>Adds element 98 as a new row, whose mask cells stay empty, presses Save, accepts the refusal and closes.</summary>
         private static void SaveWithANewRow<T>(T dialog, int column) where T : Form
         {
-            Ui.OnDialog<T>(d =>
+            SaveRefused(dialog, d =>
             {
                 Ui.Click(d, "btnAddElement");
                 Ui.Get<UltraGrid>(d, "dgSegment").ActiveRow.Cells[column].Value = "98";
-                Ui.Answer("OK");
-                Ui.Click(d, "btnSave");
-                Ui.Click(d, "btnClose");
             });
-            dialog.ShowDialog();
-            dialog.Dispose();
         }
 
         [Fact]
