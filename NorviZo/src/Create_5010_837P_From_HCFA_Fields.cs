@@ -305,7 +305,7 @@ namespace NorviZo.UserControls
             HL.HierarchicalIDNumber = "2";
             HL.HierarchicalParentIDNumber = "1";
             HL.HierarchicalLevelCode = "22";
-            HL.HierarchicalChildCode = "1";
+            HL.HierarchicalChildCode = "0";
 
             //SBR Segment
             SBR SBR = loop2000B.CreateSegment<SolnoVel.Documents.X12.IG5010.Segments.SBR>();
@@ -370,9 +370,9 @@ namespace NorviZo.UserControls
             CLM.RelatedCausesInformation.StateOrProvinceCode = "NY";
             CLM.RelatedCausesInformation.RelatedCausesCode3 = "";
 
-            CLM.HealthCareServiceLocation.FacilityCodeValue = "12";
+            CLM.HealthCareServiceLocation.FacilityCodeValue = "11";
             CLM.HealthCareServiceLocation.FacilityCodeQualifier = "B";
-            CLM.HealthCareServiceLocation.ClaimFrequencyTypeCode = "C";
+            CLM.HealthCareServiceLocation.ClaimFrequencyTypeCode = "1";
 
 
 

@@ -139,7 +139,8 @@ namespace NorviZo.Tests
             string[] segs = CreateDocument<Create_5010_837P_From_HCFA_Fields>();
             Assert.Contains("PRV*BI*PXC*203BF0100Y", segs);
             Assert.Contains(segs, s => s.StartsWith("PS1*"));
-            Assert.Contains(segs, s => s.StartsWith("CLM*Patient Account Number*80*"));
+            Assert.Contains(segs, s => s.StartsWith("CLM*Patient Account Number*80***11:B:1*"));
+            Assert.Contains("HL*2*1*22*0", segs);
         }
 
         [Fact]
