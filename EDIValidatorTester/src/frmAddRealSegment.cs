@@ -349,8 +349,8 @@ namespace EDIValidatorTester
         {
             cbxMaskNumber.Items.Clear();
             cbxMaskNumber.Items.Add(0, "Don't Use Any Mask");
-            dtElements.Rows.Clear();
             dtCompositeElements.Rows.Clear();
+            dtElements.Rows.Clear();
             // maskNumber is one past the last mask number used by the previous run, so this
             // removes Mask1 to Mask(n); on the first run it is 1 and nothing is removed.
             for (int i = 1; i < maskNumber; i++)

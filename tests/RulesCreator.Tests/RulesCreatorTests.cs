@@ -422,6 +422,23 @@ namespace RulesCreator.Tests
         }
 
         [Fact]
+        public void AddSegmentDialogAddsACompositeWithItsComponentsLengths()
+        {
+            Loop st = StHeader(frmRuleCreator.ediRuleCreator.MainLoop);
+            Ui.OnDialog<frmAddRealSegment>(d =>
+            {
+                UltraComboEditor templates = Ui.Get<UltraComboEditor>(d, "cbxSegments");
+                templates.SelectedIndex = templates.Items.FindIndex(i => i.DisplayText == "CLM");
+                Ui.Click(d, "btnSave");
+            });
+            TreeMenu(st.Segments[1], "tiInsertSegmentBeore");
+
+            // C023's components 1331, 1332 and 1325 are 1-2, 1-2 and 1-1 long.
+            DataElement composite = st.Segments[1].Elements[4];
+            Assert.Equal(new[] { 1, 2, 1, 2, 1, 1 }, composite.Elements.SelectMany(e => new[] { e.MinimumLength, e.MaximumLength }).ToArray());
+        }
+
+        [Fact]
         public void SaveRefusedForALoopWithNoSegments()
         {
             Ui.OnDialog<frmNewLoop>(d =>
