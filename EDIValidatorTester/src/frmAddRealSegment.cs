@@ -179,23 +179,19 @@ namespace EDIValidatorTester
             {
                 chkRepeatIndefinite.Checked = true;
             }
-            else
+            // The index order must match cbxUsage's items: 0 REQUIRED, 1 OPTIONAL, 2
+            // DEPENDENT.
+            switch (segment.Usage)
             {
-                // The index order must match cbxUsage's items: 0 REQUIRED, 1 OPTIONAL, 2
-                // DEPENDENT. When RepeatIndefinite is set the combo keeps the OPTIONAL default
-                // from Init.
-                switch (segment.Usage)
-                {
-                    case SolnoVel.Usage.REQUIRED:
-                        cbxUsage.SelectedIndex = 0;
-                        break;
-                    case SolnoVel.Usage.OPTIONAL:
-                        cbxUsage.SelectedIndex = 1;
-                        break;
-                    case SolnoVel.Usage.DEPENDENT:
-                        cbxUsage.SelectedIndex = 2;
-                        break;
-                }
+                case SolnoVel.Usage.REQUIRED:
+                    cbxUsage.SelectedIndex = 0;
+                    break;
+                case SolnoVel.Usage.OPTIONAL:
+                    cbxUsage.SelectedIndex = 1;
+                    break;
+                case SolnoVel.Usage.DEPENDENT:
+                    cbxUsage.SelectedIndex = 2;
+                    break;
             }
 
             this.Text = segment.Name;
@@ -522,6 +518,7 @@ namespace EDIValidatorTester
                     // been selected first.
                     SolnoVel.DataSegment segment = new SolnoVel.DataSegment(seg.Name);
                     segment.Description = txtDesc.Text;
+                    segment.Usage = (SolnoVel.Usage)(Convert.ToInt32(cbxUsage.SelectedItem.DataValue.ToString()));
                     if (chkRepeatIndefinite.Checked)
                     {
                         segment.RepeatIndefinite = true;

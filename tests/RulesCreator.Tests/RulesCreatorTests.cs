@@ -422,6 +422,25 @@ namespace RulesCreator.Tests
         }
 
         [Fact]
+        public void RepeatIndefiniteSegmentKeepsTheChosenUsage()
+        {
+            Loop st = StHeader(frmRuleCreator.ediRuleCreator.MainLoop);
+            DataSegment bht = st.Segments[1];
+            bht.RepeatIndefinite = true;
+            Ui.OnDialog<frmAddRealSegment>(d => Ui.Click(d, "btnSave"));
+            TreeMenu(bht, "tiEditSegment");
+            Assert.Equal(Usage.REQUIRED, bht.Usage);
+
+            Ui.OnDialog<frmAddRealSegment>(d =>
+            {
+                Ui.Get<UltraCheckEditor>(d, "chkRepeatIndefinite").Checked = true;
+                Ui.Click(d, "btnSave");
+            });
+            TreeMenu(bht, "tiInsertSegmentBeore");
+            Assert.Equal(Usage.OPTIONAL, st.Segments[1].Usage);
+        }
+
+        [Fact]
         public void AddSegmentDialogAddsACompositeWithItsComponentsLengths()
         {
             Loop st = StHeader(frmRuleCreator.ediRuleCreator.MainLoop);
