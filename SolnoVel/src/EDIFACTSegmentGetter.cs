@@ -31,6 +31,9 @@ namespace SolnoVel
                 do
                 {
                     string line = GetEDIFACTLine();
+                    // Blank text at the end of the data ends reading with null, as in the loader.
+                    if (line == "" && validator.position + 1 >= validator.edifile.Length)
+                        return null;
                     // A UNA service segment sets splitLen to 0, so the loop discards it and reads
                     // the next segment.
                     if (!String.IsNullOrWhiteSpace(line) && line.StartsWith("UNA"))
@@ -100,9 +103,9 @@ namespace SolnoVel
                 int pos = validator.edifile.IndexOf(validator.Delimiters.SegmentTerminatorCharacter, startpos);
                 if (pos == -1)
                 {
-                    // A segment with no terminator after it is treated as fatal rather than
-                    // returned partly read.
-                    throw new Exception("Malformed EDIFACT Segment");
+                    // A segment with no terminator after it, or blank text after the last one, is
+                    // read to the end of the data.
+                    pos = validator.edifile.Length;
                 }
                 line = validator.edifile.Substring(startpos, pos - startpos);
                 validator.position = pos + 1;

@@ -117,6 +117,10 @@ namespace SolnoVel
 
               curr_Seg = segmentGetter.GetNextSegment();
               currentValidatingSegment = curr_Seg;
+              // The EDIFACT getter gives null for blank text at the end of the data, and the end
+              // check above then stops.
+              if ( curr_Seg == null )
+                continue;
               // Transaction envelope segments are not counted in numSegments, so the count covers
               // only body segments. The count is passed into each EDIError.
               if ( !X12TransactionSegments.Contains( curr_Seg.Name ) )

@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using SolnoVel;
 using Xunit;
 
@@ -203,6 +204,25 @@ namespace SolnoVel.Tests
             validator.Validate();
             Assert.Equal("MESSAGE HEADER UNH ElementValueAlreadyEntered Value should be unique per Interchange (ISA-IEA)", Report(validator));
             Assert.Equal(1, validator.Errors[0].ElementOrdinal);
+        }
+
+        [Theory]
+        [InlineData("\n\n", false)]
+        [InlineData(" \n", false)]
+        [InlineData("''", false)] // three terminators at the end
+        [InlineData("\n\n", true)]
+        [InlineData("''", true)]
+        public void EDIFACTMessageWithBlankTextAtTheEndValidates(string end, bool fromFile)
+        {
+            string data = File.ReadAllText(Path.Combine(DataDir, "ORDERS.edi")) + end;
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, data);
+            var validator = new EDIValidator { EDIRulesFile = Path.Combine(DataDir, "ORDERS.Rules"), EDIFileType = FileType.EDIFACT };
+            if (fromFile) validator.EDIFile = file; else validator.EDIDataString = data;
+            // A hang fails here instead of blocking the run.
+            Assert.True(Task.Run(() => validator.Validate()).Wait(20000), "Validate did not end");
+            File.Delete(file);
+            Assert.True(validator.Passed, Report(validator));
         }
 
         [Fact]
