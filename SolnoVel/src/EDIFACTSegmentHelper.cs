@@ -22,9 +22,9 @@ namespace SolnoVel
         }
 
         /// <summary>
-        /// Only the pieces from data[1] onward are considered; data[0] is skipped. len bounds the
-        /// loop, while data.Length bounds the lookahead. When a released rel ends the very last piece,
-        /// it is removed and that piece is added as it stands.
+        /// Only the pieces from data[1] onward are considered; data[0] is skipped. len bounds both
+        /// the loop and the lookahead, as data may be a reused buffer longer than len. When a released
+        /// rel ends the very last piece, it is removed and that piece is added as it stands.
         /// </summary>
         public static List<string> Normalize(string[] data, int len, char rel, char sepChar)
         {
@@ -37,7 +37,7 @@ namespace SolnoVel
                 if (EndsReleased(current, rel))
                 {
                     current = current.Remove(current.Length - 1, 1);
-                    if (i + 1 < data.Length)
+                    if (i + 1 < len)
                     {
                         current += sepChar.ToString();
                         current += data[i + 1];
@@ -51,7 +51,7 @@ namespace SolnoVel
                 else
                 {
                     newData.Add(current);
-                    if (i + 1 < data.Length)
+                    if (i + 1 < len)
                         current = data[i + 1];
                 }
             }

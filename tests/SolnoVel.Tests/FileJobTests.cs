@@ -77,6 +77,8 @@ namespace SolnoVel.Tests
             EDILightWeightDocument doc = loader.Load(Edifact);
             Assert.Equal(new[] { "UNB", "UNH", "BGM", "UNT", "UNZ" }, Names(doc.Loops[0]));
             Assert.Equal("A+B", doc.Loops[0].Segments[2][1]);
+            // A release character left at the end of the segment is dropped, and the element kept.
+            Assert.Equal("9", loader.Load(Edifact.Replace("9??'", "9? '")).Loops[0].Segments[2][2]);
             // No terminator after the last segment, and blank lines after it.
             foreach (string data in new[] { Edifact.TrimEnd('\''), Edifact + "\r\n\r\n" })
             {
