@@ -165,6 +165,8 @@ namespace SolnoVel
 				return null;
 			}
 			EDIFile = ediFilePath;			
+			// A data string from an earlier Load(ediData) would win over the file, so it is cleared.
+			EDIDataString = "";
 			return Load();
 		}
 

@@ -44,6 +44,9 @@ namespace SolnoVel.Tests
             EDILightWeightDocument fromFile = new EDIFileLoader().LoadFile(EdiFile);
             Assert.Equal(Names(fromString.Loops[0]), Names(fromFile.Loops[0]));
             Assert.Equal('*', fromFile.Delimiters.ElementTerminatorCharacter);
+            // The same loader, after a data string, reads the file it is given.
+            loader.Load(Multi());
+            Assert.Equal(Names(fromFile.Loops[0]), Names(loader.LoadFile(EdiFile).Loops[0]));
         }
 
         [Fact]
