@@ -63,8 +63,8 @@ namespace SolnoVel
 		public bool AutoDetectDelimiters { get; set; }
 
 		/// <summary>
-		/// Reads only the first 256 bytes as ASCII, so the delimiters must be detectable from that
-		/// header. The result is cached after the first call.
+		/// Reads only the first 256 bytes as Latin-1, as the blocks are read, so the delimiters must
+		/// be detectable from that header. The result is cached after the first call.
 		/// </summary>
 		internal Delimiters GetDelimiters(string trimString)
 		{
@@ -74,7 +74,7 @@ namespace SolnoVel
 				{
 					var bytes = new byte[Constants.FileStartingBytes];
 					fs.Read(bytes, 0, bytes.Length);
-					var header = Encoding.ASCII.GetString(bytes);
+					var header = Encoding.GetEncoding("ISO-8859-1").GetString(bytes);
 
 					delimiters = Delimiters.Parse(header, trimString);
 				}
@@ -203,10 +203,11 @@ namespace SolnoVel
 								fs.Read(bytes, 0, bytes.Length);
 							}
 
-							// Each block is decoded as ASCII. The tail of the previous block that
-							// had no terminator is put in front, so segments that straddle blocks
-							// are joined back together.
-							var str = Encoding.ASCII.GetString(bytes);
+							// Each block is decoded as Latin-1, one character per byte, so bytes
+							// above 127 are kept and no character straddles two blocks. The tail of
+							// the previous block that had no terminator is put in front, so segments
+							// that straddle blocks are joined back together.
+							var str = Encoding.GetEncoding("ISO-8859-1").GetString(bytes);
 							if (previousRemainder != "")
 							{
 								str = previousRemainder + str;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Threading;
 using SolnoVel;
 using Xunit;
@@ -93,6 +94,9 @@ namespace SolnoVel.Tests
             EDILightWeightDocument fromFile = loader.LoadFile(file);
             Assert.Null(loader.ErrorString);
             Assert.Equal(Names(doc.Loops[0]), Names(fromFile.Loops[0]));
+            // A file in a Latin-1 character set keeps its letters.
+            File.WriteAllBytes(file, Encoding.GetEncoding("ISO-8859-1").GetBytes(Edifact.Replace("UNOA:1+SENDER", "UNOC:3+M\u00DCLLER")));
+            Assert.Equal("M\u00DCLLER", loader.LoadFile(file).Loops[0].Segments[0][1]);
         }
 
         [Fact]
