@@ -582,10 +582,10 @@ namespace SolnoVel
                     newFile = Path.Combine(outputDirectory, String.Format(this.OutputFilenameFormat, Path.GetFileNameWithoutExtension(file), this.GetFileNumber(ref fileNumber, this.GeneratePseudoRandomNumberInFilename), this.SplitFileExtension));
 
                 localOutputFiles.Add(newFile);
-                // Existing files of the same name are overwritten. The parts are written in ASCII,
+                // Existing files of the same name are overwritten. The parts are written in Latin-1,
                 // as EDIFileParser reads them: no byte-order mark (Mono's Encoding.Default writes
-                // one), and the bytes the ANSI code page gave on Windows.
-                fileWriters.Add(new StreamWriter(newFile, false, Encoding.ASCII, this.writeBlockBuffer));
+                // one), and each byte read is written back.
+                fileWriters.Add(new StreamWriter(newFile, false, Encoding.GetEncoding("ISO-8859-1"), this.writeBlockBuffer));
                 StreamWriter writer = fileWriters[0];
                 char segDelim = delimiters.SegmentTerminatorCharacter;
                 bool trailerWritten = false;
@@ -731,12 +731,12 @@ namespace SolnoVel
                                     if (!string.IsNullOrWhiteSpace(this.OutputFilename))
                                     {
                                         outputFile = Path.Combine(outputDirectory, String.Format(this.OutputFilenameFormat, Path.GetFileNameWithoutExtension(this.OutputFilename), this.GetFileNumber(ref fileNumber, this.GeneratePseudoRandomNumberInFilename), this.SplitFileExtension));
-                                        writer = new StreamWriter(outputFile, false, Encoding.ASCII, this.writeBlockBuffer);
+                                        writer = new StreamWriter(outputFile, false, Encoding.GetEncoding("ISO-8859-1"), this.writeBlockBuffer);
                                     }
                                     else
                                     {
                                         outputFile = Path.Combine(outputDirectory, String.Format(this.OutputFilenameFormat, Path.GetFileNameWithoutExtension(file), this.GetFileNumber(ref fileNumber, this.GeneratePseudoRandomNumberInFilename), this.SplitFileExtension));
-                                        writer = new StreamWriter(outputFile, false, Encoding.ASCII, this.writeBlockBuffer);
+                                        writer = new StreamWriter(outputFile, false, Encoding.GetEncoding("ISO-8859-1"), this.writeBlockBuffer);
                                     }
 
                                     localOutputFiles.Add(outputFile);

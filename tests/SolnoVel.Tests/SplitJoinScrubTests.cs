@@ -72,8 +72,9 @@ namespace SolnoVel.Tests
         [InlineData(FileSplitLevel.FUNCTIONALGROUP, "UNT+5+2'UNE+1+8'UNZ+1+1'")]
         public void SplitterKeepsEdifactTrailers(FileSplitLevel level, string secondPartEnd)
         {
-            // Two messages; the group level puts each in a group of its own.
-            string data = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "ORDERS.edi"));
+            // Two messages; the group level puts each in a group of its own. The sender's letter
+            // beyond ASCII is written back as it was read.
+            string data = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "ORDERS.edi")).Replace("SENDER", "M\u00DCLLER");
             if (level == FileSplitLevel.FUNCTIONALGROUP)
                 data = data.Replace("'UNH+1", "'UNG+ORDERS+S+R+030101:1253+7'UNH+1").Replace("'UNH+2", "'UNE+1+7'UNG+ORDERS+S+R+030101:1253+8'UNH+2")
                     .Replace("UNZ+2+1", "UNE+1+8'UNZ+2+1");
@@ -111,7 +112,7 @@ namespace SolnoVel.Tests
             foreach (string part in splitter.SplitString(FileJobTests.Multi()))
             {
                 files.Add(Path.Combine(dir, "in" + files.Count + ".edi"));
-                File.WriteAllText(files.Last(), part);
+                File.WriteAllText(files.Last(), part.Replace("*CH~", "*\u00C7H~"));
             }
             var joiner = new EDIFileJoiner();
             joiner.FileJoinLevel = FileJoinLevel.FUNCTIONALGROUP;
@@ -120,6 +121,7 @@ namespace SolnoVel.Tests
             joiner.Join(files, output);
             Assert.Equal("ISA,GS,ST,BHT,SE,ST,BHT,SE,GE,GS,ST,BHT,SE,GE,GS,ST,BHT,SE,GE,IEA", LoadedNames(output));
             Assert.Contains("IEA*3*000000901~", File.ReadAllText(output));
+            Assert.Contains("*\u00C7H~", File.ReadAllText(output));
         }
 
         [Fact]
