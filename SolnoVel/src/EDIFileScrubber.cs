@@ -144,8 +144,8 @@ namespace SolnoVel
     }
 
     /// <summary>
-    /// Sets EDIFile and runs Scrub; EDIDataString keeps any earlier value, and a non-blank data
-    /// string takes precedence over the file.
+    /// Sets EDIFile, clears any earlier EDIDataString (a non-blank data string takes precedence
+    /// over the file) and runs Scrub.
     /// </summary>
     public EDILightWeightDocument ScrubFile(string ediFilePath)
     {
@@ -153,6 +153,7 @@ namespace SolnoVel
         return null;
 
       EDIFile = ediFilePath;
+      EDIDataString = "";
       return Scrub();
     }
 

@@ -144,6 +144,9 @@ namespace SolnoVel.Tests
             Assert.Contains("NM1*IL*1*XXXXX*TED", data);
             Assert.Contains("HI*BK:####*BF:V7389~", data);
             Assert.Contains("N3*234 SEAWAY ST~", data);
+            // The same scrubber, after a data string, scrubs the file it is given.
+            scrubber.Scrub(FileJobTests.Multi());
+            Assert.Equal(data, scrubber.ScrubFile(FileJobTests.EdiFile).GenerateEDIData());
 
             var missing = new EDIFileScrubber();
             missing.ScrubFile(Path.Combine(dir, "none.edi"));
