@@ -21,13 +21,13 @@ namespace SolnoVel
             bool returnValue = true;
             int elementIndex = sch_seg.LoopValidationIndex;
             DataElement sch_ele = sch_seg.Elements[elementIndex];
-            LightWeightElement seg_ele = curr_seg.Elements[elementIndex];
-            bool seg_eleIsNull = seg_ele.ContainsNoData();
+            LightWeightElement seg_ele = curr_seg.Elements.Count > elementIndex ? curr_seg.Elements[elementIndex] : null;
+            bool seg_eleIsNull = seg_ele == null || seg_ele.ContainsNoData();
 
-            // The composite branches run before the element-count guard below. Both
-            // curr_seg.Elements[elementIndex] and sch_ele.Elements[0] must already exist here, or
-            // indexing throws.
-            if (sch_ele.Composite)
+            // The composite branches run before the element-count guard below, so
+            // sch_ele.Elements[0] must already exist here, or indexing throws. A segment cut short
+            // before elementIndex has no seg_ele and goes to the guard's missing-element branch.
+            if (sch_ele.Composite && seg_ele != null)
             {
                 if (seg_ele.Composite)
                 {
@@ -114,10 +114,10 @@ namespace SolnoVel
             bool returnValue = true;
             int elementIndex = sch_seg.LoopValidationIndex;
             DataElement sch_ele = sch_seg.Elements[elementIndex];
-            LightWeightElement seg_ele = curr_seg.Elements[elementIndex];
-            bool seg_eleIsNull = seg_ele.ContainsNoData();
+            LightWeightElement seg_ele = curr_seg.Elements.Count > elementIndex ? curr_seg.Elements[elementIndex] : null;
+            bool seg_eleIsNull = seg_ele == null || seg_ele.ContainsNoData();
 
-            if (sch_ele.Composite)
+            if (sch_ele.Composite && seg_ele != null)
             {
                 if (seg_ele.Composite)
                 {

@@ -171,6 +171,17 @@ namespace SolnoVel.Tests
             Assert.Equal("2400 DTP InvalidDateValue", string.Join(";", validator.Errors.Select(e => e.Loop + " " + e.Segment + " " + e.Message)));
         }
 
+        // DTP's loop validation element is DTP03; a DTP cut short before it gets the missing-element error.
+        [Fact]
+        public void SegmentShorterThanItsLoopValidationIndexIsReported()
+        {
+            string rules = File.ReadAllText(RulesTests.RulesFile).Replace("\nDTP=", "\nDTP,2=");
+            var validator = new EDIValidator { EDIRulesFileData = rules, EDIDataString = Sample837.Replace("DTP*472*D8*20030101~", "DTP*472*D8~") };
+            validator.Validate();
+
+            Assert.Equal("2400 DTP ElementMissing Segment does not contain 2 element", Report(validator));
+        }
+
         [Fact]
         public void MaxErrorsBeforeThrowingExceptionThrowsAtItsLimit()
         {
