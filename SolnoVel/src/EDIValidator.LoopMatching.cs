@@ -534,8 +534,8 @@ namespace SolnoVel
                     throw new HLException();
                 }
             }
-            // The parent element may be empty; only a non-empty value must be an integer.
-            if (curr_Seg.Elements[1].ContainsData())
+            // The parent element may be empty or missing; only a non-empty value must be an integer.
+            if (curr_Seg.Elements.Count > 1 && curr_Seg.Elements[1].ContainsData())
             {
                 int value = -1;
                 if (!int.TryParse(curr_Seg.Elements[1].DataValue, out value))
@@ -556,7 +556,7 @@ namespace SolnoVel
                 // handed on, as the enclosing loops close and drop their HLs, until no HL is
                 // recorded; the first-HL branch below then takes it.
                 int currParent_Int = 0;
-                if (!int.TryParse(curr_Seg.Elements[1].DataValue, out currParent_Int))
+                if (!int.TryParse(curr_Seg[1], out currParent_Int))
                 {
                     return true;
                 }
@@ -627,7 +627,7 @@ namespace SolnoVel
                     // accepted list before this loop claims the segment.
                     if (currentSTSegment != null && currentSTSegment.Elements.Count > 0 && currentSTSegment.Elements[0].DataValue == "278" && segSchema.Name == "HL" && curr_Seg.Name == "HL")
                     {
-                        if (segSchema.Elements[2].AcceptedValues.Contains(curr_Seg.Elements[2].DataValue))
+                        if (segSchema.Elements[2].AcceptedValues.Contains(curr_Seg[2]))
                         {
                             curr_Seg.OrdinalNumber = segSchema.OrdinalNumber;
                             hlSegments.Add(curr_Seg);

@@ -182,6 +182,15 @@ namespace SolnoVel.Tests
             Assert.Equal("2400 DTP ElementMissing Segment does not contain 2 element", Report(validator));
         }
 
+        // An HL without its parent element is reported as one with an empty parent would be.
+        [Fact]
+        public void HLCutShortIsReported()
+        {
+            EDIValidator validator = Validate(Sample837.Replace("HL*1**20*1~", "HL*1~"));
+
+            Assert.Equal("2000A HL ElementMissing Segment does not contain 2 element\n2000A HL ElementMissing Element 3 of HL Required", Report(validator));
+        }
+
         [Fact]
         public void MaxErrorsBeforeThrowingExceptionThrowsAtItsLimit()
         {
