@@ -199,7 +199,7 @@ namespace SolnoVel
 							// Group Control Number
 							this.SetElement(ref segmentLine, delims.ElementTerminatorCharacter, 2, iGSControlNumber, "");
 						}
-						if (AutoGenerateSTControlNumber && segmentLine.StartsWith("ST"))
+						if (AutoGenerateSTControlNumber && segmentLine.StartsWith("ST" + delims.ElementTerminatorCharacter))
 						{
 							// Transaction numbers run on across every input. The first ST keeps
 							// its value, and each later ST gets the next one, padded to four
@@ -220,7 +220,7 @@ namespace SolnoVel
 						}
 						// SE copies the number of the most recent ST. This relies on each SE
 						// following its own ST.
-						if (AutoGenerateSTControlNumber && segmentLine.StartsWith("SE"))
+						if (AutoGenerateSTControlNumber && segmentLine.StartsWith("SE" + delims.ElementTerminatorCharacter))
 						{
 							// Transaction Set Control Number
 							this.SetElement(ref segmentLine, delims.ElementTerminatorCharacter, 2, iSTControlNumber, "d4");
@@ -229,7 +229,7 @@ namespace SolnoVel
 						// In HEADER mode the GE count is the number of ST segments across all
 						// inputs. In GROUP mode the IEA count is the number of GS segments. The
 						// count spans every input, not just the last one.
-						if (this.FileJoinLevel == FileJoinLevel.HEADER && segmentLine.StartsWith("ST"))
+						if (this.FileJoinLevel == FileJoinLevel.HEADER && segmentLine.StartsWith("ST" + delims.ElementTerminatorCharacter))
 						{
 							nbrOFFiles++;
 						}
@@ -312,7 +312,7 @@ namespace SolnoVel
 							// Group Control Number
 							this.SetElement(ref segmentLine, delims.ElementTerminatorCharacter, 2, iGSControlNumber, "");
 						}
-						if (AutoGenerateSTControlNumber && segmentLine.StartsWith("ST"))
+						if (AutoGenerateSTControlNumber && segmentLine.StartsWith("ST" + delims.ElementTerminatorCharacter))
 						{
 							if (iSTControlNumber == -1)
 							{
@@ -327,13 +327,13 @@ namespace SolnoVel
 								this.SetElement(ref segmentLine, delims.ElementTerminatorCharacter, 2, ++iSTControlNumber, "d4");
 							}
 						}
-						if (AutoGenerateSTControlNumber && segmentLine.StartsWith("SE"))
+						if (AutoGenerateSTControlNumber && segmentLine.StartsWith("SE" + delims.ElementTerminatorCharacter))
 						{
 							// Transaction Set Control Number
 							this.SetElement(ref segmentLine, delims.ElementTerminatorCharacter, 2, iSTControlNumber, "d4");
 						}
 
-						if (this.FileJoinLevel == FileJoinLevel.HEADER && segmentLine.StartsWith("ST"))
+						if (this.FileJoinLevel == FileJoinLevel.HEADER && segmentLine.StartsWith("ST" + delims.ElementTerminatorCharacter))
 						{
 							nbrOFFiles++;
 						}
@@ -489,7 +489,7 @@ namespace SolnoVel
 								// Group Control Number
 								this.SetElement(ref segmentLine, edifile.delimiters.ElementTerminatorCharacter, 2, iGSControlNumber, "");
 							}
-							if (AutoGenerateSTControlNumber && segmentLine.StartsWith("ST"))
+							if (AutoGenerateSTControlNumber && segmentLine.StartsWith("ST" + edifile.delimiters.ElementTerminatorCharacter))
 							{
 								if (iSTControlNumber == -1)
 								{
@@ -504,13 +504,13 @@ namespace SolnoVel
 									this.SetElement(ref segmentLine, edifile.delimiters.ElementTerminatorCharacter, 2, ++iSTControlNumber, "d4");
 								}
 							}
-							if (AutoGenerateSTControlNumber && segmentLine.StartsWith("SE"))
+							if (AutoGenerateSTControlNumber && segmentLine.StartsWith("SE" + edifile.delimiters.ElementTerminatorCharacter))
 							{
 								// Transaction Set Control Number
 								this.SetElement(ref segmentLine, edifile.delimiters.ElementTerminatorCharacter, 2, iSTControlNumber, "d4");
 							}
 
-							if (this.FileJoinLevel == FileJoinLevel.HEADER && segmentLine.StartsWith("ST"))
+							if (this.FileJoinLevel == FileJoinLevel.HEADER && segmentLine.StartsWith("ST" + edifile.delimiters.ElementTerminatorCharacter))
 							{
 								nbrOFFiles++;
 							}
@@ -587,7 +587,7 @@ namespace SolnoVel
 								// Group Control Number
 								this.SetElement(ref segmentLine, edifile.delimiters.ElementTerminatorCharacter, 2, iGSControlNumber, "");
 							}
-							if (AutoGenerateSTControlNumber && segmentLine.StartsWith("ST"))
+							if (AutoGenerateSTControlNumber && segmentLine.StartsWith("ST" + edifile.delimiters.ElementTerminatorCharacter))
 							{
 								if (iSTControlNumber == -1)
 								{
@@ -602,13 +602,13 @@ namespace SolnoVel
 									this.SetElement(ref segmentLine, edifile.delimiters.ElementTerminatorCharacter, 2, ++iSTControlNumber, "d4");
 								}
 							}
-							if (AutoGenerateSTControlNumber && segmentLine.StartsWith("SE"))
+							if (AutoGenerateSTControlNumber && segmentLine.StartsWith("SE" + edifile.delimiters.ElementTerminatorCharacter))
 							{
 								// Transaction Set Control Number
 								this.SetElement(ref segmentLine, edifile.delimiters.ElementTerminatorCharacter, 2, iSTControlNumber, "d4");
 							}
 
-							if (this.FileJoinLevel == FileJoinLevel.HEADER && segmentLine.StartsWith("ST"))
+							if (this.FileJoinLevel == FileJoinLevel.HEADER && segmentLine.StartsWith("ST" + edifile.delimiters.ElementTerminatorCharacter))
 							{
 								nbrOFFiles++;
 							}

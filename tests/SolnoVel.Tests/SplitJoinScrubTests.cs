@@ -101,6 +101,10 @@ namespace SolnoVel.Tests
             Assert.Equal("ISA,GS,ST,BHT,SE,ST,BHT,SE,ST,BHT,SE,ST,BHT,SE,GE,IEA", Names(joined));
             Assert.Contains("GE*4*", joined);
             Assert.Contains("ST*837*0004~", joined);
+
+            // STC (claim status) and SES are data segments: kept as they are and not counted as ST or SE.
+            string status = joiner.JoinStrings(parts.Select(p => p.Replace("BHT*", "STC*A1:20*20030101~SES*1*2~BHT*")).ToList());
+            Assert.Equal(joined.Replace("BHT*", "STC*A1:20*20030101~" + Environment.NewLine + "SES*1*2~" + Environment.NewLine + "BHT*"), status);
         }
 
         [Fact]
@@ -112,16 +116,17 @@ namespace SolnoVel.Tests
             foreach (string part in splitter.SplitString(FileJobTests.Multi()))
             {
                 files.Add(Path.Combine(dir, "in" + files.Count + ".edi"));
-                File.WriteAllText(files.Last(), part.Replace("*CH~", "*\u00C7H~"));
+                File.WriteAllText(files.Last(), part.Replace("*CH~", "*\u00C7H~").Replace("BHT*", "STC*A1:20*20030101~BHT*"));
             }
             var joiner = new EDIFileJoiner();
             joiner.FileJoinLevel = FileJoinLevel.FUNCTIONALGROUP;
             joiner.AutoGenerateGSControlNumber = true;
             string output = Path.Combine(dir, "joined.edi");
             joiner.Join(files, output);
-            Assert.Equal("ISA,GS,ST,BHT,SE,ST,BHT,SE,GE,GS,ST,BHT,SE,GE,GS,ST,BHT,SE,GE,IEA", LoadedNames(output));
+            Assert.Equal("ISA,GS,ST,STC,BHT,SE,ST,STC,BHT,SE,GE,GS,ST,STC,BHT,SE,GE,GS,ST,STC,BHT,SE,GE,IEA", LoadedNames(output));
             Assert.Contains("IEA*3*000000901~", File.ReadAllText(output));
             Assert.Contains("*\u00C7H~", File.ReadAllText(output));
+            Assert.Contains("ST*837*0004~" + Environment.NewLine + "STC*A1:20*20030101~", File.ReadAllText(output));
         }
 
         [Fact]
