@@ -405,7 +405,7 @@ namespace SolnoVel
                         else
                         {
                             // Transaction Begin Segment
-                            if (line.StartsWith(segmentSplitKeyName))
+                            if (line.StartsWith(segmentSplitKeyName + delimiters.ElementTerminatorCharacter))
                             {
                                 // headerCount counts split-key segments in the current part. When
                                 // it has reached NumberOfItemsPerFile, the next key segment opens
@@ -718,7 +718,7 @@ namespace SolnoVel
                         else
                         {
                             // Transaction Begin Segment
-                            if (line.StartsWith(segmentSplitKeyName))
+                            if (line.StartsWith(segmentSplitKeyName + delimiters.ElementTerminatorCharacter))
                             {
                                 if (headerCount < headerSplitCount)
                                 {
@@ -798,8 +798,8 @@ namespace SolnoVel
         #region Private
 
         /// <summary>
-        /// Matching is by prefix, so each name also matches any segment starting with it. UNA is in
-        /// the leader list so it is remembered and replayed like UNB.
+        /// A name matches a segment that starts with it followed by no letter or digit, so SES is
+        /// not taken for SE. UNA is in the leader list so it is remembered and replayed like UNB.
         /// </summary>
         private static readonly List<string> headerStartingSegments = new List<string>() { "ISA", "GS", "UNA", "UNB", "UNG" };
         private static readonly List<string> headerEndingSegments = new List<string>() { "IEA", "GE", "SE", "UNZ", "UNE", "UNT" };
@@ -918,7 +918,7 @@ namespace SolnoVel
         {
             for (int i = 0; i < segNames.Count; i++)
             {
-                if (line.StartsWith(segNames[i]))
+                if (line.StartsWith(segNames[i]) && (line.Length == segNames[i].Length || !char.IsLetterOrDigit(line[segNames[i].Length])))
                 {
                     return true;
                 }

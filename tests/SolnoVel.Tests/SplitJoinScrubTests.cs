@@ -43,6 +43,10 @@ namespace SolnoVel.Tests
             // A split of data whose segment terminator is a line break leaves later splits alone.
             splitter.SplitString(FileJobTests.Multi().Replace('~', '\n'));
             Assert.Equal(split, splitter.SplitString(FileJobTests.Multi().Replace("~", "~\r\n")));
+
+            // STC (claim status) and SES are data segments: they open no part and count as no transaction.
+            Assert.Equal(split.Select(p => p.Replace("BHT*", "STC*A1:20*20030101~" + Environment.NewLine + "SES*1*2~" + Environment.NewLine + "BHT*")),
+                splitter.SplitString(FileJobTests.Multi().Replace("BHT*", "STC*A1:20*20030101~SES*1*2~BHT*")));
         }
 
         [Fact]
