@@ -150,8 +150,13 @@ namespace SolnoVel
                 return;
             
              // LongRunning asks for a dedicated thread. The outcome reaches the caller only
-             // through OnFileOperationCompleted, together with the state object.
-             var task = new Task(() => { this.SplitFileInternal(file, outputDirectory, state); }, TaskCreationOptions.LongRunning);
+             // through OnFileOperationCompleted, together with the state object, so a failure
+             // before SplitFileInternal's try block is reported there as well.
+             var task = new Task(() =>
+             {
+                 try { this.SplitFileInternal(file, outputDirectory, state); }
+                 catch (Exception e) { this.RaiseFileOperationCompletedEvent(new FileOperationCompletedEventArgs(FileOperationStatus.Failure, e, state)); }
+             }, TaskCreationOptions.LongRunning);
              task.Start();
         }
 
@@ -161,8 +166,12 @@ namespace SolnoVel
                 return;
 
             // The split strings are delivered only through the completion event, because the
-            // task's result is not kept.
-            var task = new Task(() => { this.SplitStringInternal(ediData, state); }, TaskCreationOptions.LongRunning);
+            // task's result is not kept; so is a failure before SplitStringInternal's try block.
+            var task = new Task(() =>
+            {
+                try { this.SplitStringInternal(ediData, state); }
+                catch (Exception e) { this.RaiseFileOperationCompletedEvent(new FileOperationCompletedEventArgs(FileOperationStatus.Failure, e, state)); }
+            }, TaskCreationOptions.LongRunning);
             task.Start();
         }
 
@@ -486,8 +495,8 @@ namespace SolnoVel
         private void SplitFileInternal(string file, string outputDirectory, object state = null)
         {
             List<string> localOutputFiles = new List<string>();
-            // Both checks run before the try block, so these exceptions are thrown to the caller
-            // and not reported through the event.
+            // Both checks run before the try block, so these exceptions are thrown to Split's
+            // caller; SplitAsync reports them through the event.
             if (string.IsNullOrWhiteSpace(outputDirectory))
             {
                 throw new ArgumentException("files name cannot be null or empty");

@@ -69,6 +69,13 @@ namespace SolnoVel.Tests
             Assert.Equal(new[] { "ISA,GS,ST,BHT,SE,ST,BHT,SE,GE,GS,ST,BHT,SE,GE,IEA", "ISA,GS,ST,BHT,SE,GE,IEA" },
                 results.Single(r => (string)r.State == "file").SplitFiles.Select(LoadedNames));
             Assert.Equal(2, results.Single(r => (string)r.State == "string").SplitStrings.Count);
+
+            // Failures before the split starts (a missing file, empty data) reach the event too.
+            splitter.SplitAsync(Path.Combine(dir, "missing.edi"), dir, "missing");
+            Assert.True(done.WaitOne(20000));
+            splitter.SplitStringsAsync("", "empty");
+            Assert.True(done.WaitOne(20000));
+            Assert.Equal(new[] { FileOperationStatus.Failure, FileOperationStatus.Failure }, results.Skip(2).Select(r => r.Status).ToArray());
         }
 
         [Theory]
