@@ -426,6 +426,8 @@ namespace SolnoVel
 					{
 						delims = parser.GetDelimiters(this.trimString);
 					}
+					// The reading loop below takes the delimiters from the parser.
+					parser.delimiters = delims;
 					parser.StartLoadingFile(delims.SegmentTerminatorCharacter);
 				});
 

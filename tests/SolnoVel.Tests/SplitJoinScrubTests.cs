@@ -132,6 +132,8 @@ namespace SolnoVel.Tests
             var joiner = new EDIFileJoiner();
             joiner.FileJoinLevel = FileJoinLevel.FUNCTIONALGROUP;
             joiner.AutoGenerateGSControlNumber = true;
+            // The inputs use the default delimiters, so the joiner's own Delimiters read them.
+            joiner.AutoDetectDelimiters = false;
             string output = Path.Combine(dir, "joined.edi");
             joiner.Join(files, output);
             Assert.Equal("ISA,GS,ST,STC,BHT,SE,ST,STC,BHT,SE,GE,GS,ST,STC,BHT,SE,GE,GS,ST,STC,BHT,SE,GE,IEA", LoadedNames(output));
