@@ -393,7 +393,7 @@ namespace SolnoVel
 			// The second argument is false, so an existing output file is overwritten, not
 			// appended to. Text is written in Latin-1, as EDIFileParser reads the inputs: no
 			// byte-order mark (Mono's Encoding.Default writes one), and each byte read is written back.
-			using (StreamWriter sw = new StreamWriter(newFile, false, Encoding.GetEncoding("ISO-8859-1"), newFileBufferSize))
+			using (StreamWriter sw = new StreamWriter(newFile, false, Constants.FileEncoding, newFileBufferSize))
 			{
 				List<string> startSegs = null;
 				List<string> ctrlSegs = null;

@@ -74,7 +74,7 @@ namespace SolnoVel
 				{
 					var bytes = new byte[Constants.FileStartingBytes];
 					fs.Read(bytes, 0, bytes.Length);
-					var header = Encoding.GetEncoding("ISO-8859-1").GetString(bytes);
+					var header = Constants.FileEncoding.GetString(bytes);
 
 					delimiters = Delimiters.Parse(header, trimString);
 				}
@@ -207,7 +207,7 @@ namespace SolnoVel
 							// above 127 are kept and no character straddles two blocks. The tail of
 							// the previous block that had no terminator is put in front, so segments
 							// that straddle blocks are joined back together.
-							var str = Encoding.GetEncoding("ISO-8859-1").GetString(bytes);
+							var str = Constants.FileEncoding.GetString(bytes);
 							if (previousRemainder != "")
 							{
 								str = previousRemainder + str;

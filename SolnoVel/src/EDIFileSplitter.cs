@@ -594,7 +594,7 @@ namespace SolnoVel
                 // Existing files of the same name are overwritten. The parts are written in Latin-1,
                 // as EDIFileParser reads them: no byte-order mark (Mono's Encoding.Default writes
                 // one), and each byte read is written back.
-                fileWriters.Add(new StreamWriter(newFile, false, Encoding.GetEncoding("ISO-8859-1"), this.writeBlockBuffer));
+                fileWriters.Add(new StreamWriter(newFile, false, Constants.FileEncoding, this.writeBlockBuffer));
                 StreamWriter writer = fileWriters[0];
                 char segDelim = delimiters.SegmentTerminatorCharacter;
                 bool trailerWritten = false;
@@ -740,12 +740,12 @@ namespace SolnoVel
                                     if (!string.IsNullOrWhiteSpace(this.OutputFilename))
                                     {
                                         outputFile = Path.Combine(outputDirectory, String.Format(this.OutputFilenameFormat, Path.GetFileNameWithoutExtension(this.OutputFilename), this.GetFileNumber(ref fileNumber, this.GeneratePseudoRandomNumberInFilename), this.SplitFileExtension));
-                                        writer = new StreamWriter(outputFile, false, Encoding.GetEncoding("ISO-8859-1"), this.writeBlockBuffer);
+                                        writer = new StreamWriter(outputFile, false, Constants.FileEncoding, this.writeBlockBuffer);
                                     }
                                     else
                                     {
                                         outputFile = Path.Combine(outputDirectory, String.Format(this.OutputFilenameFormat, Path.GetFileNameWithoutExtension(file), this.GetFileNumber(ref fileNumber, this.GeneratePseudoRandomNumberInFilename), this.SplitFileExtension));
-                                        writer = new StreamWriter(outputFile, false, Encoding.GetEncoding("ISO-8859-1"), this.writeBlockBuffer);
+                                        writer = new StreamWriter(outputFile, false, Constants.FileEncoding, this.writeBlockBuffer);
                                     }
 
                                     localOutputFiles.Add(outputFile);

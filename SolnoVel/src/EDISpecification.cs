@@ -112,7 +112,7 @@ namespace SolnoVel
 
                 // Decodes as Latin-1, as EDIFileParser reads files, so bytes above 127 are kept. A
                 // header cut off at 256 bytes can leave segments out of the result.
-                string ediData = Encoding.GetEncoding("ISO-8859-1").GetString(buf);
+                string ediData = Constants.FileEncoding.GetString(buf);
 
                 char[] trimChars = TrimString.ToCharArray();
                 for (int i = 0; i < trimChars.Length; i++) // add functionality to trim line breaks and other stuff
